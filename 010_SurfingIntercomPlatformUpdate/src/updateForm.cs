@@ -91,7 +91,7 @@ namespace SurfingIntercomPlatformUpdate
                 foreach (string path in directories)
                 {
                     if (Path.GetFileName(path) != Path.GetFileName(varToDirectory))
-                        CopyFiles(path, varToDirectory + path.Substring(path.LastIndexOf("\\")), false);
+                        CopyFiles(path, varToDirectory + path.Substring(path.LastIndexOf(Path.DirectorySeparatorChar)), false);
                 }
             }
 
@@ -100,7 +100,7 @@ namespace SurfingIntercomPlatformUpdate
             {
                 foreach (string fileName in files)
                 {
-                    File.Copy(fileName, varToDirectory + fileName.Substring(fileName.LastIndexOf("\\")), true);
+                    File.Copy(fileName, varToDirectory + fileName.Substring(fileName.LastIndexOf(Path.DirectorySeparatorChar)), true);
                 }
             }
         }
