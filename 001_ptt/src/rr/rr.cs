@@ -815,11 +815,1744 @@ namespace ptt.rr {
       // matches the names listed in the description in count and order, throwing if it does not.
       // It then calls the assigner.
       pbd::FileDescriptor.InternalBuildGeneratedFileFrom(core0, new pbd::FileDescriptor[] {
-          global::ptt.rr.Datastruct.Descriptor, 
+          global::ptt.Datastruct.Descriptor, 
         }, assigner);
     }
     #endregion
     
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class Login : pb::GeneratedMessage<Login, Login.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_Login__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<Login, Login.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_Login__FieldAccessorTable; } }
+    private bool hasAccount;
+    private string account_ = "";
+    public bool HasAccount { get { return hasAccount; } }
+    public string Account { get { return account_; } }
+    private bool hasPassword;
+    private string password_ = "";
+    public bool HasPassword { get { return hasPassword; } }
+    public string Password { get { return password_; } }
+    private bool hasRoles;
+    private uint roles_;
+    public bool HasRoles { get { return hasRoles; } }
+    public uint Roles { get { return roles_; } }
+    private bool hasVersion;
+    private int version_;
+    public bool HasVersion { get { return hasVersion; } }
+    public int Version { get { return version_; } }
+    private bool hasPlatform;
+    private string platform_ = "";
+    public bool HasPlatform { get { return hasPlatform; } }
+    public string Platform { get { return platform_; } }
+    private bool hasDevice;
+    private string device_ = "";
+    public bool HasDevice { get { return hasDevice; } }
+    public string Device { get { return device_; } }
+    private bool hasExpectPayload;
+    private uint expectPayload_ = 101;
+    public bool HasExpectPayload { get { return hasExpectPayload; } }
+    public uint ExpectPayload { get { return expectPayload_; } }
+    private pbc::PopsicleList<uint> acceptPayloads_ = new pbc::PopsicleList<uint>();
+    public scg::IList<uint> AcceptPayloadsList { get { return acceptPayloads_; } }
+    public int AcceptPayloadsCount { get { return acceptPayloads_.Count; } }
+    public uint GetAcceptPayloads(int index) { return acceptPayloads_[index]; }
+    private bool hasSystem;
+    private global::ptt.SystemInfo system_;
+    public bool HasSystem { get { return hasSystem; } }
+    public global::ptt.SystemInfo System { get { return system_ ?? global::ptt.SystemInfo.DefaultInstance; } }
+    private bool hasCard;
+    private global::ptt.MobileCardInfo card_;
+    public bool HasCard { get { return hasCard; } }
+    public global::ptt.MobileCardInfo Card { get { return card_ ?? global::ptt.MobileCardInfo.DefaultInstance; } }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<Login, Builder> {
+      public string Account { get { return result.Account; } set { SetAccount(value); } }
+      public Builder SetAccount(string value) { result.hasAccount = true; result.account_ = value; return this; }
+      public string Password { get { return result.Password; } set { SetPassword(value); } }
+      public Builder SetPassword(string value) { result.hasPassword = true; result.password_ = value; return this; }
+      public uint Roles { get { return result.Roles; } set { SetRoles(value); } }
+      public Builder SetRoles(uint value) { result.hasRoles = true; result.roles_ = value; return this; }
+      public int Version { get { return result.Version; } set { SetVersion(value); } }
+      public Builder SetVersion(int value) { result.hasVersion = true; result.version_ = value; return this; }
+      public string Platform { get { return result.Platform; } set { SetPlatform(value); } }
+      public Builder SetPlatform(string value) { result.hasPlatform = true; result.platform_ = value; return this; }
+      public string Device { get { return result.Device; } set { SetDevice(value); } }
+      public Builder SetDevice(string value) { result.hasDevice = true; result.device_ = value; return this; }
+      public uint ExpectPayload { get { return result.ExpectPayload; } set { SetExpectPayload(value); } }
+      public Builder SetExpectPayload(uint value) { result.hasExpectPayload = true; result.expectPayload_ = value; return this; }
+      public pbc::IPopsicleList<uint> AcceptPayloadsList { get { return result.acceptPayloads_; } }
+      public Builder AddAcceptPayloads(uint value) { result.acceptPayloads_.Add(value); return this; }
+      public global::ptt.SystemInfo System { get { return result.System; } set { SetSystem(value); } }
+      public Builder SetSystem(global::ptt.SystemInfo value) { result.hasSystem = true; result.system_ = value; return this; }
+      public global::ptt.MobileCardInfo Card { get { return result.Card; } set { SetCard(value); } }
+      public Builder SetCard(global::ptt.MobileCardInfo value) { result.hasCard = true; result.card_ = value; return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class LoginAck : pb::GeneratedMessage<LoginAck, LoginAck.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_LoginAck__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<LoginAck, LoginAck.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_LoginAck__FieldAccessorTable; } }
+    private bool hasResult;
+    private int result_;
+    public bool HasResult { get { return hasResult; } }
+    public int Result { get { return result_; } }
+    private bool hasSelf;
+    private global::ptt.User self_;
+    public bool HasSelf { get { return hasSelf; } }
+    public global::ptt.User Self { get { return self_ ?? global::ptt.User.DefaultInstance; } }
+    private bool hasConf;
+    private global::ptt.Configure conf_;
+    public bool HasConf { get { return hasConf; } }
+    public global::ptt.Configure Conf { get { return conf_ ?? global::ptt.Configure.DefaultInstance; } }
+    private bool hasWhat;
+    private string what_ = "";
+    public bool HasWhat { get { return hasWhat; } }
+    public string What { get { return what_; } }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<LoginAck, Builder> {
+      public int Result { get { return result.Result; } set { SetResult(value); } }
+      public Builder SetResult(int value) { result.hasResult = true; result.result_ = value; return this; }
+      public global::ptt.User Self { get { return result.Self; } set { SetSelf(value); } }
+      public Builder SetSelf(global::ptt.User value) { result.hasSelf = true; result.self_ = value; return this; }
+      public global::ptt.Configure Conf { get { return result.Conf; } set { SetConf(value); } }
+      public Builder SetConf(global::ptt.Configure value) { result.hasConf = true; result.conf_ = value; return this; }
+      public string What { get { return result.What; } set { SetWhat(value); } }
+      public Builder SetWhat(string value) { result.hasWhat = true; result.what_ = value; return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class Logout : pb::GeneratedMessage<Logout, Logout.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_Logout__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<Logout, Logout.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_Logout__FieldAccessorTable; } }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<Logout, Builder> {
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class LogoutAck : pb::GeneratedMessage<LogoutAck, LogoutAck.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_LogoutAck__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<LogoutAck, LogoutAck.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_LogoutAck__FieldAccessorTable; } }
+    private bool hasResult;
+    private int result_;
+    public bool HasResult { get { return hasResult; } }
+    public int Result { get { return result_; } }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<LogoutAck, Builder> {
+      public int Result { get { return result.Result; } set { SetResult(value); } }
+      public Builder SetResult(int value) { result.hasResult = true; result.result_ = value; return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class QueryGroup : pb::GeneratedMessage<QueryGroup, QueryGroup.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_QueryGroup__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<QueryGroup, QueryGroup.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_QueryGroup__FieldAccessorTable; } }
+    private bool hasDetail;
+    private global::ptt.rr.QueryGroup.Types.DetailLevel detail_ = global::ptt.rr.QueryGroup.Types.DetailLevel.GROUP_INFO;
+    public bool HasDetail { get { return hasDetail; } }
+    public global::ptt.rr.QueryGroup.Types.DetailLevel Detail { get { return detail_; } }
+    private bool hasTimestamp;
+    private uint timestamp_;
+    public bool HasTimestamp { get { return hasTimestamp; } }
+    public uint Timestamp { get { return timestamp_; } }
+    private bool hasIncludeBuiltin;
+    private bool includeBuiltin_ = true;
+    public bool HasIncludeBuiltin { get { return hasIncludeBuiltin; } }
+    public bool IncludeBuiltin { get { return includeBuiltin_; } }
+    private bool hasIncludeStatic;
+    private bool includeStatic_ = true;
+    public bool HasIncludeStatic { get { return hasIncludeStatic; } }
+    public bool IncludeStatic { get { return includeStatic_; } }
+    private bool hasIncludeTemp;
+    private bool includeTemp_ = true;
+    public bool HasIncludeTemp { get { return hasIncludeTemp; } }
+    public bool IncludeTemp { get { return includeTemp_; } }
+    private bool hasIncludeCreated;
+    private bool includeCreated_ = true;
+    public bool HasIncludeCreated { get { return hasIncludeCreated; } }
+    public bool IncludeCreated { get { return includeCreated_; } }
+    public static Builder CreateBuilder() { return new Builder(); }
+    #region Nested types
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public static partial class Types {
+      public enum DetailLevel {
+        ONLY_ID = 0,
+        GROUP_INFO = 1,
+      }
+    }
+    #endregion
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<QueryGroup, Builder> {
+      public global::ptt.rr.QueryGroup.Types.DetailLevel Detail { get { return result.Detail; } set { SetDetail(value); } }
+      public Builder SetDetail(global::ptt.rr.QueryGroup.Types.DetailLevel value) { result.hasDetail = true; result.detail_ = value; return this; }
+      public uint Timestamp { get { return result.Timestamp; } set { SetTimestamp(value); } }
+      public Builder SetTimestamp(uint value) { result.hasTimestamp = true; result.timestamp_ = value; return this; }
+      public bool IncludeBuiltin { get { return result.IncludeBuiltin; } set { SetIncludeBuiltin(value); } }
+      public Builder SetIncludeBuiltin(bool value) { result.hasIncludeBuiltin = true; result.includeBuiltin_ = value; return this; }
+      public bool IncludeStatic { get { return result.IncludeStatic; } set { SetIncludeStatic(value); } }
+      public Builder SetIncludeStatic(bool value) { result.hasIncludeStatic = true; result.includeStatic_ = value; return this; }
+      public bool IncludeTemp { get { return result.IncludeTemp; } set { SetIncludeTemp(value); } }
+      public Builder SetIncludeTemp(bool value) { result.hasIncludeTemp = true; result.includeTemp_ = value; return this; }
+      public bool IncludeCreated { get { return result.IncludeCreated; } set { SetIncludeCreated(value); } }
+      public Builder SetIncludeCreated(bool value) { result.hasIncludeCreated = true; result.includeCreated_ = value; return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class QueryGroupAck : pb::GeneratedMessage<QueryGroupAck, QueryGroupAck.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_QueryGroupAck__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<QueryGroupAck, QueryGroupAck.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_QueryGroupAck__FieldAccessorTable; } }
+    private bool hasResult;
+    private int result_;
+    public bool HasResult { get { return hasResult; } }
+    public int Result { get { return result_; } }
+    private pbc::PopsicleList<global::ptt.Group> groups_ = new pbc::PopsicleList<global::ptt.Group>();
+    public scg::IList<global::ptt.Group> GroupsList { get { return groups_; } }
+    public int GroupsCount { get { return groups_.Count; } }
+    public global::ptt.Group GetGroups(int index) { return groups_[index]; }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<QueryGroupAck, Builder> {
+      public int Result { get { return result.Result; } set { SetResult(value); } }
+      public Builder SetResult(int value) { result.hasResult = true; result.result_ = value; return this; }
+      public pbc::IPopsicleList<global::ptt.Group> GroupsList { get { return result.groups_; } }
+      public Builder AddGroups(global::ptt.Group value) { result.groups_.Add(value); return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class QueryEnterpriseGroup : pb::GeneratedMessage<QueryEnterpriseGroup, QueryEnterpriseGroup.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_QueryEnterpriseGroup__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<QueryEnterpriseGroup, QueryEnterpriseGroup.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_QueryEnterpriseGroup__FieldAccessorTable; } }
+    private bool hasRangeOption;
+    private global::ptt.rr.QueryEnterpriseGroup.Types.RangeOption rangeOption_ = global::ptt.rr.QueryEnterpriseGroup.Types.RangeOption.COMPANY_AS_ROOT;
+    public bool HasRangeOption { get { return hasRangeOption; } }
+    public global::ptt.rr.QueryEnterpriseGroup.Types.RangeOption RangeOption { get { return rangeOption_; } }
+    private bool hasIncludeBuiltin;
+    private bool includeBuiltin_ = true;
+    public bool HasIncludeBuiltin { get { return hasIncludeBuiltin; } }
+    public bool IncludeBuiltin { get { return includeBuiltin_; } }
+    private bool hasIncludeStatic;
+    private bool includeStatic_ = true;
+    public bool HasIncludeStatic { get { return hasIncludeStatic; } }
+    public bool IncludeStatic { get { return includeStatic_; } }
+    public static Builder CreateBuilder() { return new Builder(); }
+    #region Nested types
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public static partial class Types {
+      public enum RangeOption {
+        COMPANY_AS_ROOT = 0,
+        DEPARTMENT_AS_ROOT = 1,
+        PARALLEL_DEPARTMENTS = 3,
+      }
+    }
+    #endregion
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<QueryEnterpriseGroup, Builder> {
+      public global::ptt.rr.QueryEnterpriseGroup.Types.RangeOption RangeOption { get { return result.RangeOption; } set { SetRangeOption(value); } }
+      public Builder SetRangeOption(global::ptt.rr.QueryEnterpriseGroup.Types.RangeOption value) { result.hasRangeOption = true; result.rangeOption_ = value; return this; }
+      public bool IncludeBuiltin { get { return result.IncludeBuiltin; } set { SetIncludeBuiltin(value); } }
+      public Builder SetIncludeBuiltin(bool value) { result.hasIncludeBuiltin = true; result.includeBuiltin_ = value; return this; }
+      public bool IncludeStatic { get { return result.IncludeStatic; } set { SetIncludeStatic(value); } }
+      public Builder SetIncludeStatic(bool value) { result.hasIncludeStatic = true; result.includeStatic_ = value; return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class QueryEnterpriseGroupAck : pb::GeneratedMessage<QueryEnterpriseGroupAck, QueryEnterpriseGroupAck.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_QueryEnterpriseGroupAck__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<QueryEnterpriseGroupAck, QueryEnterpriseGroupAck.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_QueryEnterpriseGroupAck__FieldAccessorTable; } }
+    private bool hasResult;
+    private int result_;
+    public bool HasResult { get { return hasResult; } }
+    public int Result { get { return result_; } }
+    private pbc::PopsicleList<global::ptt.Group> groups_ = new pbc::PopsicleList<global::ptt.Group>();
+    public scg::IList<global::ptt.Group> GroupsList { get { return groups_; } }
+    public int GroupsCount { get { return groups_.Count; } }
+    public global::ptt.Group GetGroups(int index) { return groups_[index]; }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<QueryEnterpriseGroupAck, Builder> {
+      public int Result { get { return result.Result; } set { SetResult(value); } }
+      public Builder SetResult(int value) { result.hasResult = true; result.result_ = value; return this; }
+      public pbc::IPopsicleList<global::ptt.Group> GroupsList { get { return result.groups_; } }
+      public Builder AddGroups(global::ptt.Group value) { result.groups_.Add(value); return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class QueryMembers : pb::GeneratedMessage<QueryMembers, QueryMembers.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_QueryMembers__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<QueryMembers, QueryMembers.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_QueryMembers__FieldAccessorTable; } }
+    private pbc::PopsicleList<uint> gids_ = new pbc::PopsicleList<uint>();
+    public scg::IList<uint> GidsList { get { return gids_; } }
+    public int GidsCount { get { return gids_.Count; } }
+    public uint GetGids(int index) { return gids_[index]; }
+    private bool hasDetail;
+    private global::ptt.rr.QueryMembers.Types.DetailLevel detail_ = global::ptt.rr.QueryMembers.Types.DetailLevel.USER_INFO;
+    public bool HasDetail { get { return hasDetail; } }
+    public global::ptt.rr.QueryMembers.Types.DetailLevel Detail { get { return detail_; } }
+    public static Builder CreateBuilder() { return new Builder(); }
+    #region Nested types
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public static partial class Types {
+      public enum DetailLevel {
+        ONLY_ID = 0,
+        USER_INFO = 1,
+      }
+    }
+    #endregion
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<QueryMembers, Builder> {
+      public pbc::IPopsicleList<uint> GidsList { get { return result.gids_; } }
+      public Builder AddGids(uint value) { result.gids_.Add(value); return this; }
+      public global::ptt.rr.QueryMembers.Types.DetailLevel Detail { get { return result.Detail; } set { SetDetail(value); } }
+      public Builder SetDetail(global::ptt.rr.QueryMembers.Types.DetailLevel value) { result.hasDetail = true; result.detail_ = value; return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class QueryMembersAck : pb::GeneratedMessage<QueryMembersAck, QueryMembersAck.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_QueryMembersAck__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<QueryMembersAck, QueryMembersAck.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_QueryMembersAck__FieldAccessorTable; } }
+    private bool hasResult;
+    private int result_;
+    public bool HasResult { get { return hasResult; } }
+    public int Result { get { return result_; } }
+    private pbc::PopsicleList<global::ptt.GroupMembers> members_ = new pbc::PopsicleList<global::ptt.GroupMembers>();
+    public scg::IList<global::ptt.GroupMembers> MembersList { get { return members_; } }
+    public int MembersCount { get { return members_.Count; } }
+    public global::ptt.GroupMembers GetMembers(int index) { return members_[index]; }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<QueryMembersAck, Builder> {
+      public int Result { get { return result.Result; } set { SetResult(value); } }
+      public Builder SetResult(int value) { result.hasResult = true; result.result_ = value; return this; }
+      public pbc::IPopsicleList<global::ptt.GroupMembers> MembersList { get { return result.members_; } }
+      public Builder AddMembers(global::ptt.GroupMembers value) { result.members_.Add(value); return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class QueryContacts : pb::GeneratedMessage<QueryContacts, QueryContacts.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_QueryContacts__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<QueryContacts, QueryContacts.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_QueryContacts__FieldAccessorTable; } }
+    private bool hasDetail;
+    private global::ptt.rr.QueryContacts.Types.DetailLevel detail_ = global::ptt.rr.QueryContacts.Types.DetailLevel.INFOS;
+    public bool HasDetail { get { return hasDetail; } }
+    public global::ptt.rr.QueryContacts.Types.DetailLevel Detail { get { return detail_; } }
+    private bool hasTimestamp;
+    private uint timestamp_;
+    public bool HasTimestamp { get { return hasTimestamp; } }
+    public uint Timestamp { get { return timestamp_; } }
+    private bool hasOnlyOnline;
+    private bool onlyOnline_;
+    public bool HasOnlyOnline { get { return hasOnlyOnline; } }
+    public bool OnlyOnline { get { return onlyOnline_; } }
+    public static Builder CreateBuilder() { return new Builder(); }
+    #region Nested types
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public static partial class Types {
+      public enum DetailLevel {
+        ONLY_ID = 0,
+        INFOS = 1,
+      }
+    }
+    #endregion
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<QueryContacts, Builder> {
+      public global::ptt.rr.QueryContacts.Types.DetailLevel Detail { get { return result.Detail; } set { SetDetail(value); } }
+      public Builder SetDetail(global::ptt.rr.QueryContacts.Types.DetailLevel value) { result.hasDetail = true; result.detail_ = value; return this; }
+      public uint Timestamp { get { return result.Timestamp; } set { SetTimestamp(value); } }
+      public Builder SetTimestamp(uint value) { result.hasTimestamp = true; result.timestamp_ = value; return this; }
+      public bool OnlyOnline { get { return result.OnlyOnline; } set { SetOnlyOnline(value); } }
+      public Builder SetOnlyOnline(bool value) { result.hasOnlyOnline = true; result.onlyOnline_ = value; return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class QueryContactsAck : pb::GeneratedMessage<QueryContactsAck, QueryContactsAck.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_QueryContactsAck__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<QueryContactsAck, QueryContactsAck.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_QueryContactsAck__FieldAccessorTable; } }
+    private bool hasResult;
+    private int result_;
+    public bool HasResult { get { return hasResult; } }
+    public int Result { get { return result_; } }
+    private pbc::PopsicleList<global::ptt.User> users_ = new pbc::PopsicleList<global::ptt.User>();
+    public scg::IList<global::ptt.User> UsersList { get { return users_; } }
+    public int UsersCount { get { return users_.Count; } }
+    public global::ptt.User GetUsers(int index) { return users_[index]; }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<QueryContactsAck, Builder> {
+      public int Result { get { return result.Result; } set { SetResult(value); } }
+      public Builder SetResult(int value) { result.hasResult = true; result.result_ = value; return this; }
+      public pbc::IPopsicleList<global::ptt.User> UsersList { get { return result.users_; } }
+      public Builder AddUsers(global::ptt.User value) { result.users_.Add(value); return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class QueryUsers : pb::GeneratedMessage<QueryUsers, QueryUsers.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_QueryUsers__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<QueryUsers, QueryUsers.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_QueryUsers__FieldAccessorTable; } }
+    private pbc::PopsicleList<uint> uids_ = new pbc::PopsicleList<uint>();
+    public scg::IList<uint> UidsList { get { return uids_; } }
+    public int UidsCount { get { return uids_.Count; } }
+    public uint GetUids(int index) { return uids_[index]; }
+    private bool hasOnlyOnline;
+    private bool onlyOnline_;
+    public bool HasOnlyOnline { get { return hasOnlyOnline; } }
+    public bool OnlyOnline { get { return onlyOnline_; } }
+    private bool hasDepartment;
+    private uint department_;
+    public bool HasDepartment { get { return hasDepartment; } }
+    public uint Department { get { return department_; } }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<QueryUsers, Builder> {
+      public pbc::IPopsicleList<uint> UidsList { get { return result.uids_; } }
+      public Builder AddUids(uint value) { result.uids_.Add(value); return this; }
+      public bool OnlyOnline { get { return result.OnlyOnline; } set { SetOnlyOnline(value); } }
+      public Builder SetOnlyOnline(bool value) { result.hasOnlyOnline = true; result.onlyOnline_ = value; return this; }
+      public uint Department { get { return result.Department; } set { SetDepartment(value); } }
+      public Builder SetDepartment(uint value) { result.hasDepartment = true; result.department_ = value; return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class QueryUsersAck : pb::GeneratedMessage<QueryUsersAck, QueryUsersAck.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_QueryUsersAck__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<QueryUsersAck, QueryUsersAck.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_QueryUsersAck__FieldAccessorTable; } }
+    private bool hasResult;
+    private int result_;
+    public bool HasResult { get { return hasResult; } }
+    public int Result { get { return result_; } }
+    private bool hasOnlyOnline;
+    private bool onlyOnline_;
+    public bool HasOnlyOnline { get { return hasOnlyOnline; } }
+    public bool OnlyOnline { get { return onlyOnline_; } }
+    private bool hasDepartment;
+    private uint department_;
+    public bool HasDepartment { get { return hasDepartment; } }
+    public uint Department { get { return department_; } }
+    private pbc::PopsicleList<global::ptt.User> users_ = new pbc::PopsicleList<global::ptt.User>();
+    public scg::IList<global::ptt.User> UsersList { get { return users_; } }
+    public int UsersCount { get { return users_.Count; } }
+    public global::ptt.User GetUsers(int index) { return users_[index]; }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<QueryUsersAck, Builder> {
+      public int Result { get { return result.Result; } set { SetResult(value); } }
+      public Builder SetResult(int value) { result.hasResult = true; result.result_ = value; return this; }
+      public bool OnlyOnline { get { return result.OnlyOnline; } set { SetOnlyOnline(value); } }
+      public Builder SetOnlyOnline(bool value) { result.hasOnlyOnline = true; result.onlyOnline_ = value; return this; }
+      public uint Department { get { return result.Department; } set { SetDepartment(value); } }
+      public Builder SetDepartment(uint value) { result.hasDepartment = true; result.department_ = value; return this; }
+      public pbc::IPopsicleList<global::ptt.User> UsersList { get { return result.users_; } }
+      public Builder AddUsers(global::ptt.User value) { result.users_.Add(value); return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class QueryDepartments : pb::GeneratedMessage<QueryDepartments, QueryDepartments.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_QueryDepartments__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<QueryDepartments, QueryDepartments.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_QueryDepartments__FieldAccessorTable; } }
+    private bool hasQueryOption;
+    private global::ptt.rr.QueryDepartments.Types.QueryOption queryOption_ = global::ptt.rr.QueryDepartments.Types.QueryOption.SELF_SUBS;
+    public bool HasQueryOption { get { return hasQueryOption; } }
+    public global::ptt.rr.QueryDepartments.Types.QueryOption QueryOption { get { return queryOption_; } }
+    private pbc::PopsicleList<uint> departIds_ = new pbc::PopsicleList<uint>();
+    public scg::IList<uint> DepartIdsList { get { return departIds_; } }
+    public int DepartIdsCount { get { return departIds_.Count; } }
+    public uint GetDepartIds(int index) { return departIds_[index]; }
+    private bool hasQueryGroupOption;
+    private global::ptt.rr.QueryDepartments.Types.QueryGroupOption queryGroupOption_ = global::ptt.rr.QueryDepartments.Types.QueryGroupOption.ONLY_BUILTIN;
+    public bool HasQueryGroupOption { get { return hasQueryGroupOption; } }
+    public global::ptt.rr.QueryDepartments.Types.QueryGroupOption QueryGroupOption { get { return queryGroupOption_; } }
+    public static Builder CreateBuilder() { return new Builder(); }
+    #region Nested types
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public static partial class Types {
+      public enum QueryOption {
+        SELF_SUBS = 0,
+        ONLY_SUBS = 1,
+        EXPLICIT = 2,
+        PARALLEL = 3,
+      }
+      public enum QueryGroupOption {
+        ONLY_BUILTIN = 0,
+        ONLY_STATIC = 1,
+        BUILTIN_AND_STATIC = 2,
+      }
+    }
+    #endregion
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<QueryDepartments, Builder> {
+      public global::ptt.rr.QueryDepartments.Types.QueryOption QueryOption { get { return result.QueryOption; } set { SetQueryOption(value); } }
+      public Builder SetQueryOption(global::ptt.rr.QueryDepartments.Types.QueryOption value) { result.hasQueryOption = true; result.queryOption_ = value; return this; }
+      public pbc::IPopsicleList<uint> DepartIdsList { get { return result.departIds_; } }
+      public Builder AddDepartIds(uint value) { result.departIds_.Add(value); return this; }
+      public global::ptt.rr.QueryDepartments.Types.QueryGroupOption QueryGroupOption { get { return result.QueryGroupOption; } set { SetQueryGroupOption(value); } }
+      public Builder SetQueryGroupOption(global::ptt.rr.QueryDepartments.Types.QueryGroupOption value) { result.hasQueryGroupOption = true; result.queryGroupOption_ = value; return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class QueryDepartmentsAck : pb::GeneratedMessage<QueryDepartmentsAck, QueryDepartmentsAck.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_QueryDepartmentsAck__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<QueryDepartmentsAck, QueryDepartmentsAck.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_QueryDepartmentsAck__FieldAccessorTable; } }
+    private bool hasResult;
+    private int result_;
+    public bool HasResult { get { return hasResult; } }
+    public int Result { get { return result_; } }
+    private pbc::PopsicleList<global::ptt.Department> departments_ = new pbc::PopsicleList<global::ptt.Department>();
+    public scg::IList<global::ptt.Department> DepartmentsList { get { return departments_; } }
+    public int DepartmentsCount { get { return departments_.Count; } }
+    public global::ptt.Department GetDepartments(int index) { return departments_[index]; }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<QueryDepartmentsAck, Builder> {
+      public int Result { get { return result.Result; } set { SetResult(value); } }
+      public Builder SetResult(int value) { result.hasResult = true; result.result_ = value; return this; }
+      public pbc::IPopsicleList<global::ptt.Department> DepartmentsList { get { return result.departments_; } }
+      public Builder AddDepartments(global::ptt.Department value) { result.departments_.Add(value); return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class QueryDepartmentMembers : pb::GeneratedMessage<QueryDepartmentMembers, QueryDepartmentMembers.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_QueryDepartmentMembers__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<QueryDepartmentMembers, QueryDepartmentMembers.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_QueryDepartmentMembers__FieldAccessorTable; } }
+    private pbc::PopsicleList<uint> dids_ = new pbc::PopsicleList<uint>();
+    public scg::IList<uint> DidsList { get { return dids_; } }
+    public int DidsCount { get { return dids_.Count; } }
+    public uint GetDids(int index) { return dids_[index]; }
+    private bool hasOnlyOnline;
+    private bool onlyOnline_;
+    public bool HasOnlyOnline { get { return hasOnlyOnline; } }
+    public bool OnlyOnline { get { return onlyOnline_; } }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<QueryDepartmentMembers, Builder> {
+      public pbc::IPopsicleList<uint> DidsList { get { return result.dids_; } }
+      public Builder AddDids(uint value) { result.dids_.Add(value); return this; }
+      public bool OnlyOnline { get { return result.OnlyOnline; } set { SetOnlyOnline(value); } }
+      public Builder SetOnlyOnline(bool value) { result.hasOnlyOnline = true; result.onlyOnline_ = value; return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class QueryDepartmentMembersAck : pb::GeneratedMessage<QueryDepartmentMembersAck, QueryDepartmentMembersAck.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_QueryDepartmentMembersAck__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<QueryDepartmentMembersAck, QueryDepartmentMembersAck.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_QueryDepartmentMembersAck__FieldAccessorTable; } }
+    private bool hasResult;
+    private int result_;
+    public bool HasResult { get { return hasResult; } }
+    public int Result { get { return result_; } }
+    private pbc::PopsicleList<global::ptt.DepartmentMembers> members_ = new pbc::PopsicleList<global::ptt.DepartmentMembers>();
+    public scg::IList<global::ptt.DepartmentMembers> MembersList { get { return members_; } }
+    public int MembersCount { get { return members_.Count; } }
+    public global::ptt.DepartmentMembers GetMembers(int index) { return members_[index]; }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<QueryDepartmentMembersAck, Builder> {
+      public int Result { get { return result.Result; } set { SetResult(value); } }
+      public Builder SetResult(int value) { result.hasResult = true; result.result_ = value; return this; }
+      public pbc::IPopsicleList<global::ptt.DepartmentMembers> MembersList { get { return result.members_; } }
+      public Builder AddMembers(global::ptt.DepartmentMembers value) { result.members_.Add(value); return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class QueryDepartmentTree : pb::GeneratedMessage<QueryDepartmentTree, QueryDepartmentTree.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_QueryDepartmentTree__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<QueryDepartmentTree, QueryDepartmentTree.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_QueryDepartmentTree__FieldAccessorTable; } }
+    private bool hasDid;
+    private uint did_;
+    public bool HasDid { get { return hasDid; } }
+    public uint Did { get { return did_; } }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<QueryDepartmentTree, Builder> {
+      public uint Did { get { return result.Did; } set { SetDid(value); } }
+      public Builder SetDid(uint value) { result.hasDid = true; result.did_ = value; return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class QueryDepartmentTreeAck : pb::GeneratedMessage<QueryDepartmentTreeAck, QueryDepartmentTreeAck.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_QueryDepartmentTreeAck__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<QueryDepartmentTreeAck, QueryDepartmentTreeAck.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_QueryDepartmentTreeAck__FieldAccessorTable; } }
+    private bool hasResult;
+    private int result_;
+    public bool HasResult { get { return hasResult; } }
+    public int Result { get { return result_; } }
+    private bool hasDepartment;
+    private global::ptt.Department department_;
+    public bool HasDepartment { get { return hasDepartment; } }
+    public global::ptt.Department Department { get { return department_ ?? global::ptt.Department.DefaultInstance; } }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<QueryDepartmentTreeAck, Builder> {
+      public int Result { get { return result.Result; } set { SetResult(value); } }
+      public Builder SetResult(int value) { result.hasResult = true; result.result_ = value; return this; }
+      public global::ptt.Department Department { get { return result.Department; } set { SetDepartment(value); } }
+      public Builder SetDepartment(global::ptt.Department value) { result.hasDepartment = true; result.department_ = value; return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class JoinGroup : pb::GeneratedMessage<JoinGroup, JoinGroup.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_JoinGroup__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<JoinGroup, JoinGroup.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_JoinGroup__FieldAccessorTable; } }
+    private bool hasGid;
+    private uint gid_;
+    public bool HasGid { get { return hasGid; } }
+    public uint Gid { get { return gid_; } }
+    private bool hasUid;
+    private uint uid_;
+    public bool HasUid { get { return hasUid; } }
+    public uint Uid { get { return uid_; } }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<JoinGroup, Builder> {
+      public uint Gid { get { return result.Gid; } set { SetGid(value); } }
+      public Builder SetGid(uint value) { result.hasGid = true; result.gid_ = value; return this; }
+      public uint Uid { get { return result.Uid; } set { SetUid(value); } }
+      public Builder SetUid(uint value) { result.hasUid = true; result.uid_ = value; return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class JoinGroupAck : pb::GeneratedMessage<JoinGroupAck, JoinGroupAck.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_JoinGroupAck__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<JoinGroupAck, JoinGroupAck.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_JoinGroupAck__FieldAccessorTable; } }
+    private bool hasResult;
+    private int result_;
+    public bool HasResult { get { return hasResult; } }
+    public int Result { get { return result_; } }
+    private bool hasGid;
+    private uint gid_;
+    public bool HasGid { get { return hasGid; } }
+    public uint Gid { get { return gid_; } }
+    private bool hasIp;
+    private uint ip_;
+    public bool HasIp { get { return hasIp; } }
+    public uint Ip { get { return ip_; } }
+    private bool hasPort;
+    private uint port_;
+    public bool HasPort { get { return hasPort; } }
+    public uint Port { get { return port_; } }
+    private bool hasPayload;
+    private uint payload_;
+    public bool HasPayload { get { return hasPayload; } }
+    public uint Payload { get { return payload_; } }
+    private bool hasToken;
+    private uint token_;
+    public bool HasToken { get { return hasToken; } }
+    public uint Token { get { return token_; } }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<JoinGroupAck, Builder> {
+      public int Result { get { return result.Result; } set { SetResult(value); } }
+      public Builder SetResult(int value) { result.hasResult = true; result.result_ = value; return this; }
+      public uint Gid { get { return result.Gid; } set { SetGid(value); } }
+      public Builder SetGid(uint value) { result.hasGid = true; result.gid_ = value; return this; }
+      public uint Ip { get { return result.Ip; } set { SetIp(value); } }
+      public Builder SetIp(uint value) { result.hasIp = true; result.ip_ = value; return this; }
+      public uint Port { get { return result.Port; } set { SetPort(value); } }
+      public Builder SetPort(uint value) { result.hasPort = true; result.port_ = value; return this; }
+      public uint Payload { get { return result.Payload; } set { SetPayload(value); } }
+      public Builder SetPayload(uint value) { result.hasPayload = true; result.payload_ = value; return this; }
+      public uint Token { get { return result.Token; } set { SetToken(value); } }
+      public Builder SetToken(uint value) { result.hasToken = true; result.token_ = value; return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class LeaveGroup : pb::GeneratedMessage<LeaveGroup, LeaveGroup.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_LeaveGroup__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<LeaveGroup, LeaveGroup.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_LeaveGroup__FieldAccessorTable; } }
+    private bool hasGid;
+    private uint gid_;
+    public bool HasGid { get { return hasGid; } }
+    public uint Gid { get { return gid_; } }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<LeaveGroup, Builder> {
+      public uint Gid { get { return result.Gid; } set { SetGid(value); } }
+      public Builder SetGid(uint value) { result.hasGid = true; result.gid_ = value; return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class LeaveGroupAck : pb::GeneratedMessage<LeaveGroupAck, LeaveGroupAck.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_LeaveGroupAck__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<LeaveGroupAck, LeaveGroupAck.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_LeaveGroupAck__FieldAccessorTable; } }
+    private bool hasResult;
+    private int result_;
+    public bool HasResult { get { return hasResult; } }
+    public int Result { get { return result_; } }
+    private bool hasGid;
+    private uint gid_;
+    public bool HasGid { get { return hasGid; } }
+    public uint Gid { get { return gid_; } }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<LeaveGroupAck, Builder> {
+      public int Result { get { return result.Result; } set { SetResult(value); } }
+      public Builder SetResult(int value) { result.hasResult = true; result.result_ = value; return this; }
+      public uint Gid { get { return result.Gid; } set { SetGid(value); } }
+      public Builder SetGid(uint value) { result.hasGid = true; result.gid_ = value; return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class RequestMic : pb::GeneratedMessage<RequestMic, RequestMic.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_RequestMic__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<RequestMic, RequestMic.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_RequestMic__FieldAccessorTable; } }
+    private bool hasGid;
+    private uint gid_;
+    public bool HasGid { get { return hasGid; } }
+    public uint Gid { get { return gid_; } }
+    private bool hasUid;
+    private uint uid_;
+    public bool HasUid { get { return hasUid; } }
+    public uint Uid { get { return uid_; } }
+    private bool hasPayload;
+    private uint payload_;
+    public bool HasPayload { get { return hasPayload; } }
+    public uint Payload { get { return payload_; } }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<RequestMic, Builder> {
+      public uint Gid { get { return result.Gid; } set { SetGid(value); } }
+      public Builder SetGid(uint value) { result.hasGid = true; result.gid_ = value; return this; }
+      public uint Uid { get { return result.Uid; } set { SetUid(value); } }
+      public Builder SetUid(uint value) { result.hasUid = true; result.uid_ = value; return this; }
+      public uint Payload { get { return result.Payload; } set { SetPayload(value); } }
+      public Builder SetPayload(uint value) { result.hasPayload = true; result.payload_ = value; return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class RequestMicAck : pb::GeneratedMessage<RequestMicAck, RequestMicAck.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_RequestMicAck__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<RequestMicAck, RequestMicAck.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_RequestMicAck__FieldAccessorTable; } }
+    private bool hasResult;
+    private int result_;
+    public bool HasResult { get { return hasResult; } }
+    public int Result { get { return result_; } }
+    private bool hasGid;
+    private uint gid_;
+    public bool HasGid { get { return hasGid; } }
+    public uint Gid { get { return gid_; } }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<RequestMicAck, Builder> {
+      public int Result { get { return result.Result; } set { SetResult(value); } }
+      public Builder SetResult(int value) { result.hasResult = true; result.result_ = value; return this; }
+      public uint Gid { get { return result.Gid; } set { SetGid(value); } }
+      public Builder SetGid(uint value) { result.hasGid = true; result.gid_ = value; return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class ReleaseMic : pb::GeneratedMessage<ReleaseMic, ReleaseMic.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_ReleaseMic__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<ReleaseMic, ReleaseMic.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_ReleaseMic__FieldAccessorTable; } }
+    private bool hasGid;
+    private uint gid_;
+    public bool HasGid { get { return hasGid; } }
+    public uint Gid { get { return gid_; } }
+    private bool hasUid;
+    private uint uid_;
+    public bool HasUid { get { return hasUid; } }
+    public uint Uid { get { return uid_; } }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<ReleaseMic, Builder> {
+      public uint Gid { get { return result.Gid; } set { SetGid(value); } }
+      public Builder SetGid(uint value) { result.hasGid = true; result.gid_ = value; return this; }
+      public uint Uid { get { return result.Uid; } set { SetUid(value); } }
+      public Builder SetUid(uint value) { result.hasUid = true; result.uid_ = value; return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class ReleaseMicAck : pb::GeneratedMessage<ReleaseMicAck, ReleaseMicAck.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_ReleaseMicAck__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<ReleaseMicAck, ReleaseMicAck.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_ReleaseMicAck__FieldAccessorTable; } }
+    private bool hasResult;
+    private int result_;
+    public bool HasResult { get { return hasResult; } }
+    public int Result { get { return result_; } }
+    private bool hasGid;
+    private uint gid_;
+    public bool HasGid { get { return hasGid; } }
+    public uint Gid { get { return gid_; } }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<ReleaseMicAck, Builder> {
+      public int Result { get { return result.Result; } set { SetResult(value); } }
+      public Builder SetResult(int value) { result.hasResult = true; result.result_ = value; return this; }
+      public uint Gid { get { return result.Gid; } set { SetGid(value); } }
+      public Builder SetGid(uint value) { result.hasGid = true; result.gid_ = value; return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class Call : pb::GeneratedMessage<Call, Call.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_Call__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<Call, Call.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_Call__FieldAccessorTable; } }
+    private pbc::PopsicleList<uint> uids_ = new pbc::PopsicleList<uint>();
+    public scg::IList<uint> UidsList { get { return uids_; } }
+    public int UidsCount { get { return uids_.Count; } }
+    public uint GetUids(int index) { return uids_[index]; }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<Call, Builder> {
+      public pbc::IPopsicleList<uint> UidsList { get { return result.uids_; } }
+      public Builder AddUids(uint value) { result.uids_.Add(value); return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class CallAck : pb::GeneratedMessage<CallAck, CallAck.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_CallAck__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<CallAck, CallAck.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_CallAck__FieldAccessorTable; } }
+    private bool hasResult;
+    private int result_;
+    public bool HasResult { get { return hasResult; } }
+    public int Result { get { return result_; } }
+    private pbc::PopsicleList<uint> uids_ = new pbc::PopsicleList<uint>();
+    public scg::IList<uint> UidsList { get { return uids_; } }
+    public int UidsCount { get { return uids_.Count; } }
+    public uint GetUids(int index) { return uids_[index]; }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<CallAck, Builder> {
+      public int Result { get { return result.Result; } set { SetResult(value); } }
+      public Builder SetResult(int value) { result.hasResult = true; result.result_ = value; return this; }
+      public pbc::IPopsicleList<uint> UidsList { get { return result.uids_; } }
+      public Builder AddUids(uint value) { result.uids_.Add(value); return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class QuickDial : pb::GeneratedMessage<QuickDial, QuickDial.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_QuickDial__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<QuickDial, QuickDial.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_QuickDial__FieldAccessorTable; } }
+    private bool hasNums;
+    private string nums_ = "";
+    public bool HasNums { get { return hasNums; } }
+    public string Nums { get { return nums_; } }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<QuickDial, Builder> {
+      public string Nums { get { return result.Nums; } set { SetNums(value); } }
+      public Builder SetNums(string value) { result.hasNums = true; result.nums_ = value; return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class QuickDialAck : pb::GeneratedMessage<QuickDialAck, QuickDialAck.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_QuickDialAck__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<QuickDialAck, QuickDialAck.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_QuickDialAck__FieldAccessorTable; } }
+    private bool hasResult;
+    private int result_;
+    public bool HasResult { get { return hasResult; } }
+    public int Result { get { return result_; } }
+    private bool hasUserinfo;
+    private global::ptt.UserInfo userinfo_;
+    public bool HasUserinfo { get { return hasUserinfo; } }
+    public global::ptt.UserInfo Userinfo { get { return userinfo_ ?? global::ptt.UserInfo.DefaultInstance; } }
+    private pbc::PopsicleList<global::ptt.UserInfo> duplicate_ = new pbc::PopsicleList<global::ptt.UserInfo>();
+    public scg::IList<global::ptt.UserInfo> DuplicateList { get { return duplicate_; } }
+    public int DuplicateCount { get { return duplicate_.Count; } }
+    public global::ptt.UserInfo GetDuplicate(int index) { return duplicate_[index]; }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<QuickDialAck, Builder> {
+      public int Result { get { return result.Result; } set { SetResult(value); } }
+      public Builder SetResult(int value) { result.hasResult = true; result.result_ = value; return this; }
+      public global::ptt.UserInfo Userinfo { get { return result.Userinfo; } set { SetUserinfo(value); } }
+      public Builder SetUserinfo(global::ptt.UserInfo value) { result.hasUserinfo = true; result.userinfo_ = value; return this; }
+      public pbc::IPopsicleList<global::ptt.UserInfo> DuplicateList { get { return result.duplicate_; } }
+      public Builder AddDuplicate(global::ptt.UserInfo value) { result.duplicate_.Add(value); return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class ChangeName : pb::GeneratedMessage<ChangeName, ChangeName.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_ChangeName__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<ChangeName, ChangeName.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_ChangeName__FieldAccessorTable; } }
+    private bool hasName;
+    private string name_ = "";
+    public bool HasName { get { return hasName; } }
+    public string Name { get { return name_; } }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<ChangeName, Builder> {
+      public string Name { get { return result.Name; } set { SetName(value); } }
+      public Builder SetName(string value) { result.hasName = true; result.name_ = value; return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class ChangeNameAck : pb::GeneratedMessage<ChangeNameAck, ChangeNameAck.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_ChangeNameAck__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<ChangeNameAck, ChangeNameAck.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_ChangeNameAck__FieldAccessorTable; } }
+    private bool hasResult;
+    private int result_;
+    public bool HasResult { get { return hasResult; } }
+    public int Result { get { return result_; } }
+    private bool hasName;
+    private string name_ = "";
+    public bool HasName { get { return hasName; } }
+    public string Name { get { return name_; } }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<ChangeNameAck, Builder> {
+      public int Result { get { return result.Result; } set { SetResult(value); } }
+      public Builder SetResult(int value) { result.hasResult = true; result.result_ = value; return this; }
+      public string Name { get { return result.Name; } set { SetName(value); } }
+      public Builder SetName(string value) { result.hasName = true; result.name_ = value; return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class ChangePassword : pb::GeneratedMessage<ChangePassword, ChangePassword.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_ChangePassword__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<ChangePassword, ChangePassword.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_ChangePassword__FieldAccessorTable; } }
+    private bool hasOldPwdMd5;
+    private string oldPwdMd5_ = "";
+    public bool HasOldPwdMd5 { get { return hasOldPwdMd5; } }
+    public string OldPwdMd5 { get { return oldPwdMd5_; } }
+    private bool hasNewPwdMd5;
+    private string newPwdMd5_ = "";
+    public bool HasNewPwdMd5 { get { return hasNewPwdMd5; } }
+    public string NewPwdMd5 { get { return newPwdMd5_; } }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<ChangePassword, Builder> {
+      public string OldPwdMd5 { get { return result.OldPwdMd5; } set { SetOldPwdMd5(value); } }
+      public Builder SetOldPwdMd5(string value) { result.hasOldPwdMd5 = true; result.oldPwdMd5_ = value; return this; }
+      public string NewPwdMd5 { get { return result.NewPwdMd5; } set { SetNewPwdMd5(value); } }
+      public Builder SetNewPwdMd5(string value) { result.hasNewPwdMd5 = true; result.newPwdMd5_ = value; return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class ChangePasswordAck : pb::GeneratedMessage<ChangePasswordAck, ChangePasswordAck.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_ChangePasswordAck__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<ChangePasswordAck, ChangePasswordAck.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_ChangePasswordAck__FieldAccessorTable; } }
+    private bool hasResult;
+    private int result_;
+    public bool HasResult { get { return hasResult; } }
+    public int Result { get { return result_; } }
+    private bool hasPassword;
+    private string password_ = "";
+    public bool HasPassword { get { return hasPassword; } }
+    public string Password { get { return password_; } }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<ChangePasswordAck, Builder> {
+      public int Result { get { return result.Result; } set { SetResult(value); } }
+      public Builder SetResult(int value) { result.hasResult = true; result.result_ = value; return this; }
+      public string Password { get { return result.Password; } set { SetPassword(value); } }
+      public Builder SetPassword(string value) { result.hasPassword = true; result.password_ = value; return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class MakeContacts : pb::GeneratedMessage<MakeContacts, MakeContacts.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_MakeContacts__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<MakeContacts, MakeContacts.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_MakeContacts__FieldAccessorTable; } }
+    private bool hasText;
+    private string text_ = "";
+    public bool HasText { get { return hasText; } }
+    public string Text { get { return text_; } }
+    private pbc::PopsicleList<string> accounts_ = new pbc::PopsicleList<string>();
+    public scg::IList<string> AccountsList { get { return accounts_; } }
+    public int AccountsCount { get { return accounts_.Count; } }
+    public string GetAccounts(int index) { return accounts_[index]; }
+    private pbc::PopsicleList<uint> uids_ = new pbc::PopsicleList<uint>();
+    public scg::IList<uint> UidsList { get { return uids_; } }
+    public int UidsCount { get { return uids_.Count; } }
+    public uint GetUids(int index) { return uids_[index]; }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<MakeContacts, Builder> {
+      public string Text { get { return result.Text; } set { SetText(value); } }
+      public Builder SetText(string value) { result.hasText = true; result.text_ = value; return this; }
+      public pbc::IPopsicleList<string> AccountsList { get { return result.accounts_; } }
+      public Builder AddAccounts(string value) { result.accounts_.Add(value); return this; }
+      public pbc::IPopsicleList<uint> UidsList { get { return result.uids_; } }
+      public Builder AddUids(uint value) { result.uids_.Add(value); return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class MakeContactsAck : pb::GeneratedMessage<MakeContactsAck, MakeContactsAck.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_MakeContactsAck__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<MakeContactsAck, MakeContactsAck.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_MakeContactsAck__FieldAccessorTable; } }
+    private bool hasResult;
+    private int result_;
+    public bool HasResult { get { return hasResult; } }
+    public int Result { get { return result_; } }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<MakeContactsAck, Builder> {
+      public int Result { get { return result.Result; } set { SetResult(value); } }
+      public Builder SetResult(int value) { result.hasResult = true; result.result_ = value; return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class MakeContactsResponse : pb::GeneratedMessage<MakeContactsResponse, MakeContactsResponse.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_MakeContactsResponse__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<MakeContactsResponse, MakeContactsResponse.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_MakeContactsResponse__FieldAccessorTable; } }
+    private pbc::PopsicleList<uint> acceptUids_ = new pbc::PopsicleList<uint>();
+    public scg::IList<uint> AcceptUidsList { get { return acceptUids_; } }
+    public int AcceptUidsCount { get { return acceptUids_.Count; } }
+    public uint GetAcceptUids(int index) { return acceptUids_[index]; }
+    private pbc::PopsicleList<uint> refusedUids_ = new pbc::PopsicleList<uint>();
+    public scg::IList<uint> RefusedUidsList { get { return refusedUids_; } }
+    public int RefusedUidsCount { get { return refusedUids_.Count; } }
+    public uint GetRefusedUids(int index) { return refusedUids_[index]; }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<MakeContactsResponse, Builder> {
+      public pbc::IPopsicleList<uint> AcceptUidsList { get { return result.acceptUids_; } }
+      public Builder AddAcceptUids(uint value) { result.acceptUids_.Add(value); return this; }
+      public pbc::IPopsicleList<uint> RefusedUidsList { get { return result.refusedUids_; } }
+      public Builder AddRefusedUids(uint value) { result.refusedUids_.Add(value); return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class MakeContactsResponseAck : pb::GeneratedMessage<MakeContactsResponseAck, MakeContactsResponseAck.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_MakeContactsResponseAck__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<MakeContactsResponseAck, MakeContactsResponseAck.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_MakeContactsResponseAck__FieldAccessorTable; } }
+    private bool hasResult;
+    private int result_;
+    public bool HasResult { get { return hasResult; } }
+    public int Result { get { return result_; } }
+    private pbc::PopsicleList<uint> newContactsUids_ = new pbc::PopsicleList<uint>();
+    public scg::IList<uint> NewContactsUidsList { get { return newContactsUids_; } }
+    public int NewContactsUidsCount { get { return newContactsUids_.Count; } }
+    public uint GetNewContactsUids(int index) { return newContactsUids_[index]; }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<MakeContactsResponseAck, Builder> {
+      public int Result { get { return result.Result; } set { SetResult(value); } }
+      public Builder SetResult(int value) { result.hasResult = true; result.result_ = value; return this; }
+      public pbc::IPopsicleList<uint> NewContactsUidsList { get { return result.newContactsUids_; } }
+      public Builder AddNewContactsUids(uint value) { result.newContactsUids_.Add(value); return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class RemoveContacts : pb::GeneratedMessage<RemoveContacts, RemoveContacts.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_RemoveContacts__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<RemoveContacts, RemoveContacts.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_RemoveContacts__FieldAccessorTable; } }
+    private pbc::PopsicleList<uint> uids_ = new pbc::PopsicleList<uint>();
+    public scg::IList<uint> UidsList { get { return uids_; } }
+    public int UidsCount { get { return uids_.Count; } }
+    public uint GetUids(int index) { return uids_[index]; }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<RemoveContacts, Builder> {
+      public pbc::IPopsicleList<uint> UidsList { get { return result.uids_; } }
+      public Builder AddUids(uint value) { result.uids_.Add(value); return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class RemoveContactsAck : pb::GeneratedMessage<RemoveContactsAck, RemoveContactsAck.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_RemoveContactsAck__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<RemoveContactsAck, RemoveContactsAck.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_RemoveContactsAck__FieldAccessorTable; } }
+    private bool hasResult;
+    private int result_;
+    public bool HasResult { get { return hasResult; } }
+    public int Result { get { return result_; } }
+    private pbc::PopsicleList<uint> rmUids_ = new pbc::PopsicleList<uint>();
+    public scg::IList<uint> RmUidsList { get { return rmUids_; } }
+    public int RmUidsCount { get { return rmUids_.Count; } }
+    public uint GetRmUids(int index) { return rmUids_[index]; }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<RemoveContactsAck, Builder> {
+      public int Result { get { return result.Result; } set { SetResult(value); } }
+      public Builder SetResult(int value) { result.hasResult = true; result.result_ = value; return this; }
+      public pbc::IPopsicleList<uint> RmUidsList { get { return result.rmUids_; } }
+      public Builder AddRmUids(uint value) { result.rmUids_.Add(value); return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class ReportLocation : pb::GeneratedMessage<ReportLocation, ReportLocation.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_ReportLocation__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<ReportLocation, ReportLocation.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_ReportLocation__FieldAccessorTable; } }
+    private bool hasTimestamp;
+    private uint timestamp_;
+    public bool HasTimestamp { get { return hasTimestamp; } }
+    public uint Timestamp { get { return timestamp_; } }
+    private bool hasCoordinate;
+    private global::ptt.Coordinate coordinate_;
+    public bool HasCoordinate { get { return hasCoordinate; } }
+    public global::ptt.Coordinate Coordinate { get { return coordinate_ ?? global::ptt.Coordinate.DefaultInstance; } }
+    private bool hasAddress;
+    private string address_ = "";
+    public bool HasAddress { get { return hasAddress; } }
+    public string Address { get { return address_; } }
+    private bool hasDatetime;
+    private global::ptt.DateTime datetime_;
+    public bool HasDatetime { get { return hasDatetime; } }
+    public global::ptt.DateTime Datetime { get { return datetime_ ?? global::ptt.DateTime.DefaultInstance; } }
+    private pbc::PopsicleList<global::ptt.Location> locations_ = new pbc::PopsicleList<global::ptt.Location>();
+    public scg::IList<global::ptt.Location> LocationsList { get { return locations_; } }
+    public int LocationsCount { get { return locations_.Count; } }
+    public global::ptt.Location GetLocations(int index) { return locations_[index]; }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<ReportLocation, Builder> {
+      public uint Timestamp { get { return result.Timestamp; } set { SetTimestamp(value); } }
+      public Builder SetTimestamp(uint value) { result.hasTimestamp = true; result.timestamp_ = value; return this; }
+      public global::ptt.Coordinate Coordinate { get { return result.Coordinate; } set { SetCoordinate(value); } }
+      public Builder SetCoordinate(global::ptt.Coordinate value) { result.hasCoordinate = true; result.coordinate_ = value; return this; }
+      public string Address { get { return result.Address; } set { SetAddress(value); } }
+      public Builder SetAddress(string value) { result.hasAddress = true; result.address_ = value; return this; }
+      public global::ptt.DateTime Datetime { get { return result.Datetime; } set { SetDatetime(value); } }
+      public Builder SetDatetime(global::ptt.DateTime value) { result.hasDatetime = true; result.datetime_ = value; return this; }
+      public pbc::IPopsicleList<global::ptt.Location> LocationsList { get { return result.locations_; } }
+      public Builder AddLocations(global::ptt.Location value) { result.locations_.Add(value); return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class ReportLocationAck : pb::GeneratedMessage<ReportLocationAck, ReportLocationAck.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_ReportLocationAck__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<ReportLocationAck, ReportLocationAck.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_ReportLocationAck__FieldAccessorTable; } }
+    private bool hasResult;
+    private int result_;
+    public bool HasResult { get { return hasResult; } }
+    public int Result { get { return result_; } }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<ReportLocationAck, Builder> {
+      public int Result { get { return result.Result; } set { SetResult(value); } }
+      public Builder SetResult(int value) { result.hasResult = true; result.result_ = value; return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class Kick : pb::GeneratedMessage<Kick, Kick.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_Kick__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<Kick, Kick.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_Kick__FieldAccessorTable; } }
+    private pbc::PopsicleList<uint> uid_ = new pbc::PopsicleList<uint>();
+    public scg::IList<uint> UidList { get { return uid_; } }
+    public int UidCount { get { return uid_.Count; } }
+    public uint GetUid(int index) { return uid_[index]; }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<Kick, Builder> {
+      public pbc::IPopsicleList<uint> UidList { get { return result.uid_; } }
+      public Builder AddUid(uint value) { result.uid_.Add(value); return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class KickAck : pb::GeneratedMessage<KickAck, KickAck.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_KickAck__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<KickAck, KickAck.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_KickAck__FieldAccessorTable; } }
+    private bool hasResult;
+    private int result_;
+    public bool HasResult { get { return hasResult; } }
+    public int Result { get { return result_; } }
+    private pbc::PopsicleList<uint> kickedUids_ = new pbc::PopsicleList<uint>();
+    public scg::IList<uint> KickedUidsList { get { return kickedUids_; } }
+    public int KickedUidsCount { get { return kickedUids_.Count; } }
+    public uint GetKickedUids(int index) { return kickedUids_[index]; }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<KickAck, Builder> {
+      public int Result { get { return result.Result; } set { SetResult(value); } }
+      public Builder SetResult(int value) { result.hasResult = true; result.result_ = value; return this; }
+      public pbc::IPopsicleList<uint> KickedUidsList { get { return result.kickedUids_; } }
+      public Builder AddKickedUids(uint value) { result.kickedUids_.Add(value); return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class CreateGroup : pb::GeneratedMessage<CreateGroup, CreateGroup.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_CreateGroup__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<CreateGroup, CreateGroup.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_CreateGroup__FieldAccessorTable; } }
+    private bool hasName;
+    private string name_ = "";
+    public bool HasName { get { return hasName; } }
+    public string Name { get { return name_; } }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<CreateGroup, Builder> {
+      public string Name { get { return result.Name; } set { SetName(value); } }
+      public Builder SetName(string value) { result.hasName = true; result.name_ = value; return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class CreateGroupAck : pb::GeneratedMessage<CreateGroupAck, CreateGroupAck.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_CreateGroupAck__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<CreateGroupAck, CreateGroupAck.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_CreateGroupAck__FieldAccessorTable; } }
+    private bool hasResult;
+    private int result_;
+    public bool HasResult { get { return hasResult; } }
+    public int Result { get { return result_; } }
+    private bool hasGroup;
+    private global::ptt.Group group_;
+    public bool HasGroup { get { return hasGroup; } }
+    public global::ptt.Group Group { get { return group_ ?? global::ptt.Group.DefaultInstance; } }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<CreateGroupAck, Builder> {
+      public int Result { get { return result.Result; } set { SetResult(value); } }
+      public Builder SetResult(int value) { result.hasResult = true; result.result_ = value; return this; }
+      public global::ptt.Group Group { get { return result.Group; } set { SetGroup(value); } }
+      public Builder SetGroup(global::ptt.Group value) { result.hasGroup = true; result.group_ = value; return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class DeleteGroup : pb::GeneratedMessage<DeleteGroup, DeleteGroup.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_DeleteGroup__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<DeleteGroup, DeleteGroup.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_DeleteGroup__FieldAccessorTable; } }
+    private pbc::PopsicleList<uint> gids_ = new pbc::PopsicleList<uint>();
+    public scg::IList<uint> GidsList { get { return gids_; } }
+    public int GidsCount { get { return gids_.Count; } }
+    public uint GetGids(int index) { return gids_[index]; }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<DeleteGroup, Builder> {
+      public pbc::IPopsicleList<uint> GidsList { get { return result.gids_; } }
+      public Builder AddGids(uint value) { result.gids_.Add(value); return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class DeleteGroupAck : pb::GeneratedMessage<DeleteGroupAck, DeleteGroupAck.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_DeleteGroupAck__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<DeleteGroupAck, DeleteGroupAck.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_DeleteGroupAck__FieldAccessorTable; } }
+    private bool hasResult;
+    private int result_;
+    public bool HasResult { get { return hasResult; } }
+    public int Result { get { return result_; } }
+    private pbc::PopsicleList<uint> deletedGids_ = new pbc::PopsicleList<uint>();
+    public scg::IList<uint> DeletedGidsList { get { return deletedGids_; } }
+    public int DeletedGidsCount { get { return deletedGids_.Count; } }
+    public uint GetDeletedGids(int index) { return deletedGids_[index]; }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<DeleteGroupAck, Builder> {
+      public int Result { get { return result.Result; } set { SetResult(value); } }
+      public Builder SetResult(int value) { result.hasResult = true; result.result_ = value; return this; }
+      public pbc::IPopsicleList<uint> DeletedGidsList { get { return result.deletedGids_; } }
+      public Builder AddDeletedGids(uint value) { result.deletedGids_.Add(value); return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class ModifyGroup : pb::GeneratedMessage<ModifyGroup, ModifyGroup.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_ModifyGroup__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<ModifyGroup, ModifyGroup.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_ModifyGroup__FieldAccessorTable; } }
+    private bool hasGid;
+    private uint gid_;
+    public bool HasGid { get { return hasGid; } }
+    public uint Gid { get { return gid_; } }
+    private bool hasNewName;
+    private string newName_ = "";
+    public bool HasNewName { get { return hasNewName; } }
+    public string NewName { get { return newName_; } }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<ModifyGroup, Builder> {
+      public uint Gid { get { return result.Gid; } set { SetGid(value); } }
+      public Builder SetGid(uint value) { result.hasGid = true; result.gid_ = value; return this; }
+      public string NewName { get { return result.NewName; } set { SetNewName(value); } }
+      public Builder SetNewName(string value) { result.hasNewName = true; result.newName_ = value; return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class ModifyGroupAck : pb::GeneratedMessage<ModifyGroupAck, ModifyGroupAck.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_ModifyGroupAck__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<ModifyGroupAck, ModifyGroupAck.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_ModifyGroupAck__FieldAccessorTable; } }
+    private bool hasResult;
+    private int result_;
+    public bool HasResult { get { return hasResult; } }
+    public int Result { get { return result_; } }
+    private bool hasGid;
+    private uint gid_;
+    public bool HasGid { get { return hasGid; } }
+    public uint Gid { get { return gid_; } }
+    private bool hasNewName;
+    private string newName_ = "";
+    public bool HasNewName { get { return hasNewName; } }
+    public string NewName { get { return newName_; } }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<ModifyGroupAck, Builder> {
+      public int Result { get { return result.Result; } set { SetResult(value); } }
+      public Builder SetResult(int value) { result.hasResult = true; result.result_ = value; return this; }
+      public uint Gid { get { return result.Gid; } set { SetGid(value); } }
+      public Builder SetGid(uint value) { result.hasGid = true; result.gid_ = value; return this; }
+      public string NewName { get { return result.NewName; } set { SetNewName(value); } }
+      public Builder SetNewName(string value) { result.hasNewName = true; result.newName_ = value; return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class EmpowerMembership : pb::GeneratedMessage<EmpowerMembership, EmpowerMembership.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_EmpowerMembership__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<EmpowerMembership, EmpowerMembership.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_EmpowerMembership__FieldAccessorTable; } }
+    private bool hasGid;
+    private uint gid_;
+    public bool HasGid { get { return hasGid; } }
+    public uint Gid { get { return gid_; } }
+    private pbc::PopsicleList<uint> uids_ = new pbc::PopsicleList<uint>();
+    public scg::IList<uint> UidsList { get { return uids_; } }
+    public int UidsCount { get { return uids_.Count; } }
+    public uint GetUids(int index) { return uids_[index]; }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<EmpowerMembership, Builder> {
+      public uint Gid { get { return result.Gid; } set { SetGid(value); } }
+      public Builder SetGid(uint value) { result.hasGid = true; result.gid_ = value; return this; }
+      public pbc::IPopsicleList<uint> UidsList { get { return result.uids_; } }
+      public Builder AddUids(uint value) { result.uids_.Add(value); return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class EmpowerMembershipAck : pb::GeneratedMessage<EmpowerMembershipAck, EmpowerMembershipAck.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_EmpowerMembershipAck__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<EmpowerMembershipAck, EmpowerMembershipAck.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_EmpowerMembershipAck__FieldAccessorTable; } }
+    private bool hasResult;
+    private int result_;
+    public bool HasResult { get { return hasResult; } }
+    public int Result { get { return result_; } }
+    private bool hasGid;
+    private uint gid_;
+    public bool HasGid { get { return hasGid; } }
+    public uint Gid { get { return gid_; } }
+    private pbc::PopsicleList<uint> uids_ = new pbc::PopsicleList<uint>();
+    public scg::IList<uint> UidsList { get { return uids_; } }
+    public int UidsCount { get { return uids_.Count; } }
+    public uint GetUids(int index) { return uids_[index]; }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<EmpowerMembershipAck, Builder> {
+      public int Result { get { return result.Result; } set { SetResult(value); } }
+      public Builder SetResult(int value) { result.hasResult = true; result.result_ = value; return this; }
+      public uint Gid { get { return result.Gid; } set { SetGid(value); } }
+      public Builder SetGid(uint value) { result.hasGid = true; result.gid_ = value; return this; }
+      public pbc::IPopsicleList<uint> UidsList { get { return result.uids_; } }
+      public Builder AddUids(uint value) { result.uids_.Add(value); return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class DepriveMembership : pb::GeneratedMessage<DepriveMembership, DepriveMembership.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_DepriveMembership__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<DepriveMembership, DepriveMembership.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_DepriveMembership__FieldAccessorTable; } }
+    private bool hasGid;
+    private uint gid_;
+    public bool HasGid { get { return hasGid; } }
+    public uint Gid { get { return gid_; } }
+    private pbc::PopsicleList<uint> uids_ = new pbc::PopsicleList<uint>();
+    public scg::IList<uint> UidsList { get { return uids_; } }
+    public int UidsCount { get { return uids_.Count; } }
+    public uint GetUids(int index) { return uids_[index]; }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<DepriveMembership, Builder> {
+      public uint Gid { get { return result.Gid; } set { SetGid(value); } }
+      public Builder SetGid(uint value) { result.hasGid = true; result.gid_ = value; return this; }
+      public pbc::IPopsicleList<uint> UidsList { get { return result.uids_; } }
+      public Builder AddUids(uint value) { result.uids_.Add(value); return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class DepriveMembershipAck : pb::GeneratedMessage<DepriveMembershipAck, DepriveMembershipAck.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_DepriveMembershipAck__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<DepriveMembershipAck, DepriveMembershipAck.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_DepriveMembershipAck__FieldAccessorTable; } }
+    private bool hasResult;
+    private int result_;
+    public bool HasResult { get { return hasResult; } }
+    public int Result { get { return result_; } }
+    private bool hasGid;
+    private uint gid_;
+    public bool HasGid { get { return hasGid; } }
+    public uint Gid { get { return gid_; } }
+    private pbc::PopsicleList<uint> uids_ = new pbc::PopsicleList<uint>();
+    public scg::IList<uint> UidsList { get { return uids_; } }
+    public int UidsCount { get { return uids_.Count; } }
+    public uint GetUids(int index) { return uids_[index]; }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<DepriveMembershipAck, Builder> {
+      public int Result { get { return result.Result; } set { SetResult(value); } }
+      public Builder SetResult(int value) { result.hasResult = true; result.result_ = value; return this; }
+      public uint Gid { get { return result.Gid; } set { SetGid(value); } }
+      public Builder SetGid(uint value) { result.hasGid = true; result.gid_ = value; return this; }
+      public pbc::IPopsicleList<uint> UidsList { get { return result.uids_; } }
+      public Builder AddUids(uint value) { result.uids_.Add(value); return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class Dispatch : pb::GeneratedMessage<Dispatch, Dispatch.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_Dispatch__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<Dispatch, Dispatch.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_Dispatch__FieldAccessorTable; } }
+    private bool hasGid;
+    private uint gid_;
+    public bool HasGid { get { return hasGid; } }
+    public uint Gid { get { return gid_; } }
+    private pbc::PopsicleList<uint> uids_ = new pbc::PopsicleList<uint>();
+    public scg::IList<uint> UidsList { get { return uids_; } }
+    public int UidsCount { get { return uids_.Count; } }
+    public uint GetUids(int index) { return uids_[index]; }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<Dispatch, Builder> {
+      public uint Gid { get { return result.Gid; } set { SetGid(value); } }
+      public Builder SetGid(uint value) { result.hasGid = true; result.gid_ = value; return this; }
+      public pbc::IPopsicleList<uint> UidsList { get { return result.uids_; } }
+      public Builder AddUids(uint value) { result.uids_.Add(value); return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class DispatchAck : pb::GeneratedMessage<DispatchAck, DispatchAck.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_DispatchAck__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<DispatchAck, DispatchAck.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_DispatchAck__FieldAccessorTable; } }
+    private bool hasResult;
+    private int result_;
+    public bool HasResult { get { return hasResult; } }
+    public int Result { get { return result_; } }
+    private bool hasGid;
+    private uint gid_;
+    public bool HasGid { get { return hasGid; } }
+    public uint Gid { get { return gid_; } }
+    private pbc::PopsicleList<uint> dispatchedUids_ = new pbc::PopsicleList<uint>();
+    public scg::IList<uint> DispatchedUidsList { get { return dispatchedUids_; } }
+    public int DispatchedUidsCount { get { return dispatchedUids_.Count; } }
+    public uint GetDispatchedUids(int index) { return dispatchedUids_[index]; }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<DispatchAck, Builder> {
+      public int Result { get { return result.Result; } set { SetResult(value); } }
+      public Builder SetResult(int value) { result.hasResult = true; result.result_ = value; return this; }
+      public uint Gid { get { return result.Gid; } set { SetGid(value); } }
+      public Builder SetGid(uint value) { result.hasGid = true; result.gid_ = value; return this; }
+      public pbc::IPopsicleList<uint> DispatchedUidsList { get { return result.dispatchedUids_; } }
+      public Builder AddDispatchedUids(uint value) { result.dispatchedUids_.Add(value); return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class ConfigureUser : pb::GeneratedMessage<ConfigureUser, ConfigureUser.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_ConfigureUser__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<ConfigureUser, ConfigureUser.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_ConfigureUser__FieldAccessorTable; } }
+    private pbc::PopsicleList<uint> uids_ = new pbc::PopsicleList<uint>();
+    public scg::IList<uint> UidsList { get { return uids_; } }
+    public int UidsCount { get { return uids_.Count; } }
+    public uint GetUids(int index) { return uids_[index]; }
+    private bool hasAccountEnabled;
+    private bool accountEnabled_ = true;
+    public bool HasAccountEnabled { get { return hasAccountEnabled; } }
+    public bool AccountEnabled { get { return accountEnabled_; } }
+    private bool hasAudioEnabled;
+    private bool audioEnabled_ = true;
+    public bool HasAudioEnabled { get { return hasAudioEnabled; } }
+    public bool AudioEnabled { get { return audioEnabled_; } }
+    private bool hasSwitchLocation;
+    private bool switchLocation_;
+    public bool HasSwitchLocation { get { return hasSwitchLocation; } }
+    public bool SwitchLocation { get { return switchLocation_; } }
+    private bool hasLocationReportPeriod;
+    private uint locationReportPeriod_;
+    public bool HasLocationReportPeriod { get { return hasLocationReportPeriod; } }
+    public uint LocationReportPeriod { get { return locationReportPeriod_; } }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<ConfigureUser, Builder> {
+      public pbc::IPopsicleList<uint> UidsList { get { return result.uids_; } }
+      public Builder AddUids(uint value) { result.uids_.Add(value); return this; }
+      public bool AccountEnabled { get { return result.AccountEnabled; } set { SetAccountEnabled(value); } }
+      public Builder SetAccountEnabled(bool value) { result.hasAccountEnabled = true; result.accountEnabled_ = value; return this; }
+      public bool AudioEnabled { get { return result.AudioEnabled; } set { SetAudioEnabled(value); } }
+      public Builder SetAudioEnabled(bool value) { result.hasAudioEnabled = true; result.audioEnabled_ = value; return this; }
+      public bool SwitchLocation { get { return result.SwitchLocation; } set { SetSwitchLocation(value); } }
+      public Builder SetSwitchLocation(bool value) { result.hasSwitchLocation = true; result.switchLocation_ = value; return this; }
+      public uint LocationReportPeriod { get { return result.LocationReportPeriod; } set { SetLocationReportPeriod(value); } }
+      public Builder SetLocationReportPeriod(uint value) { result.hasLocationReportPeriod = true; result.locationReportPeriod_ = value; return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class ConfigureUserAck : pb::GeneratedMessage<ConfigureUserAck, ConfigureUserAck.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_ConfigureUserAck__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<ConfigureUserAck, ConfigureUserAck.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_ConfigureUserAck__FieldAccessorTable; } }
+    private bool hasResult;
+    private int result_;
+    public bool HasResult { get { return hasResult; } }
+    public int Result { get { return result_; } }
+    private bool hasAccountEnabled;
+    private bool accountEnabled_ = true;
+    public bool HasAccountEnabled { get { return hasAccountEnabled; } }
+    public bool AccountEnabled { get { return accountEnabled_; } }
+    private bool hasAudioEnabled;
+    private bool audioEnabled_ = true;
+    public bool HasAudioEnabled { get { return hasAudioEnabled; } }
+    public bool AudioEnabled { get { return audioEnabled_; } }
+    private pbc::PopsicleList<uint> uids_ = new pbc::PopsicleList<uint>();
+    public scg::IList<uint> UidsList { get { return uids_; } }
+    public int UidsCount { get { return uids_.Count; } }
+    public uint GetUids(int index) { return uids_[index]; }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<ConfigureUserAck, Builder> {
+      public int Result { get { return result.Result; } set { SetResult(value); } }
+      public Builder SetResult(int value) { result.hasResult = true; result.result_ = value; return this; }
+      public bool AccountEnabled { get { return result.AccountEnabled; } set { SetAccountEnabled(value); } }
+      public Builder SetAccountEnabled(bool value) { result.hasAccountEnabled = true; result.accountEnabled_ = value; return this; }
+      public bool AudioEnabled { get { return result.AudioEnabled; } set { SetAudioEnabled(value); } }
+      public Builder SetAudioEnabled(bool value) { result.hasAudioEnabled = true; result.audioEnabled_ = value; return this; }
+      public pbc::IPopsicleList<uint> UidsList { get { return result.uids_; } }
+      public Builder AddUids(uint value) { result.uids_.Add(value); return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class TakeMic : pb::GeneratedMessage<TakeMic, TakeMic.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_TakeMic__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<TakeMic, TakeMic.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_TakeMic__FieldAccessorTable; } }
+    private pbc::PopsicleList<uint> uids_ = new pbc::PopsicleList<uint>();
+    public scg::IList<uint> UidsList { get { return uids_; } }
+    public int UidsCount { get { return uids_.Count; } }
+    public uint GetUids(int index) { return uids_[index]; }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<TakeMic, Builder> {
+      public pbc::IPopsicleList<uint> UidsList { get { return result.uids_; } }
+      public Builder AddUids(uint value) { result.uids_.Add(value); return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class TakeMicAck : pb::GeneratedMessage<TakeMicAck, TakeMicAck.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_TakeMicAck__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<TakeMicAck, TakeMicAck.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_TakeMicAck__FieldAccessorTable; } }
+    private bool hasResult;
+    private int result_;
+    public bool HasResult { get { return hasResult; } }
+    public int Result { get { return result_; } }
+    private pbc::PopsicleList<uint> uids_ = new pbc::PopsicleList<uint>();
+    public scg::IList<uint> UidsList { get { return uids_; } }
+    public int UidsCount { get { return uids_.Count; } }
+    public uint GetUids(int index) { return uids_[index]; }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<TakeMicAck, Builder> {
+      public int Result { get { return result.Result; } set { SetResult(value); } }
+      public Builder SetResult(int value) { result.hasResult = true; result.result_ = value; return this; }
+      public pbc::IPopsicleList<uint> UidsList { get { return result.uids_; } }
+      public Builder AddUids(uint value) { result.uids_.Add(value); return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class SynchDatabase : pb::GeneratedMessage<SynchDatabase, SynchDatabase.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_SynchDatabase__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<SynchDatabase, SynchDatabase.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_SynchDatabase__FieldAccessorTable; } }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<SynchDatabase, Builder> {
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class SynchDatabaseAck : pb::GeneratedMessage<SynchDatabaseAck, SynchDatabaseAck.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_SynchDatabaseAck__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<SynchDatabaseAck, SynchDatabaseAck.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_SynchDatabaseAck__FieldAccessorTable; } }
+    private bool hasResult;
+    private int result_;
+    public bool HasResult { get { return hasResult; } }
+    public int Result { get { return result_; } }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<SynchDatabaseAck, Builder> {
+      public int Result { get { return result.Result; } set { SetResult(value); } }
+      public Builder SetResult(int value) { result.hasResult = true; result.result_ = value; return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class PostWorksheet : pb::GeneratedMessage<PostWorksheet, PostWorksheet.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_PostWorksheet__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<PostWorksheet, PostWorksheet.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_PostWorksheet__FieldAccessorTable; } }
+    private pbc::PopsicleList<global::ptt.Worksheet> worksheets_ = new pbc::PopsicleList<global::ptt.Worksheet>();
+    public scg::IList<global::ptt.Worksheet> WorksheetsList { get { return worksheets_; } }
+    public int WorksheetsCount { get { return worksheets_.Count; } }
+    public global::ptt.Worksheet GetWorksheets(int index) { return worksheets_[index]; }
+    private pbc::PopsicleList<uint> uids_ = new pbc::PopsicleList<uint>();
+    public scg::IList<uint> UidsList { get { return uids_; } }
+    public int UidsCount { get { return uids_.Count; } }
+    public uint GetUids(int index) { return uids_[index]; }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<PostWorksheet, Builder> {
+      public pbc::IPopsicleList<global::ptt.Worksheet> WorksheetsList { get { return result.worksheets_; } }
+      public Builder AddWorksheets(global::ptt.Worksheet value) { result.worksheets_.Add(value); return this; }
+      public pbc::IPopsicleList<uint> UidsList { get { return result.uids_; } }
+      public Builder AddUids(uint value) { result.uids_.Add(value); return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class PostWorksheetAck : pb::GeneratedMessage<PostWorksheetAck, PostWorksheetAck.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_PostWorksheetAck__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<PostWorksheetAck, PostWorksheetAck.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_PostWorksheetAck__FieldAccessorTable; } }
+    private bool hasResult;
+    private int result_;
+    public bool HasResult { get { return hasResult; } }
+    public int Result { get { return result_; } }
+    private bool hasPostCount;
+    private int postCount_;
+    public bool HasPostCount { get { return hasPostCount; } }
+    public int PostCount { get { return postCount_; } }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<PostWorksheetAck, Builder> {
+      public int Result { get { return result.Result; } set { SetResult(value); } }
+      public Builder SetResult(int value) { result.hasResult = true; result.result_ = value; return this; }
+      public int PostCount { get { return result.PostCount; } set { SetPostCount(value); } }
+      public Builder SetPostCount(int value) { result.hasPostCount = true; result.postCount_ = value; return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class QueryServer : pb::GeneratedMessage<QueryServer, QueryServer.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_QueryServer__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<QueryServer, QueryServer.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_QueryServer__FieldAccessorTable; } }
+    private bool hasVersion;
+    private string version_ = "";
+    public bool HasVersion { get { return hasVersion; } }
+    public string Version { get { return version_; } }
+    private bool hasAccount;
+    private string account_ = "";
+    public bool HasAccount { get { return hasAccount; } }
+    public string Account { get { return account_; } }
+    private bool hasSystem;
+    private global::ptt.SystemInfo system_;
+    public bool HasSystem { get { return hasSystem; } }
+    public global::ptt.SystemInfo System { get { return system_ ?? global::ptt.SystemInfo.DefaultInstance; } }
+    private bool hasCard;
+    private global::ptt.MobileCardInfo card_;
+    public bool HasCard { get { return hasCard; } }
+    public global::ptt.MobileCardInfo Card { get { return card_ ?? global::ptt.MobileCardInfo.DefaultInstance; } }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<QueryServer, Builder> {
+      public string Version { get { return result.Version; } set { SetVersion(value); } }
+      public Builder SetVersion(string value) { result.hasVersion = true; result.version_ = value; return this; }
+      public string Account { get { return result.Account; } set { SetAccount(value); } }
+      public Builder SetAccount(string value) { result.hasAccount = true; result.account_ = value; return this; }
+      public global::ptt.SystemInfo System { get { return result.System; } set { SetSystem(value); } }
+      public Builder SetSystem(global::ptt.SystemInfo value) { result.hasSystem = true; result.system_ = value; return this; }
+      public global::ptt.MobileCardInfo Card { get { return result.Card; } set { SetCard(value); } }
+      public Builder SetCard(global::ptt.MobileCardInfo value) { result.hasCard = true; result.card_ = value; return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class QueryServerAck : pb::GeneratedMessage<QueryServerAck, QueryServerAck.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_QueryServerAck__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<QueryServerAck, QueryServerAck.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_QueryServerAck__FieldAccessorTable; } }
+    private bool hasResult;
+    private int result_;
+    public bool HasResult { get { return hasResult; } }
+    public int Result { get { return result_; } }
+    private pbc::PopsicleList<global::ptt.Server> servers_ = new pbc::PopsicleList<global::ptt.Server>();
+    public scg::IList<global::ptt.Server> ServersList { get { return servers_; } }
+    public int ServersCount { get { return servers_.Count; } }
+    public global::ptt.Server GetServers(int index) { return servers_[index]; }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<QueryServerAck, Builder> {
+      public int Result { get { return result.Result; } set { SetResult(value); } }
+      public Builder SetResult(int value) { result.hasResult = true; result.result_ = value; return this; }
+      public pbc::IPopsicleList<global::ptt.Server> ServersList { get { return result.servers_; } }
+      public Builder AddServers(global::ptt.Server value) { result.servers_.Add(value); return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class RequestConfigure : pb::GeneratedMessage<RequestConfigure, RequestConfigure.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_RequestConfigure__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<RequestConfigure, RequestConfigure.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_RequestConfigure__FieldAccessorTable; } }
+    private bool hasVersion;
+    private string version_ = "";
+    public bool HasVersion { get { return hasVersion; } }
+    public string Version { get { return version_; } }
+    private bool hasAccount;
+    private string account_ = "";
+    public bool HasAccount { get { return hasAccount; } }
+    public string Account { get { return account_; } }
+    private bool hasSystem;
+    private global::ptt.SystemInfo system_;
+    public bool HasSystem { get { return hasSystem; } }
+    public global::ptt.SystemInfo System { get { return system_ ?? global::ptt.SystemInfo.DefaultInstance; } }
+    private bool hasCard;
+    private global::ptt.MobileCardInfo card_;
+    public bool HasCard { get { return hasCard; } }
+    public global::ptt.MobileCardInfo Card { get { return card_ ?? global::ptt.MobileCardInfo.DefaultInstance; } }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<RequestConfigure, Builder> {
+      public string Version { get { return result.Version; } set { SetVersion(value); } }
+      public Builder SetVersion(string value) { result.hasVersion = true; result.version_ = value; return this; }
+      public string Account { get { return result.Account; } set { SetAccount(value); } }
+      public Builder SetAccount(string value) { result.hasAccount = true; result.account_ = value; return this; }
+      public global::ptt.SystemInfo System { get { return result.System; } set { SetSystem(value); } }
+      public Builder SetSystem(global::ptt.SystemInfo value) { result.hasSystem = true; result.system_ = value; return this; }
+      public global::ptt.MobileCardInfo Card { get { return result.Card; } set { SetCard(value); } }
+      public Builder SetCard(global::ptt.MobileCardInfo value) { result.hasCard = true; result.card_ = value; return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class RequestConfigureAck : pb::GeneratedMessage<RequestConfigureAck, RequestConfigureAck.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_RequestConfigureAck__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<RequestConfigureAck, RequestConfigureAck.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_RequestConfigureAck__FieldAccessorTable; } }
+    private bool hasResult;
+    private int result_;
+    public bool HasResult { get { return hasResult; } }
+    public int Result { get { return result_; } }
+    private bool hasConf;
+    private global::ptt.Configure conf_;
+    public bool HasConf { get { return hasConf; } }
+    public global::ptt.Configure Conf { get { return conf_ ?? global::ptt.Configure.DefaultInstance; } }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<RequestConfigureAck, Builder> {
+      public int Result { get { return result.Result; } set { SetResult(value); } }
+      public Builder SetResult(int value) { result.hasResult = true; result.result_ = value; return this; }
+      public global::ptt.Configure Conf { get { return result.Conf; } set { SetConf(value); } }
+      public Builder SetConf(global::ptt.Configure value) { result.hasConf = true; result.conf_ = value; return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class RequestActivate : pb::GeneratedMessage<RequestActivate, RequestActivate.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_RequestActivate__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<RequestActivate, RequestActivate.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_RequestActivate__FieldAccessorTable; } }
+    private bool hasVersion;
+    private string version_ = "";
+    public bool HasVersion { get { return hasVersion; } }
+    public string Version { get { return version_; } }
+    private bool hasSystem;
+    private global::ptt.SystemInfo system_;
+    public bool HasSystem { get { return hasSystem; } }
+    public global::ptt.SystemInfo System { get { return system_ ?? global::ptt.SystemInfo.DefaultInstance; } }
+    private bool hasCard;
+    private global::ptt.MobileCardInfo card_;
+    public bool HasCard { get { return hasCard; } }
+    public global::ptt.MobileCardInfo Card { get { return card_ ?? global::ptt.MobileCardInfo.DefaultInstance; } }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<RequestActivate, Builder> {
+      public string Version { get { return result.Version; } set { SetVersion(value); } }
+      public Builder SetVersion(string value) { result.hasVersion = true; result.version_ = value; return this; }
+      public global::ptt.SystemInfo System { get { return result.System; } set { SetSystem(value); } }
+      public Builder SetSystem(global::ptt.SystemInfo value) { result.hasSystem = true; result.system_ = value; return this; }
+      public global::ptt.MobileCardInfo Card { get { return result.Card; } set { SetCard(value); } }
+      public Builder SetCard(global::ptt.MobileCardInfo value) { result.hasCard = true; result.card_ = value; return this; }
+    }
+  }
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class RequestActivateAck : pb::GeneratedMessage<RequestActivateAck, RequestActivateAck.Builder> {
+    public static pbd::MessageDescriptor Descriptor { get { return global::ptt.rr.Rr.internal__static_ptt_rr_RequestActivateAck__Descriptor; } }
+    protected override pb::FieldAccess.FieldAccessorTable<RequestActivateAck, RequestActivateAck.Builder> InternalFieldAccessors { get { return global::ptt.rr.Rr.internal__static_ptt_rr_RequestActivateAck__FieldAccessorTable; } }
+    private bool hasResult;
+    private int result_;
+    public bool HasResult { get { return hasResult; } }
+    public int Result { get { return result_; } }
+    private bool hasAccount;
+    private string account_ = "";
+    public bool HasAccount { get { return hasAccount; } }
+    public string Account { get { return account_; } }
+    private bool hasPassword;
+    private string password_ = "";
+    public bool HasPassword { get { return hasPassword; } }
+    public string Password { get { return password_; } }
+    private bool hasConf;
+    private global::ptt.Configure conf_;
+    public bool HasConf { get { return hasConf; } }
+    public global::ptt.Configure Conf { get { return conf_ ?? global::ptt.Configure.DefaultInstance; } }
+    public static Builder CreateBuilder() { return new Builder(); }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<RequestActivateAck, Builder> {
+      public int Result { get { return result.Result; } set { SetResult(value); } }
+      public Builder SetResult(int value) { result.hasResult = true; result.result_ = value; return this; }
+      public string Account { get { return result.Account; } set { SetAccount(value); } }
+      public Builder SetAccount(string value) { result.hasAccount = true; result.account_ = value; return this; }
+      public string Password { get { return result.Password; } set { SetPassword(value); } }
+      public Builder SetPassword(string value) { result.hasPassword = true; result.password_ = value; return this; }
+      public global::ptt.Configure Conf { get { return result.Conf; } set { SetConf(value); } }
+      public Builder SetConf(global::ptt.Configure value) { result.hasConf = true; result.conf_ = value; return this; }
+    }
   }
 }
 
