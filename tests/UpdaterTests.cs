@@ -30,7 +30,6 @@ namespace Tests
                 ctx.Response.ContentLength64 = body.Length;
                 ctx.Response.OutputStream.Write(body, 0, body.Length);
                 ctx.Response.Close();
-                http.Stop();
             });
             return "http://127.0.0.1:" + port + "/pkg/update.zip";
         }

@@ -1,0 +1,167 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Prison.Alarm;
+using Prison.Alarm.AlarmWebService;
+using Prison.Alarm.Enums;
+using Xunit;
+
+namespace Tests
+{
+    public class PrisonAlarmTests
+    {
+        const string Unit = "0123456789abcdef0123456789abcdef";
+
+        // Starts the web-service stand-in on a free loopback port with these alarms; returns its address.
+        static string StandIn()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllLines(file, new[]
+            {
+                "alarm|" + Unit + "|1|2024-03-03 14:05:00|7|张三|13800000001|3|一监区",
+                "alarm|" + Unit + "|2|2024-03-03 14:06:30|8|李四|13800000002|4|二监区",
+                "alarm|ffffffffffffffffffffffffffffffff|3|2024-03-03 14:07:00|9|王五|13800000003|5|三监区",
+                "works|" + Unit + "|7|101,102",
+            });
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            new WebServices.Program(file).Start(port);
+            return "http://127.0.0.1:" + port;
+        }
+
+        // One UI thread for all these tests (Mono's WinForms serves timers to the first one), with
+        // the WinForms synchronization context that a host's Application.Run has.
+        static readonly BlockingCollection<Action> UiWork = new BlockingCollection<Action>();
+
+        static PrisonAlarmTests()
+        {
+            var thread = new Thread(() =>
+            {
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                foreach (Action work in UiWork.GetConsumingEnumerable())
+                    work();
+            }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
+        static void OnUiThread(Action body)
+        {
+            Exception error = null;
+            var done = new ManualResetEvent(false);
+            UiWork.Add(() =>
+            {
+                try { body(); }
+                catch (Exception ex) { error = ex; }
+                done.Set();
+            });
+            done.WaitOne();
+            if (error != null) throw new Exception(error.Message, error);
+        }
+
+        static void PumpUntil(Func<bool> done)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < 20000)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            Assert.True(done());
+        }
+
+        static ucMajorAlarm Shown(string address, out DataGridView grid)
+        {
+            var form = new Form();
+            var alarm = new ucMajorAlarm { ServerAddress = address, GroupCode = Unit };
+            form.Controls.Add(alarm);
+            form.Show();
+            grid = (DataGridView)typeof(ucMajorAlarm).GetField("dataGridView1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(alarm);
+            return alarm;
+        }
+
+        // Clicks the button in that cell as a user does.
+        static void Click(DataGridView grid, int row, int column)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(column, row) });
+        }
+
+        [Fact]
+        public void NewAlarmsAreListedThenNothingNew()
+        {
+            string address = StandIn();
+            OnUiThread(() =>
+            {
+                DataGridView grid;
+                ucMajorAlarm alarm = Shown(address, out grid);
+                var changes = new List<string>();
+                alarm.OnMajorAlarmChanged += (s, type, count) => changes.Add(type + " " + count);
+                alarm.Start();
+                PumpUntil(() => changes.Count >= 2);
+                Assert.Equal(new[] { "NewAlarm 2", "None 2" }, changes.Take(2));
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Equal("2024年03月03日 14:05", grid.Rows[0].Cells[0].Value);
+                Assert.Equal("李四", grid.Rows[1].Cells[1].Value);
+            });
+        }
+
+        [Fact]
+        public void GuardGroupsOpenAndFinishedAlarmIsHandled()
+        {
+            string address = StandIn();
+            OnUiThread(() =>
+            {
+                DataGridView grid;
+                ucMajorAlarm alarm = Shown(address, out grid);
+                int[] groups = null;
+                MajorAlarm finished = null;
+                alarm.OnMajorAlarmOpenGroup += (s, e, g) => groups = g.Groups;
+                alarm.OnMajorAlarmCompleted += (s, e) => finished = e.AlarmInfo;
+                alarm.Start();
+                PumpUntil(() => grid.Rows.Count == 2);
+
+                Click(grid, 0, 7);
+                Assert.Equal(new[] { 101, 102 }, groups);
+
+                // Answers Yes to the confirmation box once it is open.
+                var yes = new System.Windows.Forms.Timer { Interval = 100 };
+                yes.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                        f.DialogResult = DialogResult.Yes;
+                };
+                yes.Start();
+                Click(grid, 0, 8);
+                yes.Stop();
+                PumpUntil(() => finished != null && grid.Rows.Count == 1);
+                Assert.Equal(1, finished.AlarmID);
+                Assert.Equal(1, new DispatchService { Url = address + "/Manager/WebService/DispatchService.asmx" }.GetKeyAlarm(Unit, "").ResultCount);
+            });
+        }
+
+        [Fact]
+        public void EmptyGroupCodeIsAnError()
+        {
+            OnUiThread(() =>
+            {
+                var alarm = new ucMajorAlarm { ServerAddress = "http://127.0.0.1:1" };
+                string error = null;
+                alarm.OnMajorAlarmError += (s, message) => error = message;
+                alarm.Start();
+                Assert.Equal("请配置查询单位的唯一编号 GroupCode", error);
+            });
+        }
+    }
+}
