@@ -63,6 +63,8 @@ namespace Tests
             {
                 try { body(); }
                 catch (Exception ex) { error = ex; }
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    form.Dispose();
                 done.Set();
             });
             done.WaitOne();

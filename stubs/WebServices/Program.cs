@@ -59,11 +59,6 @@ namespace WebServices
             new Thread(Serve) { IsBackground = true }.Start();
         }
 
-        public void Stop()
-        {
-            _listener.Close();
-        }
-
         void Serve()
         {
             while (_listener.IsListening)
