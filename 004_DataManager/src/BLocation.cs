@@ -1,6 +1,6 @@
 using System;
 using System.Text;
-using ShanliTech.Utils.Log;
+using IxtaTro.Utils.Log;
 
 public class Coordinate
 {

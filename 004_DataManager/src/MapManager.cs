@@ -3,9 +3,8 @@ using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
 using Entity;
-using ShanliTech.Json;
-using ShanliTech.Utils.Log;
-using ddtbll.modename;
+using IxtaTro.Json;
+using IxtaTro.Utils.Log;
 using System.Net;
 using System.IO;
 

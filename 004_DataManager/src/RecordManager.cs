@@ -11,7 +11,6 @@ using System.Collections.Generic;
 using NAudio.Wave;
 using System.IO;
 using ptt;
-using Utils;
 
 namespace DataManager
 {
@@ -143,7 +142,7 @@ namespace DataManager
             }
             catch (Exception e)
             {
-                ShanliTech.Utils.Log.AppLogger.Instance.Log.Error("RecordManager.StartRecord.Error:" + e.Message + e.StackTrace);
+                IxtaTro.Utils.Log.AppLogger.Instance.Log.Error("RecordManager.StartRecord.Error:" + e.Message + e.StackTrace);
                 return false;
             }
         }
@@ -222,7 +221,7 @@ namespace DataManager
             }
             catch (Exception ex)
             {
-                ShanliTech.Utils.Log.AppLogger.Instance.Log.Error(ex.Message + ex.StackTrace);
+                IxtaTro.Utils.Log.AppLogger.Instance.Log.Error(ex.Message + ex.StackTrace);
             }
         }
 
@@ -287,7 +286,7 @@ namespace DataManager
             }
             catch (Exception e)
             {
-                ShanliTech.Utils.Log.AppLogger.Instance.Log.Error("RecordManager.StopRecord.Error:" + e.Message + e.StackTrace);
+                IxtaTro.Utils.Log.AppLogger.Instance.Log.Error("RecordManager.StopRecord.Error:" + e.Message + e.StackTrace);
             }
         }
     }

@@ -10,7 +10,7 @@
 using System;
 using System.Collections.Generic;
 using System.Threading;
-using ShanliTech.Utils.Log;
+using IxtaTro.Utils.Log;
 using DdtBLL.BLL;
 using System.Timers;
 using DdtBLL.Common;

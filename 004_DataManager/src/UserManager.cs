@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Entity;
-using dataManager;
-using ShanliTech.Utils.Log;
-using ShanliTech.Task;
+using IxtaTro.Utils.Log;
 namespace DataManager
 {
     public class UserManager
@@ -483,7 +481,7 @@ namespace DataManager
             }
             catch (Exception ex)
             {
-                ShanliTech.Utils.Log.AppLogger.Instance.Log.Error(ex.Message + ex.StackTrace);
+                IxtaTro.Utils.Log.AppLogger.Instance.Log.Error(ex.Message + ex.StackTrace);
             }
         }
 

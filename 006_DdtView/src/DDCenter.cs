@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DataManager;
 using Entity;
-using VelvimexTech.Utils.Log;
-using VelvimexTech.Json;
+using IxtaTro.Utils.Log;
+using IxtaTro.Json;
 
 namespace DdtView
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.IO;
 using DataManager;
 using Entity;
-using UtilsClass;
 using System.Runtime.InteropServices;
 using IxtaTro.Utils.Log;
 using GPSSwitchControl;

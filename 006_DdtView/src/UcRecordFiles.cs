@@ -8,7 +8,6 @@ using Entity;
 using System.IO;
 using DataManager.Common;
 using DdtView.Properties;
-using IxtaTro.Utils.ExceptionHandle;
 using IxtaTro.Utils.Log;
 using System.Threading;
 

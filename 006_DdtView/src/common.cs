@@ -6,9 +6,6 @@ using IxtaTro.Utils.Log;
 using Entity;
 using DataManager;
 using System.Runtime.CompilerServices;
-using IxtaTro.Utils.Cache;
-using IxtaTro.Utils.Message;
-using IxtaTro.Utils;
 
 namespace DdtView
 {

@@ -4,9 +4,9 @@ using ptt;
 using ptt.rr;
 using Entity;
 using Google.ProtocolBuffers;
-using VelvimexTech.TCPFrameWork;
+using IxtaTro.TCPFrameWork;
 using System.Net.Sockets;
-using VelvimexTech.Utils.Log;
+using IxtaTro.Utils.Log;
 using DdtBLL.Common;
 
 namespace DdtBLL.BLL
