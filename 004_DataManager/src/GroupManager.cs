@@ -44,6 +44,7 @@ namespace DataManager
             PttInterface.PushUsersChanged += new EventHandler<ServerPushEventArgs>(PttInterface_PushUsersChanged);
             PttInterface.OnQueryUsers += new EventHandler<ServerResponseEventArgs>(PttInterface_OnQueryUsers);
             PttInterface.PushMembersChange += new EventHandler<ServerPushEventArgs>(PttInterface_PushMembersChange);
+            PttInterface.OnConfigureUser += new EventHandler<ServerResponseEventArgs>(PttInterface_OnConfigureUser);
         }
 
         ~GroupManager()

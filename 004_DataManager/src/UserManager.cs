@@ -33,6 +33,7 @@ namespace DataManager
                 PttInterface.OnChangePassword += PttInterface_OnChangePassword;
                 PttInterface.OnConnected += PttInterface_OnConnected;
                 PttInterface.OnLogout += PttInterface_OnLogout;
+                PttInterface.OnConfigureUser += PttInterface_OnConfigureUser;
             }
 
         }
