@@ -1,6 +1,7 @@
 using System;
 using System.Media;
 using DdtBLL.Common;
+using DdtBLL.BLL;
 using Entity;
 using ptt;
 using ptt.rr;

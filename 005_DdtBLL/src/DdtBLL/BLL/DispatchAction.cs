@@ -497,7 +497,7 @@ namespace DdtBLL.BLL
                 BuildWS.CurrentAddress = currentAddress;
                 // The creation time is local time formatted with the current culture, so its text
                 // depends on the machine's regional settings.
-                BuildWS.CreateTime = DateTime.Now.ToString();
+                BuildWS.CreateTime = System.DateTime.Now.ToString();
                 // With no image data the worksheet carries no media file at all. CopyFrom copies
                 // the bytes, so changing data after this call does not alter the message.
                 if (data != null)

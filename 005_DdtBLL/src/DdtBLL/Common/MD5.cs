@@ -1,6 +1,6 @@
 using System.Security.Cryptography;
 
-namespace DataManager.Common
+namespace DdtBLL.Common
 {
     public class MD5
     {
