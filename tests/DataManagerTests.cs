@@ -1,0 +1,515 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using DataManager;
+using DataManager.Common;
+using Entity;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The data layer's start-up as the host program must do it (reading/datamanager.md section 5),
+    /// against stubs/PttServer on 127.0.0.1: one connection for the whole test process, as the BLL
+    /// is one instance.
+    /// </summary>
+    public class DataManagerFixture : IDisposable
+    {
+        public readonly PttServer.DispatchServer Server = new PttServer.DispatchServer(null);
+        public readonly UserManager Users;
+
+        public DataManagerFixture()
+        {
+            Server.Start("127.0.0.1", 0, 0);
+            NetManager net = NetManager.getNetManager();
+            net.eventload();
+            ConfigManager.setServerConfig("127.0.0.1", Server.TcpPort.ToString());
+            DataManagerTests.Await<EventArgs>(h => net.OnConnected += h, h => net.OnConnected -= h, net.Connect);
+            Users = new UserManager();
+            ActionManager.GetInstance();
+            AudioManager.GetInstance();
+            Login();
+            Load();
+        }
+
+        /// <summary>The login form's part: account and the MD5 of the password.</summary>
+        public LoginEventArgs Login(string password = "admin123")
+        {
+            return DataManagerTests.Await<LoginEventArgs>(h => UserManager.LoginEvent += h, h => UserManager.LoginEvent -= h,
+                () => Users.Login("admin", DdtBLL.Common.MD5.md5(password, 32)));
+        }
+
+        /// <summary>UcGroup's start-up load; ends when the default group is entered and every group's members are known.</summary>
+        public CurrentGroupEventArgs Load()
+        {
+            dataManager.UserInfo.CurrentGroupId = 0;
+            CurrentGroupEventArgs entered = DataManagerTests.Await<CurrentGroupEventArgs>(h => UserManager.CurrentGroupEvent += h,
+                h => UserManager.CurrentGroupEvent -= h, GroupManager.GetInstance().GetDepartment);
+            DataManagerTests.Until(() => dataManager.GroupList.All(g => g.MemberIdList != null && g.InGroup != null));
+            return entered;
+        }
+
+        public void Dispose()
+        {
+            NetManager.getNetManager().disposeNetEvent();
+            NetManager.getNetManager().ConnectClose();
+            Server.Stop();
+        }
+    }
+
+    [CollectionDefinition("Dispatch server")]
+    public class DispatchServerCollection : ICollectionFixture<DataManagerFixture>
+    {
+    }
+
+    /// <summary>A second console on the same server, spoken to with 001_ptt's messages and frames.</summary>
+    public sealed class RawClient : IDisposable
+    {
+        readonly TcpClient tcp = new TcpClient();
+        readonly BlockingCollection<KeyValuePair<string, byte[]>> received = new BlockingCollection<KeyValuePair<string, byte[]>>();
+
+        public RawClient(int port, string account, string password)
+        {
+            tcp.Connect("127.0.0.1", port);
+            new Thread(Read) { IsBackground = true }.Start();
+            Send(ptt.rr.Login.Descriptor.FullName, ptt.rr.Login.CreateBuilder().SetAccount(account).SetPassword(password).Build().ToByteArray());
+            Assert.Equal(0, new ptt.rr.LoginAck.Builder().MergeFrom(Expect(ptt.rr.LoginAck.Descriptor.FullName)).Build().Result);
+        }
+
+        public void Send(string name, byte[] body)
+        {
+            byte[] frame = new byte[body.Length + 128];
+            int n = ptt.Pttpro.packet_encode(frame, (uint)frame.Length, name, body, (uint)body.Length, 1);
+            tcp.GetStream().Write(frame, 0, n);
+        }
+
+        /// <summary>The body of the next message of that name (others are skipped).</summary>
+        public byte[] Expect(string name)
+        {
+            KeyValuePair<string, byte[]> m;
+            while (received.TryTake(out m, 10000))
+            {
+                if (m.Key == name) return m.Value;
+            }
+            throw new TimeoutException(name + " did not come");
+        }
+
+        public void Join(uint gid)
+        {
+            Send(ptt.rr.JoinGroup.Descriptor.FullName, ptt.rr.JoinGroup.CreateBuilder().SetGid(gid).Build().ToByteArray());
+            Expect(ptt.rr.JoinGroupAck.Descriptor.FullName);
+        }
+
+        void Read()
+        {
+            byte[] buffer = new byte[65536];
+            int length = 0, n;
+            try
+            {
+                while ((n = tcp.GetStream().Read(buffer, length, buffer.Length - length)) > 0)
+                {
+                    length += n;
+                    byte[] body = new byte[length], name = new byte[64];
+                    uint bodyLength = 0, nameLength = 0;
+                    int used;
+                    while ((used = ptt.Pttpro.packet_decode_to(buffer, (uint)length, body, (uint)body.Length, ref bodyLength, name, (uint)name.Length, ref nameLength, 0)) > 0)
+                    {
+                        received.Add(new KeyValuePair<string, byte[]>(Encoding.UTF8.GetString(name, 0, (int)nameLength), body.Take((int)bodyLength).ToArray()));
+                        length -= used;
+                        Array.Copy(buffer, used, buffer, 0, length);
+                    }
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        public void Dispose()
+        {
+            tcp.Close();
+        }
+    }
+
+    [Collection("Dispatch server")]
+    public class DataManagerTests
+    {
+        const uint Admin = 1001, Zhangwei = 1002, Liqiang = 1003, AllHands = 101, Patrol = 201;
+        readonly DataManagerFixture fixture;
+        readonly UserManager users;
+        readonly IGroupManager groups = GroupManager.GetInstance();
+        readonly IActionManager actions = ActionManager.GetInstance();
+
+        public DataManagerTests(DataManagerFixture fixture)
+        {
+            this.fixture = fixture;
+            users = fixture.Users;
+        }
+
+        /// <summary>Subscribes, acts, and returns the first event that matches (10 s at most).</summary>
+        public static T Await<T>(Action<EventHandler<T>> subscribe, Action<EventHandler<T>> unsubscribe, Action act, Func<T, bool> match = null) where T : class
+        {
+            BlockingCollection<T> got = new BlockingCollection<T>();
+            EventHandler<T> handler = (sender, e) => { if (match == null || match(e)) got.Add(e); };
+            subscribe(handler);
+            try
+            {
+                act();
+                T result;
+                Assert.True(got.TryTake(out result, 10000), typeof(T).Name + " did not come");
+                return result;
+            }
+            finally
+            {
+                unsubscribe(handler);
+            }
+        }
+
+        public static void Until(Func<bool> condition)
+        {
+            for (int i = 0; i < 100 && !condition(); i++) Thread.Sleep(100);
+            Assert.True(condition());
+        }
+
+        static GroupEntity Group(uint gid)
+        {
+            return dataManager.GroupList.Find(g => g.GroupId == gid);
+        }
+
+        static MemberEntity Member(uint uid)
+        {
+            return dataManager.MemberList.Find(m => m.MemberId == uid);
+        }
+
+        CurrentGroupEventArgs Enter(uint gid)
+        {
+            return Await<CurrentGroupEventArgs>(h => UserManager.CurrentGroupEvent += h, h => UserManager.CurrentGroupEvent -= h,
+                () => users.EnterGroup(gid), e => e.CurrentGroupId == gid);
+        }
+
+        [Fact]
+        public void LoginFillsUserInfoAndAWrongPasswordGivesTheServersReason()
+        {
+            LoginEventArgs refused = fixture.Login("wrong");
+            Assert.False(refused.Success);
+            Assert.True(refused.connect);
+            Assert.False(string.IsNullOrEmpty(refused.what));
+
+            dataManager.UserInfo = new UserEntity();
+            Assert.True(fixture.Login().Success);
+            Assert.Equal(Admin, dataManager.UserInfo.UserId);
+            Assert.Equal("调度员", dataManager.UserInfo.UserName);
+            Assert.Equal(1, dataManager.UserInfo.SysGroupId);
+            Assert.Equal(3, dataManager.UserInfo.Role);
+            Assert.Equal(AllHands, dataManager.UserInfo.DefaultGroupId);
+            Assert.True(dataManager.UserInfo.Audio_enabled);
+        }
+
+        [Fact]
+        public void QueryServerFindsTheServerOverUdpAndSetsItsTcpAddress()
+        {
+            DdtBLL.Common.Constants.SERVER_IP = "";
+            DdtBLL.Common.Constants.TCP_SERVER_PORT = 0;
+            ServerManager servers = ServerManager.GetInstance();
+            servers.SeverDNSaddress = "127.0.0.1:" + fixture.Server.UdpPort;
+            servers.SeverContext = "test";
+            QueryServerEventArgs found = Await<QueryServerEventArgs>(h => servers.QueryServerEvent += h, h => servers.QueryServerEvent -= h,
+                () => servers.QueryServer("admin"));
+            Assert.Equal(0, found.result);
+            Assert.Equal("127.0.0.1", DdtBLL.Common.Constants.SERVER_IP);
+            Assert.Equal(fixture.Server.TcpPort, DdtBLL.Common.Constants.TCP_SERVER_PORT);
+        }
+
+        [Fact]
+        public void GetDepartmentLoadsTheTreeGroupsAndMembersAndEntersTheDefaultGroup()
+        {
+            dataManager.SysGroupList = new List<GroupEntity>();
+            dataManager.MemberList = new List<MemberEntity>();
+            CurrentGroupEventArgs entered = fixture.Load();
+
+            Assert.Equal(1u, dataManager.DepartmentTree.Did);
+            Assert.Equal(new[] { 1, 2, 4, 3 }, dataManager.SysGroupList.Select(g => g.SysGroupId));
+            Assert.Equal(new uint[] { 1001, 1002, 1003, 1004, 1005, 1006 }, dataManager.MemberList.Select(m => m.MemberId).OrderBy(x => x));
+            Assert.Equal(2, Member(Zhangwei).SysGroupId);
+            Assert.Equal(4, Member(1004).SysGroupId);
+            // The department's chat groups, then the static groups the user belongs to.
+            Assert.Subset(new HashSet<uint>(dataManager.GroupList.Select(g => g.GroupId)), new HashSet<uint> { 101, 102, 103, 104, 201, 202 });
+            Assert.Equal(new uint[] { 1001, 1002, 1004 }, Group(Patrol).MemberIdList.OrderBy(x => x));
+
+            Assert.Equal(AllHands, entered.CurrentGroupId);
+            Assert.Equal("指挥中心全体", entered.CurrentGroupName);
+            Assert.Equal(AllHands, dataManager.UserInfo.CurrentGroupId);
+            Until(() => Group(AllHands).InGroup.Contains(Admin));
+        }
+
+        [Fact]
+        public void CreateRenameAndDeleteAGroupChangeGroupList()
+        {
+            ResponseEventArgs created = Await<ResponseEventArgs>(h => groups.CreateGroupEvent += h, h => groups.CreateGroupEvent -= h,
+                () => groups.CreateGroup("夜班"));
+            Assert.True(created.Success);
+            GroupEntity group = dataManager.GroupList.Last(g => g.GroupName == "夜班");
+
+            EditGroupNameEventArgs renamed = Await<EditGroupNameEventArgs>(h => groups.EditGroupNameEvent += h, h => groups.EditGroupNameEvent -= h,
+                () => groups.EditGroupName("早班", group.GroupId));
+            Assert.True(renamed.Success);
+            Assert.Equal(group.GroupId, renamed.GroupId);
+            Assert.Equal("早班", Group(group.GroupId).GroupName);
+
+            ResponseEventArgs deleted = Await<ResponseEventArgs>(h => groups.DeleteGroupEvent += h, h => groups.DeleteGroupEvent -= h,
+                () => groups.DeleteGroup(group.GroupId));
+            Assert.True(deleted.Success);
+            Assert.Null(Group(group.GroupId));
+        }
+
+        [Fact]
+        public void CallAndDispatchMoveMembersAndComeBackAsEvents()
+        {
+            using (RawClient zhangwei = new RawClient(fixture.Server.TcpPort, "zhangwei", "zw1002"))
+            {
+                CallEventArgs called = Await<CallEventArgs>(h => actions.CallEvent += h, h => actions.CallEvent -= h,
+                    () => actions.Call(new[] { Zhangwei }));
+                Assert.True(called.Success);
+                Assert.Equal(new[] { Zhangwei }, called.uids);
+                uint temporary = new ptt.push.CurrentGroup.Builder().MergeFrom(zhangwei.Expect(ptt.push.CurrentGroup.Descriptor.FullName)).Build().Gid;
+                Until(() => dataManager.UserInfo.CurrentGroupId == temporary);
+
+                DispatchEventArgs dispatched = Await<DispatchEventArgs>(h => actions.DispatchEvent += h, h => actions.DispatchEvent -= h,
+                    () => actions.Dispatch(Patrol, new[] { Zhangwei }));
+                Assert.True(dispatched.Success);
+                Assert.Equal(Patrol, dispatched.gid);
+                Assert.Equal(new[] { Zhangwei }, dispatched.uids);
+                Assert.Contains(Zhangwei, Group(Patrol).InGroup);
+                Assert.Equal(Patrol, Member(Zhangwei).CurrentGroupId);
+                Assert.Equal(Patrol, new ptt.push.CurrentGroup.Builder().MergeFrom(zhangwei.Expect(ptt.push.CurrentGroup.Descriptor.FullName)).Build().Gid);
+            }
+        }
+
+        [Fact]
+        public void EmpowerAndDepriveMembershipChangeTheGroupsMembers()
+        {
+            EmpowerMembershipEventArgs empowered = Await<EmpowerMembershipEventArgs>(h => actions.EmpowerMembershipEvent += h,
+                h => actions.EmpowerMembershipEvent -= h, () => actions.EmpowerMembership(Patrol, new[] { Liqiang }));
+            Assert.True(empowered.Success);
+            Assert.Equal(new[] { Liqiang }, empowered.uids);
+            Assert.Contains(Liqiang, Group(Patrol).MemberIdList);
+
+            DepriveMembershipEventArgs deprived = Await<DepriveMembershipEventArgs>(h => actions.DepriveMembershipEvent += h,
+                h => actions.DepriveMembershipEvent -= h, () => actions.DepriveMembership(Patrol, new[] { Liqiang }));
+            Assert.True(deprived.Success);
+            Assert.Equal(Patrol, deprived.gid);
+            Assert.DoesNotContain(Liqiang, Group(Patrol).MemberIdList);
+        }
+
+        [Fact]
+        public void ConfigureUserRepliesUpdateTheMembersAudioAndLocationState()
+        {
+            using (RawClient zhangwei = new RawClient(fixture.Server.TcpPort, "zhangwei", "zw1002"))
+            {
+                MemberChangeEventArgs muted = Await<MemberChangeEventArgs>(h => groups.MemberChangeEvent += h, h => groups.MemberChangeEvent -= h,
+                    () => actions.ConfigureUser(new[] { Zhangwei }, false), e => e.ChangeMemberList.Any(m => m.MemberId == Zhangwei));
+                Assert.False(muted.ChangeMemberList.Single(m => m.MemberId == Zhangwei).Audio_enabled);
+                Assert.False(Member(Zhangwei).Audio_enabled);
+                Assert.False(new ptt.push.Reconfigured.Builder().MergeFrom(zhangwei.Expect(ptt.push.Reconfigured.Descriptor.FullName)).Build().Conf.AudioEnabled);
+
+                Await<MemberChangeEventArgs>(h => groups.MemberChangeEvent += h, h => groups.MemberChangeEvent -= h,
+                    () => actions.ConfigureUser(new[] { Zhangwei }, true), e => e.ChangeMemberList.Any(m => m.MemberId == Zhangwei));
+                Assert.True(Member(Zhangwei).Audio_enabled);
+
+                ResponseEventArgs switched = Await<ResponseEventArgs>(h => UserManager.SwitchLocationEvent += h, h => UserManager.SwitchLocationEvent -= h,
+                    () => actions.ConfigureUserLocation(new[] { Zhangwei }, false));
+                Assert.True(switched.Success);
+                groups.QueryUser(new List<uint> { Zhangwei });
+                Until(() => !Member(Zhangwei).LocationOn);
+
+                Assert.True(Await<ResponseEventArgs>(h => UserManager.SwitchLocationEvent += h, h => UserManager.SwitchLocationEvent -= h,
+                    () => actions.ConfigureUserReportPeriod(new[] { Zhangwei }, 45)).Success);
+                ptt.Configure conf = null;
+                while (conf == null || conf.LocationReportPeriod != 45)
+                    conf = new ptt.push.Reconfigured.Builder().MergeFrom(zhangwei.Expect(ptt.push.Reconfigured.Descriptor.FullName)).Build().Conf;
+                Assert.True(conf.SwitchLocation);
+                groups.QueryUser(new List<uint> { Zhangwei });
+                Until(() => Member(Zhangwei).LocationOn && Member(Zhangwei).Audio_enabled);
+            }
+        }
+
+        [Fact]
+        public void PostWorkSheetAndTakebackMicReachTheServerAndComeBack()
+        {
+            byte[] voice = { 1, 2, 3 };
+            ResponseEventArgs posted = Await<ResponseEventArgs>(h => actions.PostWorkSheetEvent += h, h => actions.PostWorkSheetEvent -= h,
+                () => actions.PostWorkSheet("13800000000", "一号路口", voice, new[] { Zhangwei }));
+            Assert.True(posted.Success);
+            ptt.rr.PostWorksheet sheet = fixture.Server.Worksheets.Last();
+            Assert.Equal("一号路口", sheet.GetWorksheets(0).CurrentAddress);
+            Assert.Equal(voice, sheet.GetWorksheets(0).MediaFile.Data.ToByteArray());
+            Assert.Equal(new[] { Zhangwei }, sheet.UidsList);
+
+            using (RawClient zhangwei = new RawClient(fixture.Server.TcpPort, "zhangwei", "zw1002"))
+            {
+                zhangwei.Join(AllHands);
+                zhangwei.Send(ptt.rr.RequestMic.Descriptor.FullName, ptt.rr.RequestMic.CreateBuilder().SetGid(AllHands).Build().ToByteArray());
+                Assert.Equal(0, new ptt.rr.RequestMicAck.Builder().MergeFrom(zhangwei.Expect(ptt.rr.RequestMicAck.Descriptor.FullName)).Build().Result);
+
+                TakebackMicEventArgs taken = Await<TakebackMicEventArgs>(h => actions.TakebackMicEvent += h, h => actions.TakebackMicEvent -= h,
+                    () => actions.TakebackMic(Zhangwei));
+                Assert.True(taken.Success);
+                Assert.Equal(new[] { Zhangwei }, taken.uids);
+                Assert.Equal(AllHands, new ptt.push.LostMic.Builder().MergeFrom(zhangwei.Expect(ptt.push.LostMic.Descriptor.FullName)).Build().Gid);
+            }
+        }
+
+        [Fact]
+        public void ChangePasswordKeepsTheServersPasswordAndLoginOutLogsOut()
+        {
+            ChangePasswordEventArgs changed = Await<ChangePasswordEventArgs>(h => UserManager.ChangePasswordEvent += h,
+                h => UserManager.ChangePasswordEvent -= h, () => users.ChangePassword("night", "admin123"));
+            Assert.True(changed.Success);
+            Assert.Equal(DdtBLL.Common.MD5.md5("night", 32), dataManager.UserInfo.LoginPassword);
+            Assert.False(fixture.Login().Success);
+            Assert.True(fixture.Login("night").Success);
+
+            ChangePasswordEventArgs refused = Await<ChangePasswordEventArgs>(h => UserManager.ChangePasswordEvent += h,
+                h => UserManager.ChangePasswordEvent -= h, () => users.ChangePassword("admin123", "wrong"));
+            Assert.False(refused.Success);
+            Assert.True(Await<ChangePasswordEventArgs>(h => UserManager.ChangePasswordEvent += h,
+                h => UserManager.ChangePasswordEvent -= h, () => users.ChangePassword("admin123", "night")).Success);
+
+            Await<EventArgs>(h => UserManager.OnLogout += h, h => UserManager.OnLogout -= h, () => Assert.True(users.LoginOut()));
+            Assert.True(fixture.Login().Success);
+        }
+
+        [Fact]
+        public void MicRequestAndReleaseComeBackAndAnotherMembersTurnIsSeen()
+        {
+            using (RawClient zhangwei = new RawClient(fixture.Server.TcpPort, "zhangwei", "zw1002"))
+            {
+                Enter(AllHands);
+                zhangwei.Join(AllHands);
+                Assert.True(Await<RequestMicEventArgs>(h => UserManager.RequestMicEvent += h, h => UserManager.RequestMicEvent -= h,
+                    () => users.RequestMic(AllHands)).Success);
+                Assert.Equal(Admin, new ptt.push.MemberGetMic.Builder().MergeFrom(zhangwei.Expect(ptt.push.MemberGetMic.Descriptor.FullName)).Build().Uid);
+                Assert.True(Await<ReleaseMicEventArgs>(h => UserManager.ReleaseMicEvent += h, h => UserManager.ReleaseMicEvent -= h,
+                    () => users.ReleaseMic(AllHands)).Success);
+                zhangwei.Expect(ptt.push.MemberLostMic.Descriptor.FullName);
+
+                MemberSpeakEventArgs speaking = Await<MemberSpeakEventArgs>(h => UserManager.MemberSpeakEvent += h, h => UserManager.MemberSpeakEvent -= h,
+                    () => zhangwei.Send(ptt.rr.RequestMic.Descriptor.FullName, ptt.rr.RequestMic.CreateBuilder().SetGid(AllHands).Build().ToByteArray()));
+                Assert.True(speaking.Speaking);
+                Assert.Equal(Zhangwei, speaking.SpeakerMemberId);
+                Assert.Equal("张伟", speaking.SpeakerMemberName);
+                Assert.Equal(AllHands, speaking.GroupId);
+
+                // While the other member holds it, the mic is refused; when they release it, the turn ends.
+                Assert.False(Await<RequestMicEventArgs>(h => UserManager.RequestMicEvent += h, h => UserManager.RequestMicEvent -= h,
+                    () => users.RequestMic(AllHands)).Success);
+                MemberSpeakEventArgs ended = Await<MemberSpeakEventArgs>(h => UserManager.MemberSpeakEvent += h, h => UserManager.MemberSpeakEvent -= h,
+                    () => zhangwei.Send(ptt.rr.ReleaseMic.Descriptor.FullName, ptt.rr.ReleaseMic.CreateBuilder().SetGid(AllHands).Build().ToByteArray()));
+                Assert.False(ended.Speaking);
+                Assert.Equal(Zhangwei, ended.SpeakerMemberId);
+            }
+        }
+
+        [Fact]
+        public void FailedRepliesReportFailureAndLeaveTheListsAlone()
+        {
+            int count = dataManager.GroupList.Count;
+            // A department's chat group can be neither renamed nor deleted.
+            Assert.False(Await<EditGroupNameEventArgs>(h => groups.EditGroupNameEvent += h, h => groups.EditGroupNameEvent -= h,
+                () => groups.EditGroupName("x", AllHands)).Success);
+            Assert.False(Await<ResponseEventArgs>(h => groups.DeleteGroupEvent += h, h => groups.DeleteGroupEvent -= h,
+                () => groups.DeleteGroup(AllHands)).Success);
+            Assert.Equal("指挥中心全体", Group(AllHands).GroupName);
+            Assert.Equal(count, dataManager.GroupList.Count);
+            Assert.False(Await<DispatchEventArgs>(h => actions.DispatchEvent += h, h => actions.DispatchEvent -= h,
+                () => actions.Dispatch(9999, new[] { Zhangwei })).Success);
+            Assert.False(Await<EmpowerMembershipEventArgs>(h => actions.EmpowerMembershipEvent += h, h => actions.EmpowerMembershipEvent -= h,
+                () => actions.EmpowerMembership(9999, new[] { Zhangwei })).Success);
+        }
+
+        [Fact]
+        public void MembersChangedPushesMoveMembersInAndOutOfTheGroup()
+        {
+            Enter(AllHands);
+            PushGroupMembersEventArgs joined;
+            using (RawClient zhangwei = new RawClient(fixture.Server.TcpPort, "zhangwei", "zw1002"))
+            {
+                joined = Await<PushGroupMembersEventArgs>(h => groups.PushGroupMembersEvent += h, h => groups.PushGroupMembersEvent -= h,
+                    () => zhangwei.Join(AllHands), e => e.MsgMemberChanged.Any(c => c.joined_members.Contains(Zhangwei)));
+                Assert.Contains(Zhangwei, Group(AllHands).InGroup);
+                Assert.Equal(AllHands, Member(Zhangwei).CurrentGroupId);
+
+                Await<PushGroupMembersEventArgs>(h => groups.PushGroupMembersEvent += h, h => groups.PushGroupMembersEvent -= h,
+                    zhangwei.Dispose, e => e.MsgMemberChanged.Any(c => c.left_members.Contains(Zhangwei)));
+            }
+            Assert.Equal(AllHands, joined.MsgMemberChanged.First().gid);
+            Assert.DoesNotContain(Zhangwei, Group(AllHands).InGroup);
+        }
+    }
+
+    /// <summary>The recordings database: one table a day in recordfiles.db under SqliteHelp.dbPath.</summary>
+    public class RecordingsTests : IDisposable
+    {
+        readonly string folder = Path.Combine(Path.GetTempPath(), "recordings" + Guid.NewGuid().ToString("N"));
+        readonly string saved = SqliteHelp.dbPath;
+
+        public RecordingsTests()
+        {
+            SqliteHelp.dbPath = folder;
+        }
+
+        public void Dispose()
+        {
+            SqliteHelp.dbPath = saved;
+            Directory.Delete(folder, true);
+        }
+
+        static string Key(int n, uint gid)
+        {
+            return DateTime.Now.ToString("yyyyMMddHHmmss") + n.ToString("0000") + "_" + gid + "_user";
+        }
+
+        [Fact]
+        public void ARecordingIsStoredListedReadAndDeleted()
+        {
+            byte[] voice = { 0x23, 0x21, 0x41, 0x4D, 0x52, 0x0A, 9 };
+            string name = Key(1, 7);
+            SqliteHelp.InsertFile(name, voice, 1001, 7, "调度员");
+            Assert.True(File.Exists(Path.Combine(folder, "recordfiles.db")));
+
+            DataRow row = SqliteHelp.ReadToTable(7, 10, DateTime.Now).Rows.Cast<DataRow>().Single();
+            Assert.Equal(name, row["filename"]);
+            Assert.Equal(voice.Length, Convert.ToInt32(row["filesize"]));
+            Assert.Equal(1001, Convert.ToInt32(row["userId"]));
+            Assert.Equal("调度员", row["membername"]);
+            Assert.Equal(voice, SqliteHelp.ReadFile(name));
+            Assert.Equal(1, SqliteHelp.ReadHistoryToTable(7, DateTime.Now).Rows.Count);
+            Assert.Equal(0, SqliteHelp.ReadToTable(8, 10, DateTime.Now).Rows.Count);
+
+            Assert.True(SqliteHelp.DeleteFileByName(DateTime.Now, new List<string> { name }));
+            Assert.Null(SqliteHelp.ReadFile(name));
+            Assert.Equal(0, SqliteHelp.ReadHistoryToTable(7, DateTime.Now).Rows.Count);
+        }
+
+        [Fact]
+        public void ListsAreNewestFirstAndHoldOneToFiftyRows()
+        {
+            string[] names = { Key(0, 5), Key(1, 5), Key(2, 5) };
+            foreach (string name in names)
+            {
+                SqliteHelp.InsertFile(name, new byte[] { 1 }, 1001, 5, "调度员");
+                Thread.Sleep(20);
+            }
+            Assert.Equal(names[2], SqliteHelp.ReadToTable(5, 0, DateTime.Now).Rows.Cast<DataRow>().Single()["filename"]);
+            Assert.Equal(3, SqliteHelp.ReadToTable(5, 500, DateTime.Now).Rows.Count);
+            // A day with no table yet has nothing to read.
+            Assert.Null(SqliteHelp.ReadFile("19990101000000000_5_user"));
+        }
+    }
+}
