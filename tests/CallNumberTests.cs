@@ -13,20 +13,18 @@ namespace Tests
         // the window's messages until OnCall is raised.
         static GetCallEventArgs Ring(string number)
         {
-            using (var call = new GetCall())
+            GetCallEventArgs got = null;
+            Ui.Run(() =>
             {
-                Assert.Equal("打开设备成功", call.Open());
-                GetCallEventArgs got = null;
-                call.OnCall += (s, e) => got = e;
-                File.AppendAllText(BriSDKLib.RingFile, number + "\n");
-                DateTime until = DateTime.Now.AddSeconds(10);
-                while (got == null && DateTime.Now < until)
+                using (var call = new GetCall())
                 {
-                    Application.DoEvents();
-                    Thread.Sleep(20);
+                    Assert.Equal("打开设备成功", call.Open());
+                    call.OnCall += (s, e) => got = e;
+                    File.AppendAllText(BriSDKLib.RingFile, number + "\n");
+                    Ui.PumpUntil(() => got != null);
                 }
-                return got;
-            }
+            });
+            return got;
         }
 
         [Theory]

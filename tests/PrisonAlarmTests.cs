@@ -1,7 +1,5 @@
 using System;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -39,49 +37,6 @@ namespace Tests
             return "http://127.0.0.1:" + port;
         }
 
-        // One UI thread for all these tests (Mono's WinForms serves timers to the first one), with
-        // the WinForms synchronization context that a host's Application.Run has.
-        static readonly BlockingCollection<Action> UiWork = new BlockingCollection<Action>();
-
-        static PrisonAlarmTests()
-        {
-            var thread = new Thread(() =>
-            {
-                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-                foreach (Action work in UiWork.GetConsumingEnumerable())
-                    work();
-            }) { IsBackground = true };
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-        }
-
-        static void OnUiThread(Action body)
-        {
-            Exception error = null;
-            var done = new ManualResetEvent(false);
-            UiWork.Add(() =>
-            {
-                try { body(); }
-                catch (Exception ex) { error = ex; }
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                    form.Dispose();
-                done.Set();
-            });
-            done.WaitOne();
-            if (error != null) throw new Exception(error.Message, error);
-        }
-
-        static void PumpUntil(Func<bool> done)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!done() && watch.ElapsedMilliseconds < 20000)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            Assert.True(done());
-        }
-
         static ucMajorAlarm Shown(string address, out DataGridView grid)
         {
             var form = new Form();
@@ -104,14 +59,14 @@ namespace Tests
         public void NewAlarmsAreListedThenNothingNew()
         {
             string address = StandIn();
-            OnUiThread(() =>
+            Ui.Run(() =>
             {
                 DataGridView grid;
                 ucMajorAlarm alarm = Shown(address, out grid);
                 var changes = new List<string>();
                 alarm.OnMajorAlarmChanged += (s, type, count) => changes.Add(type + " " + count);
                 alarm.Start();
-                PumpUntil(() => changes.Count >= 2);
+                Ui.PumpUntil(() => changes.Count >= 2);
                 Assert.Equal(new[] { "NewAlarm 2", "None 2" }, changes.Take(2));
                 Assert.Equal(2, grid.Rows.Count);
                 Assert.Equal("2024年03月03日 14:05", grid.Rows[0].Cells[0].Value);
@@ -123,7 +78,7 @@ namespace Tests
         public void GuardGroupsOpenAndFinishedAlarmIsHandled()
         {
             string address = StandIn();
-            OnUiThread(() =>
+            Ui.Run(() =>
             {
                 DataGridView grid;
                 ucMajorAlarm alarm = Shown(address, out grid);
@@ -132,7 +87,7 @@ namespace Tests
                 alarm.OnMajorAlarmOpenGroup += (s, e, g) => groups = g.Groups;
                 alarm.OnMajorAlarmCompleted += (s, e) => finished = e.AlarmInfo;
                 alarm.Start();
-                PumpUntil(() => grid.Rows.Count == 2);
+                Ui.PumpUntil(() => grid.Rows.Count == 2);
 
                 Click(grid, 0, 7);
                 Assert.Equal(new[] { 101, 102 }, groups);
@@ -147,7 +102,7 @@ namespace Tests
                 yes.Start();
                 Click(grid, 0, 8);
                 yes.Stop();
-                PumpUntil(() => finished != null && grid.Rows.Count == 1);
+                Ui.PumpUntil(() => finished != null && grid.Rows.Count == 1);
                 Assert.Equal(1, finished.AlarmID);
                 Assert.Equal(1, new DispatchService { Url = address + "/Manager/WebService/DispatchService.asmx" }.GetKeyAlarm(Unit, "").ResultCount);
             });
@@ -156,7 +111,7 @@ namespace Tests
         [Fact]
         public void EmptyGroupCodeIsAnError()
         {
-            OnUiThread(() =>
+            Ui.Run(() =>
             {
                 var alarm = new ucMajorAlarm { ServerAddress = "http://127.0.0.1:1" };
                 string error = null;
