@@ -15,13 +15,12 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The data layer's start-up as the host program must do it (reading/datamanager.md section 5),
-    /// against stubs/PttServer on 127.0.0.1: one connection for the whole test process, as the BLL
-    /// is one instance.
+    /// The data layer's start-up as the host program does it (connect, log in, load), against
+    /// stubs/PttServer on free ports of 127.0.0.1.
     /// </summary>
     public class DataManagerFixture : IDisposable
     {
-        public readonly PttServer.DispatchServer Server = new PttServer.DispatchServer(null);
+        public readonly PttServer.DispatchServer Server = new PttServer.DispatchServer(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data.json"));
         public readonly UserManager Users;
 
         public DataManagerFixture()
@@ -30,7 +29,7 @@ namespace Tests
             NetManager net = NetManager.getNetManager();
             net.eventload();
             ConfigManager.setServerConfig("127.0.0.1", Server.TcpPort.ToString());
-            DataManagerTests.Await<EventArgs>(h => net.OnConnected += h, h => net.OnConnected -= h, net.Connect);
+            Events.Next<EventArgs>(h => net.OnConnected += h, h => net.OnConnected -= h, net.Connect);
             Users = new UserManager();
             ActionManager.GetInstance();
             AudioManager.GetInstance();
@@ -41,7 +40,7 @@ namespace Tests
         /// <summary>The login form's part: account and the MD5 of the password.</summary>
         public LoginEventArgs Login(string password = "admin123")
         {
-            return DataManagerTests.Await<LoginEventArgs>(h => UserManager.LoginEvent += h, h => UserManager.LoginEvent -= h,
+            return Events.Next<LoginEventArgs>(h => UserManager.LoginEvent += h, h => UserManager.LoginEvent -= h,
                 () => Users.Login("admin", DdtBLL.Common.MD5.md5(password, 32)));
         }
 
@@ -49,9 +48,9 @@ namespace Tests
         public CurrentGroupEventArgs Load()
         {
             dataManager.UserInfo.CurrentGroupId = 0;
-            CurrentGroupEventArgs entered = DataManagerTests.Await<CurrentGroupEventArgs>(h => UserManager.CurrentGroupEvent += h,
+            CurrentGroupEventArgs entered = Events.Next<CurrentGroupEventArgs>(h => UserManager.CurrentGroupEvent += h,
                 h => UserManager.CurrentGroupEvent -= h, GroupManager.GetInstance().GetDepartment);
-            DataManagerTests.Until(() => dataManager.GroupList.All(g => g.MemberIdList != null && g.InGroup != null));
+            Events.Until(() => dataManager.GroupList.All(g => g.MemberIdList != null && g.InGroup != null), "members of every group");
             return entered;
         }
 
@@ -63,82 +62,14 @@ namespace Tests
         }
     }
 
+    /// <summary>The BLL is one instance in the process: the classes that connect it run one after another.</summary>
     [CollectionDefinition("Dispatch server")]
-    public class DispatchServerCollection : ICollectionFixture<DataManagerFixture>
+    public class DispatchServerCollection
     {
-    }
-
-    /// <summary>A second console on the same server, spoken to with 001_ptt's messages and frames.</summary>
-    public sealed class RawClient : IDisposable
-    {
-        readonly TcpClient tcp = new TcpClient();
-        readonly BlockingCollection<KeyValuePair<string, byte[]>> received = new BlockingCollection<KeyValuePair<string, byte[]>>();
-
-        public RawClient(int port, string account, string password)
-        {
-            tcp.Connect("127.0.0.1", port);
-            new Thread(Read) { IsBackground = true }.Start();
-            Send(ptt.rr.Login.Descriptor.FullName, ptt.rr.Login.CreateBuilder().SetAccount(account).SetPassword(password).Build().ToByteArray());
-            Assert.Equal(0, new ptt.rr.LoginAck.Builder().MergeFrom(Expect(ptt.rr.LoginAck.Descriptor.FullName)).Build().Result);
-        }
-
-        public void Send(string name, byte[] body)
-        {
-            byte[] frame = new byte[body.Length + 128];
-            int n = ptt.Pttpro.packet_encode(frame, (uint)frame.Length, name, body, (uint)body.Length, 1);
-            tcp.GetStream().Write(frame, 0, n);
-        }
-
-        /// <summary>The body of the next message of that name (others are skipped).</summary>
-        public byte[] Expect(string name)
-        {
-            KeyValuePair<string, byte[]> m;
-            while (received.TryTake(out m, 10000))
-            {
-                if (m.Key == name) return m.Value;
-            }
-            throw new TimeoutException(name + " did not come");
-        }
-
-        public void Join(uint gid)
-        {
-            Send(ptt.rr.JoinGroup.Descriptor.FullName, ptt.rr.JoinGroup.CreateBuilder().SetGid(gid).Build().ToByteArray());
-            Expect(ptt.rr.JoinGroupAck.Descriptor.FullName);
-        }
-
-        void Read()
-        {
-            byte[] buffer = new byte[65536];
-            int length = 0, n;
-            try
-            {
-                while ((n = tcp.GetStream().Read(buffer, length, buffer.Length - length)) > 0)
-                {
-                    length += n;
-                    byte[] body = new byte[length], name = new byte[64];
-                    uint bodyLength = 0, nameLength = 0;
-                    int used;
-                    while ((used = ptt.Pttpro.packet_decode_to(buffer, (uint)length, body, (uint)body.Length, ref bodyLength, name, (uint)name.Length, ref nameLength, 0)) > 0)
-                    {
-                        received.Add(new KeyValuePair<string, byte[]>(Encoding.UTF8.GetString(name, 0, (int)nameLength), body.Take((int)bodyLength).ToArray()));
-                        length -= used;
-                        Array.Copy(buffer, used, buffer, 0, length);
-                    }
-                }
-            }
-            catch (Exception)
-            {
-            }
-        }
-
-        public void Dispose()
-        {
-            tcp.Close();
-        }
     }
 
     [Collection("Dispatch server")]
-    public class DataManagerTests
+    public class DataManagerTests : IClassFixture<DataManagerFixture>
     {
         const uint Admin = 1001, Zhangwei = 1002, Liqiang = 1003, AllHands = 101, Patrol = 201;
         readonly DataManagerFixture fixture;
@@ -152,29 +83,15 @@ namespace Tests
             users = fixture.Users;
         }
 
-        /// <summary>Subscribes, acts, and returns the first event that matches (10 s at most).</summary>
-        public static T Await<T>(Action<EventHandler<T>> subscribe, Action<EventHandler<T>> unsubscribe, Action act, Func<T, bool> match = null) where T : class
+        static void Until(Func<bool> condition)
         {
-            BlockingCollection<T> got = new BlockingCollection<T>();
-            EventHandler<T> handler = (sender, e) => { if (match == null || match(e)) got.Add(e); };
-            subscribe(handler);
-            try
-            {
-                act();
-                T result;
-                Assert.True(got.TryTake(out result, 10000), typeof(T).Name + " did not come");
-                return result;
-            }
-            finally
-            {
-                unsubscribe(handler);
-            }
+            Events.Until(condition, "state not reached");
         }
 
-        public static void Until(Func<bool> condition)
+        static void Join(RawClient client, uint gid)
         {
-            for (int i = 0; i < 100 && !condition(); i++) Thread.Sleep(100);
-            Assert.True(condition());
+            client.Send(ptt.rr.JoinGroup.CreateBuilder().SetGid(gid).Build());
+            Assert.Equal(0, new ptt.rr.JoinGroupAck.Builder().MergeFrom(client.Next(ptt.rr.JoinGroupAck.Descriptor.FullName)).Build().Result);
         }
 
         static GroupEntity Group(uint gid)
@@ -189,7 +106,7 @@ namespace Tests
 
         CurrentGroupEventArgs Enter(uint gid)
         {
-            return Await<CurrentGroupEventArgs>(h => UserManager.CurrentGroupEvent += h, h => UserManager.CurrentGroupEvent -= h,
+            return Events.Next<CurrentGroupEventArgs>(h => UserManager.CurrentGroupEvent += h, h => UserManager.CurrentGroupEvent -= h,
                 () => users.EnterGroup(gid), e => e.CurrentGroupId == gid);
         }
 
@@ -219,7 +136,7 @@ namespace Tests
             ServerManager servers = ServerManager.GetInstance();
             servers.SeverDNSaddress = "127.0.0.1:" + fixture.Server.UdpPort;
             servers.SeverContext = "test";
-            QueryServerEventArgs found = Await<QueryServerEventArgs>(h => servers.QueryServerEvent += h, h => servers.QueryServerEvent -= h,
+            QueryServerEventArgs found = Events.Next<QueryServerEventArgs>(h => servers.QueryServerEvent += h, h => servers.QueryServerEvent -= h,
                 () => servers.QueryServer("admin"));
             Assert.Equal(0, found.result);
             Assert.Equal("127.0.0.1", DdtBLL.Common.Constants.SERVER_IP);
@@ -251,18 +168,18 @@ namespace Tests
         [Fact]
         public void CreateRenameAndDeleteAGroupChangeGroupList()
         {
-            ResponseEventArgs created = Await<ResponseEventArgs>(h => groups.CreateGroupEvent += h, h => groups.CreateGroupEvent -= h,
+            ResponseEventArgs created = Events.Next<ResponseEventArgs>(h => groups.CreateGroupEvent += h, h => groups.CreateGroupEvent -= h,
                 () => groups.CreateGroup("夜班"));
             Assert.True(created.Success);
             GroupEntity group = dataManager.GroupList.Last(g => g.GroupName == "夜班");
 
-            EditGroupNameEventArgs renamed = Await<EditGroupNameEventArgs>(h => groups.EditGroupNameEvent += h, h => groups.EditGroupNameEvent -= h,
+            EditGroupNameEventArgs renamed = Events.Next<EditGroupNameEventArgs>(h => groups.EditGroupNameEvent += h, h => groups.EditGroupNameEvent -= h,
                 () => groups.EditGroupName("早班", group.GroupId));
             Assert.True(renamed.Success);
             Assert.Equal(group.GroupId, renamed.GroupId);
             Assert.Equal("早班", Group(group.GroupId).GroupName);
 
-            ResponseEventArgs deleted = Await<ResponseEventArgs>(h => groups.DeleteGroupEvent += h, h => groups.DeleteGroupEvent -= h,
+            ResponseEventArgs deleted = Events.Next<ResponseEventArgs>(h => groups.DeleteGroupEvent += h, h => groups.DeleteGroupEvent -= h,
                 () => groups.DeleteGroup(group.GroupId));
             Assert.True(deleted.Success);
             Assert.Null(Group(group.GroupId));
@@ -271,36 +188,36 @@ namespace Tests
         [Fact]
         public void CallAndDispatchMoveMembersAndComeBackAsEvents()
         {
-            using (RawClient zhangwei = new RawClient(fixture.Server.TcpPort, "zhangwei", "zw1002"))
+            using (RawClient zhangwei = new RawClient(fixture.Server, "zhangwei", "zw1002", Zhangwei))
             {
-                CallEventArgs called = Await<CallEventArgs>(h => actions.CallEvent += h, h => actions.CallEvent -= h,
+                CallEventArgs called = Events.Next<CallEventArgs>(h => actions.CallEvent += h, h => actions.CallEvent -= h,
                     () => actions.Call(new[] { Zhangwei }));
                 Assert.True(called.Success);
                 Assert.Equal(new[] { Zhangwei }, called.uids);
-                uint temporary = new ptt.push.CurrentGroup.Builder().MergeFrom(zhangwei.Expect(ptt.push.CurrentGroup.Descriptor.FullName)).Build().Gid;
+                uint temporary = new ptt.push.CurrentGroup.Builder().MergeFrom(zhangwei.Next(ptt.push.CurrentGroup.Descriptor.FullName)).Build().Gid;
                 Until(() => dataManager.UserInfo.CurrentGroupId == temporary);
 
-                DispatchEventArgs dispatched = Await<DispatchEventArgs>(h => actions.DispatchEvent += h, h => actions.DispatchEvent -= h,
+                DispatchEventArgs dispatched = Events.Next<DispatchEventArgs>(h => actions.DispatchEvent += h, h => actions.DispatchEvent -= h,
                     () => actions.Dispatch(Patrol, new[] { Zhangwei }));
                 Assert.True(dispatched.Success);
                 Assert.Equal(Patrol, dispatched.gid);
                 Assert.Equal(new[] { Zhangwei }, dispatched.uids);
                 Assert.Contains(Zhangwei, Group(Patrol).InGroup);
                 Assert.Equal(Patrol, Member(Zhangwei).CurrentGroupId);
-                Assert.Equal(Patrol, new ptt.push.CurrentGroup.Builder().MergeFrom(zhangwei.Expect(ptt.push.CurrentGroup.Descriptor.FullName)).Build().Gid);
+                Assert.Equal(Patrol, new ptt.push.CurrentGroup.Builder().MergeFrom(zhangwei.Next(ptt.push.CurrentGroup.Descriptor.FullName)).Build().Gid);
             }
         }
 
         [Fact]
         public void EmpowerAndDepriveMembershipChangeTheGroupsMembers()
         {
-            EmpowerMembershipEventArgs empowered = Await<EmpowerMembershipEventArgs>(h => actions.EmpowerMembershipEvent += h,
+            EmpowerMembershipEventArgs empowered = Events.Next<EmpowerMembershipEventArgs>(h => actions.EmpowerMembershipEvent += h,
                 h => actions.EmpowerMembershipEvent -= h, () => actions.EmpowerMembership(Patrol, new[] { Liqiang }));
             Assert.True(empowered.Success);
             Assert.Equal(new[] { Liqiang }, empowered.uids);
             Assert.Contains(Liqiang, Group(Patrol).MemberIdList);
 
-            DepriveMembershipEventArgs deprived = Await<DepriveMembershipEventArgs>(h => actions.DepriveMembershipEvent += h,
+            DepriveMembershipEventArgs deprived = Events.Next<DepriveMembershipEventArgs>(h => actions.DepriveMembershipEvent += h,
                 h => actions.DepriveMembershipEvent -= h, () => actions.DepriveMembership(Patrol, new[] { Liqiang }));
             Assert.True(deprived.Success);
             Assert.Equal(Patrol, deprived.gid);
@@ -310,29 +227,29 @@ namespace Tests
         [Fact]
         public void ConfigureUserRepliesUpdateTheMembersAudioAndLocationState()
         {
-            using (RawClient zhangwei = new RawClient(fixture.Server.TcpPort, "zhangwei", "zw1002"))
+            using (RawClient zhangwei = new RawClient(fixture.Server, "zhangwei", "zw1002", Zhangwei))
             {
-                MemberChangeEventArgs muted = Await<MemberChangeEventArgs>(h => groups.MemberChangeEvent += h, h => groups.MemberChangeEvent -= h,
+                MemberChangeEventArgs muted = Events.Next<MemberChangeEventArgs>(h => groups.MemberChangeEvent += h, h => groups.MemberChangeEvent -= h,
                     () => actions.ConfigureUser(new[] { Zhangwei }, false), e => e.ChangeMemberList.Any(m => m.MemberId == Zhangwei));
                 Assert.False(muted.ChangeMemberList.Single(m => m.MemberId == Zhangwei).Audio_enabled);
                 Assert.False(Member(Zhangwei).Audio_enabled);
-                Assert.False(new ptt.push.Reconfigured.Builder().MergeFrom(zhangwei.Expect(ptt.push.Reconfigured.Descriptor.FullName)).Build().Conf.AudioEnabled);
+                Assert.False(new ptt.push.Reconfigured.Builder().MergeFrom(zhangwei.Next(ptt.push.Reconfigured.Descriptor.FullName)).Build().Conf.AudioEnabled);
 
-                Await<MemberChangeEventArgs>(h => groups.MemberChangeEvent += h, h => groups.MemberChangeEvent -= h,
+                Events.Next<MemberChangeEventArgs>(h => groups.MemberChangeEvent += h, h => groups.MemberChangeEvent -= h,
                     () => actions.ConfigureUser(new[] { Zhangwei }, true), e => e.ChangeMemberList.Any(m => m.MemberId == Zhangwei));
                 Assert.True(Member(Zhangwei).Audio_enabled);
 
-                ResponseEventArgs switched = Await<ResponseEventArgs>(h => UserManager.SwitchLocationEvent += h, h => UserManager.SwitchLocationEvent -= h,
+                ResponseEventArgs switched = Events.Next<ResponseEventArgs>(h => UserManager.SwitchLocationEvent += h, h => UserManager.SwitchLocationEvent -= h,
                     () => actions.ConfigureUserLocation(new[] { Zhangwei }, false));
                 Assert.True(switched.Success);
                 groups.QueryUser(new List<uint> { Zhangwei });
                 Until(() => !Member(Zhangwei).LocationOn);
 
-                Assert.True(Await<ResponseEventArgs>(h => UserManager.SwitchLocationEvent += h, h => UserManager.SwitchLocationEvent -= h,
+                Assert.True(Events.Next<ResponseEventArgs>(h => UserManager.SwitchLocationEvent += h, h => UserManager.SwitchLocationEvent -= h,
                     () => actions.ConfigureUserReportPeriod(new[] { Zhangwei }, 45)).Success);
                 ptt.Configure conf = null;
                 while (conf == null || conf.LocationReportPeriod != 45)
-                    conf = new ptt.push.Reconfigured.Builder().MergeFrom(zhangwei.Expect(ptt.push.Reconfigured.Descriptor.FullName)).Build().Conf;
+                    conf = new ptt.push.Reconfigured.Builder().MergeFrom(zhangwei.Next(ptt.push.Reconfigured.Descriptor.FullName)).Build().Conf;
                 Assert.True(conf.SwitchLocation);
                 groups.QueryUser(new List<uint> { Zhangwei });
                 Until(() => Member(Zhangwei).LocationOn && Member(Zhangwei).Audio_enabled);
@@ -343,7 +260,7 @@ namespace Tests
         public void PostWorkSheetAndTakebackMicReachTheServerAndComeBack()
         {
             byte[] voice = { 1, 2, 3 };
-            ResponseEventArgs posted = Await<ResponseEventArgs>(h => actions.PostWorkSheetEvent += h, h => actions.PostWorkSheetEvent -= h,
+            ResponseEventArgs posted = Events.Next<ResponseEventArgs>(h => actions.PostWorkSheetEvent += h, h => actions.PostWorkSheetEvent -= h,
                 () => actions.PostWorkSheet("13800000000", "一号路口", voice, new[] { Zhangwei }));
             Assert.True(posted.Success);
             ptt.rr.PostWorksheet sheet = fixture.Server.Worksheets.Last();
@@ -351,66 +268,66 @@ namespace Tests
             Assert.Equal(voice, sheet.GetWorksheets(0).MediaFile.Data.ToByteArray());
             Assert.Equal(new[] { Zhangwei }, sheet.UidsList);
 
-            using (RawClient zhangwei = new RawClient(fixture.Server.TcpPort, "zhangwei", "zw1002"))
+            using (RawClient zhangwei = new RawClient(fixture.Server, "zhangwei", "zw1002", Zhangwei))
             {
-                zhangwei.Join(AllHands);
-                zhangwei.Send(ptt.rr.RequestMic.Descriptor.FullName, ptt.rr.RequestMic.CreateBuilder().SetGid(AllHands).Build().ToByteArray());
-                Assert.Equal(0, new ptt.rr.RequestMicAck.Builder().MergeFrom(zhangwei.Expect(ptt.rr.RequestMicAck.Descriptor.FullName)).Build().Result);
+                Join(zhangwei, AllHands);
+                zhangwei.Send(ptt.rr.RequestMic.CreateBuilder().SetGid(AllHands).Build());
+                Assert.Equal(0, new ptt.rr.RequestMicAck.Builder().MergeFrom(zhangwei.Next(ptt.rr.RequestMicAck.Descriptor.FullName)).Build().Result);
 
-                TakebackMicEventArgs taken = Await<TakebackMicEventArgs>(h => actions.TakebackMicEvent += h, h => actions.TakebackMicEvent -= h,
+                TakebackMicEventArgs taken = Events.Next<TakebackMicEventArgs>(h => actions.TakebackMicEvent += h, h => actions.TakebackMicEvent -= h,
                     () => actions.TakebackMic(Zhangwei));
                 Assert.True(taken.Success);
                 Assert.Equal(new[] { Zhangwei }, taken.uids);
-                Assert.Equal(AllHands, new ptt.push.LostMic.Builder().MergeFrom(zhangwei.Expect(ptt.push.LostMic.Descriptor.FullName)).Build().Gid);
+                Assert.Equal(AllHands, new ptt.push.LostMic.Builder().MergeFrom(zhangwei.Next(ptt.push.LostMic.Descriptor.FullName)).Build().Gid);
             }
         }
 
         [Fact]
         public void ChangePasswordKeepsTheServersPasswordAndLoginOutLogsOut()
         {
-            ChangePasswordEventArgs changed = Await<ChangePasswordEventArgs>(h => UserManager.ChangePasswordEvent += h,
+            ChangePasswordEventArgs changed = Events.Next<ChangePasswordEventArgs>(h => UserManager.ChangePasswordEvent += h,
                 h => UserManager.ChangePasswordEvent -= h, () => users.ChangePassword("night", "admin123"));
             Assert.True(changed.Success);
             Assert.Equal(DdtBLL.Common.MD5.md5("night", 32), dataManager.UserInfo.LoginPassword);
             Assert.False(fixture.Login().Success);
             Assert.True(fixture.Login("night").Success);
 
-            ChangePasswordEventArgs refused = Await<ChangePasswordEventArgs>(h => UserManager.ChangePasswordEvent += h,
+            ChangePasswordEventArgs refused = Events.Next<ChangePasswordEventArgs>(h => UserManager.ChangePasswordEvent += h,
                 h => UserManager.ChangePasswordEvent -= h, () => users.ChangePassword("admin123", "wrong"));
             Assert.False(refused.Success);
-            Assert.True(Await<ChangePasswordEventArgs>(h => UserManager.ChangePasswordEvent += h,
+            Assert.True(Events.Next<ChangePasswordEventArgs>(h => UserManager.ChangePasswordEvent += h,
                 h => UserManager.ChangePasswordEvent -= h, () => users.ChangePassword("admin123", "night")).Success);
 
-            Await<EventArgs>(h => UserManager.OnLogout += h, h => UserManager.OnLogout -= h, () => Assert.True(users.LoginOut()));
+            Events.Next<EventArgs>(h => UserManager.OnLogout += h, h => UserManager.OnLogout -= h, () => Assert.True(users.LoginOut()));
             Assert.True(fixture.Login().Success);
         }
 
         [Fact]
         public void MicRequestAndReleaseComeBackAndAnotherMembersTurnIsSeen()
         {
-            using (RawClient zhangwei = new RawClient(fixture.Server.TcpPort, "zhangwei", "zw1002"))
+            using (RawClient zhangwei = new RawClient(fixture.Server, "zhangwei", "zw1002", Zhangwei))
             {
                 Enter(AllHands);
-                zhangwei.Join(AllHands);
-                Assert.True(Await<RequestMicEventArgs>(h => UserManager.RequestMicEvent += h, h => UserManager.RequestMicEvent -= h,
+                Join(zhangwei, AllHands);
+                Assert.True(Events.Next<RequestMicEventArgs>(h => UserManager.RequestMicEvent += h, h => UserManager.RequestMicEvent -= h,
                     () => users.RequestMic(AllHands)).Success);
-                Assert.Equal(Admin, new ptt.push.MemberGetMic.Builder().MergeFrom(zhangwei.Expect(ptt.push.MemberGetMic.Descriptor.FullName)).Build().Uid);
-                Assert.True(Await<ReleaseMicEventArgs>(h => UserManager.ReleaseMicEvent += h, h => UserManager.ReleaseMicEvent -= h,
+                Assert.Equal(Admin, new ptt.push.MemberGetMic.Builder().MergeFrom(zhangwei.Next(ptt.push.MemberGetMic.Descriptor.FullName)).Build().Uid);
+                Assert.True(Events.Next<ReleaseMicEventArgs>(h => UserManager.ReleaseMicEvent += h, h => UserManager.ReleaseMicEvent -= h,
                     () => users.ReleaseMic(AllHands)).Success);
-                zhangwei.Expect(ptt.push.MemberLostMic.Descriptor.FullName);
+                zhangwei.Next(ptt.push.MemberLostMic.Descriptor.FullName);
 
-                MemberSpeakEventArgs speaking = Await<MemberSpeakEventArgs>(h => UserManager.MemberSpeakEvent += h, h => UserManager.MemberSpeakEvent -= h,
-                    () => zhangwei.Send(ptt.rr.RequestMic.Descriptor.FullName, ptt.rr.RequestMic.CreateBuilder().SetGid(AllHands).Build().ToByteArray()));
+                MemberSpeakEventArgs speaking = Events.Next<MemberSpeakEventArgs>(h => UserManager.MemberSpeakEvent += h, h => UserManager.MemberSpeakEvent -= h,
+                    () => zhangwei.Send(ptt.rr.RequestMic.CreateBuilder().SetGid(AllHands).Build()));
                 Assert.True(speaking.Speaking);
                 Assert.Equal(Zhangwei, speaking.SpeakerMemberId);
                 Assert.Equal("张伟", speaking.SpeakerMemberName);
                 Assert.Equal(AllHands, speaking.GroupId);
 
                 // While the other member holds it, the mic is refused; when they release it, the turn ends.
-                Assert.False(Await<RequestMicEventArgs>(h => UserManager.RequestMicEvent += h, h => UserManager.RequestMicEvent -= h,
+                Assert.False(Events.Next<RequestMicEventArgs>(h => UserManager.RequestMicEvent += h, h => UserManager.RequestMicEvent -= h,
                     () => users.RequestMic(AllHands)).Success);
-                MemberSpeakEventArgs ended = Await<MemberSpeakEventArgs>(h => UserManager.MemberSpeakEvent += h, h => UserManager.MemberSpeakEvent -= h,
-                    () => zhangwei.Send(ptt.rr.ReleaseMic.Descriptor.FullName, ptt.rr.ReleaseMic.CreateBuilder().SetGid(AllHands).Build().ToByteArray()));
+                MemberSpeakEventArgs ended = Events.Next<MemberSpeakEventArgs>(h => UserManager.MemberSpeakEvent += h, h => UserManager.MemberSpeakEvent -= h,
+                    () => zhangwei.Send(ptt.rr.ReleaseMic.CreateBuilder().SetGid(AllHands).Build()));
                 Assert.False(ended.Speaking);
                 Assert.Equal(Zhangwei, ended.SpeakerMemberId);
             }
@@ -421,15 +338,15 @@ namespace Tests
         {
             int count = dataManager.GroupList.Count;
             // A department's chat group can be neither renamed nor deleted.
-            Assert.False(Await<EditGroupNameEventArgs>(h => groups.EditGroupNameEvent += h, h => groups.EditGroupNameEvent -= h,
+            Assert.False(Events.Next<EditGroupNameEventArgs>(h => groups.EditGroupNameEvent += h, h => groups.EditGroupNameEvent -= h,
                 () => groups.EditGroupName("x", AllHands)).Success);
-            Assert.False(Await<ResponseEventArgs>(h => groups.DeleteGroupEvent += h, h => groups.DeleteGroupEvent -= h,
+            Assert.False(Events.Next<ResponseEventArgs>(h => groups.DeleteGroupEvent += h, h => groups.DeleteGroupEvent -= h,
                 () => groups.DeleteGroup(AllHands)).Success);
             Assert.Equal("指挥中心全体", Group(AllHands).GroupName);
             Assert.Equal(count, dataManager.GroupList.Count);
-            Assert.False(Await<DispatchEventArgs>(h => actions.DispatchEvent += h, h => actions.DispatchEvent -= h,
+            Assert.False(Events.Next<DispatchEventArgs>(h => actions.DispatchEvent += h, h => actions.DispatchEvent -= h,
                 () => actions.Dispatch(9999, new[] { Zhangwei })).Success);
-            Assert.False(Await<EmpowerMembershipEventArgs>(h => actions.EmpowerMembershipEvent += h, h => actions.EmpowerMembershipEvent -= h,
+            Assert.False(Events.Next<EmpowerMembershipEventArgs>(h => actions.EmpowerMembershipEvent += h, h => actions.EmpowerMembershipEvent -= h,
                 () => actions.EmpowerMembership(9999, new[] { Zhangwei })).Success);
         }
 
@@ -438,14 +355,14 @@ namespace Tests
         {
             Enter(AllHands);
             PushGroupMembersEventArgs joined;
-            using (RawClient zhangwei = new RawClient(fixture.Server.TcpPort, "zhangwei", "zw1002"))
+            using (RawClient zhangwei = new RawClient(fixture.Server, "zhangwei", "zw1002", Zhangwei))
             {
-                joined = Await<PushGroupMembersEventArgs>(h => groups.PushGroupMembersEvent += h, h => groups.PushGroupMembersEvent -= h,
-                    () => zhangwei.Join(AllHands), e => e.MsgMemberChanged.Any(c => c.joined_members.Contains(Zhangwei)));
+                joined = Events.Next<PushGroupMembersEventArgs>(h => groups.PushGroupMembersEvent += h, h => groups.PushGroupMembersEvent -= h,
+                    () => Join(zhangwei, AllHands), e => e.MsgMemberChanged.Any(c => c.joined_members.Contains(Zhangwei)));
                 Assert.Contains(Zhangwei, Group(AllHands).InGroup);
                 Assert.Equal(AllHands, Member(Zhangwei).CurrentGroupId);
 
-                Await<PushGroupMembersEventArgs>(h => groups.PushGroupMembersEvent += h, h => groups.PushGroupMembersEvent -= h,
+                Events.Next<PushGroupMembersEventArgs>(h => groups.PushGroupMembersEvent += h, h => groups.PushGroupMembersEvent -= h,
                     zhangwei.Dispose, e => e.MsgMemberChanged.Any(c => c.left_members.Contains(Zhangwei)));
             }
             Assert.Equal(AllHands, joined.MsgMemberChanged.First().gid);

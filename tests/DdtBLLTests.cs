@@ -157,6 +157,7 @@ namespace Tests
         }
     }
 
+    [Collection("Dispatch server")]
     public class DdtBLLTests : IClassFixture<DdtBLLFixture>
     {
         const uint Group = 101;
@@ -238,7 +239,8 @@ namespace Tests
             List<MsgGroup> list = (List<MsgGroup>)groups.Parms["groups"];
             Assert.Contains(list, g => g.gid == 202 && g.name == "应急小组" && g.type == (byte)MsgGroup.GroupType.STATIC);
 
-            ServerResponseEventArgs members = Reply(h => ddtbll.OnQueryMembers += h, h => ddtbll.OnQueryMembers -= h, () => ddtbll.QueryMembers(202));
+            ServerResponseEventArgs members = Events.Next<ServerResponseEventArgs>(h => ddtbll.OnQueryMembers += h, h => ddtbll.OnQueryMembers -= h, () => ddtbll.QueryMembers(202),
+                e => ((List<MsgGroupMembers>)e.Parms["membersList"]).All(m => m.gid == 202));
             MsgGroupMembers group = ((List<MsgGroupMembers>)members.Parms["membersList"]).Single();
             Assert.Equal(new[] { 1001u, 1003u, 1005u, 1006u }, group.members.Select(u => u.uid).OrderBy(u => u));
         }
