@@ -244,7 +244,7 @@ namespace DdtBLL.BLL
 
                     int ip = IPAddress.HostToNetworkOrder((int)server.Ip);
                     e.Parms.Add("serverip", common.NumberToIP(ip));
-                    e.Parms.Add("serverport", (int)port);
+                    e.Parms.Add("serverport", (int)(ushort)port);
                     AppLogger.Instance.Log.Info("QueryServerAck 成功。");
 
 
