@@ -342,6 +342,7 @@ namespace DdtView
             common.isOneCallApply = false;
             if (uids != null)
             {
+                ActionManager.GetInstance().Call(uids);
                 return;
             }
             MessageBox.Show("请选择成员!");

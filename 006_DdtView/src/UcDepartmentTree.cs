@@ -307,7 +307,7 @@ namespace DdtView
 
         private void con_OnDepartmentGroupMemberChange(object sender, MsgUserListEventArgs e)
         {
-            UserList listUsers = e.UserList;
+            System.Collections.Generic.List<MsgUser> listUsers = e.UserList;
             if (listUsers == null)
             {
                 return;

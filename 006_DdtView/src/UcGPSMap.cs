@@ -1325,7 +1325,7 @@ namespace DdtView
                         // When findError comes back false, nothing is applied now and the next
                         // tick does a full fetch instead. Only when it is true and changes exist
                         // is the incremental marker update done.
-                        List<uint> memgpslist = dataManager.GetLastGPSDataChange(ref findError);
+                        List<uint> memgpslist = dataManager.GetLastGPSDataChange(out findError);
                         if (!findError)
                         {
                             shouldGetAllGPS = true;

@@ -1113,6 +1113,7 @@ namespace DdtView
         //获取调度组
         public void getSysGroup()
         {
+            _GroupManager.GetDepartment();
         }
         /// <summary>
         /// 用户退出，清除群组的checked 未走图片更新，组全部更新一次
