@@ -65,9 +65,7 @@ namespace DdtView
         {
             if (OnCreateGroup != null)
             {
-                AddAllCheckedToGroupEventArgs args = new AddAllCheckedToGroupEventArgs();
-                args.Ids = ucCheckedMember1.GetCheckedIDArray();
-                OnCreateGroup(this, args);
+                OnCreateGroup(this, new AddAllCheckedToGroupEventArgs(ucCheckedMember1.GetCheckedIDArray()));
             }
         }
 
@@ -75,9 +73,7 @@ namespace DdtView
         {
             if (OnCreateTempGroup != null)
             {
-                AddAllCheckedToGroupEventArgs args = new AddAllCheckedToGroupEventArgs();
-                args.Ids = ucCheckedMember1.GetCheckedIDArray();
-                OnCreateTempGroup(this, args);
+                OnCreateTempGroup(this, new AddAllCheckedToGroupEventArgs(ucCheckedMember1.GetCheckedIDArray()));
             }
         }
 

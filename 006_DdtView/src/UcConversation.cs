@@ -946,6 +946,8 @@ namespace DdtView
 
             DDCenter.OnKeyDownEvent -= new EventHandler<EventArgs>(DDCenter_OnKeyDownEvent);
             DDCenter.OnKeyUpEvent -= new EventHandler<EventArgs>(DDCenter_OnKeyUpEvent);
+            DataManager.GroupManager.GetInstance().QueryMembersEvent -= new EventHandler<QueryMembersEventArgs>(GroupManager_GroupChangeEvent);
+            _AudioManager.EndSendAudioEvent -= new EventHandler<AudioEventArgs>(_AudioManager_EndSendAudioEvent);
 
             this.CloseUC();
         }

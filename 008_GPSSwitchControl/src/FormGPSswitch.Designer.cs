@@ -13,6 +13,7 @@ namespace GPSSwitchControl
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
         protected override void Dispose(bool disposing)
         {
+            _GroupManager.MemberChangeEvent -= new System.EventHandler<Entity.MemberChangeEventArgs>(_GroupManager_MemberChangeEvent);
             if (disposing && (components != null))
             {
                 components.Dispose();

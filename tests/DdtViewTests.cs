@@ -1,0 +1,368 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DataManager;
+using DataManager.Common;
+using DdtView;
+using Entity;
+using GPSSwitchControl;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// 006's controls and 008's form as DDCenter and its host join them, on one UI thread, logged in to
+    /// stubs/PttServer through the shared dispatch-server fixture.
+    /// </summary>
+    [Collection("Dispatch server")]
+    public class DdtViewTests
+    {
+        const uint Zhangwei = 1002, Wangfang = 1004, Patrol = 201;
+        static readonly BlockingCollection<Action> UiWork = new BlockingCollection<Action>();
+
+        static DdtViewTests()
+        {
+            var thread = new Thread(() =>
+            {
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                foreach (Action work in UiWork.GetConsumingEnumerable())
+                    work();
+            }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            // The map's GPS service: the web-services stand-in on this machine.
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            string data = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(data, "");
+            new WebServices.Program(data).Start(port);
+            ConfigManager.WebServiceUrl = "http://127.0.0.1:" + port + "/GPSData_WebService.asmx";
+        }
+
+        readonly DataManagerFixture fixture;
+
+        public DdtViewTests(DataManagerFixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
+        static void OnUiThread(Action body)
+        {
+            Exception error = null;
+            var done = new ManualResetEvent(false);
+            UiWork.Add(() =>
+            {
+                try { body(); }
+                catch (Exception ex) { error = ex; }
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    form.Dispose();
+                done.Set();
+            });
+            done.WaitOne();
+            if (error != null) throw new Exception(error.Message, error);
+        }
+
+        static void PumpUntil(Func<bool> done)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < 20000)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            Assert.True(done());
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        static void Click(object owner, string name)
+        {
+            object item = Field<object>(owner, name);
+            if (item is Button) ((Button)item).PerformClick();
+            else ((ToolStripItem)item).PerformClick();
+        }
+
+        static string[] Names(ListView list)
+        {
+            return list.Items.Cast<ListViewItem>().Select(i => i.Name).OrderBy(n => n).ToArray();
+        }
+
+        /// <summary>
+        /// Shows a DDCenter as the host does (reading ddtview1.md section 5): checked-member window,
+        /// colour, then the handle; its Load starts the group tree through getSysGroup.
+        /// </summary>
+        static DDCenter Shown()
+        {
+            var form = new Form { Size = new Size(1000, 700) };
+            var center = new DDCenter { Dock = DockStyle.Fill };
+            center.CheckedMemberForm = new FromCheckedMember();
+            center.SetColorStyle(common.ColorStyle.Green);
+            form.Controls.Add(center);
+            form.Show();
+            TreeView tree = Field<TreeView>(Field<UcGroup>(center, "ucGroup1"), "GroupTreeView");
+            PumpUntil(() => tree.Nodes.Find("g_" + Patrol, true).Length > 0);
+            return center;
+        }
+
+        static void Closed(DDCenter center)
+        {
+            center.dispose();
+            center.FindForm().Dispose();
+            // As a host does before the next console: the connection's events again.
+            NetManager.getNetManager().eventload();
+        }
+
+        [Fact]
+        public void DdCenterLoadsTheGroupTreeFromTheServersDepartments()
+        {
+            OnUiThread(() =>
+            {
+                DDCenter center = Shown();
+                try
+                {
+                    UcGroup group = Field<UcGroup>(center, "ucGroup1");
+                    TreeView tree = Field<TreeView>(group, "GroupTreeView");
+                    Assert.Equal("d_1", tree.Nodes[0].Name);
+                    foreach (string name in new[] { "d_2", "d_3", "d_4", "g_101", "g_102", "g_103", "g_104" })
+                        Assert.NotEmpty(tree.Nodes.Find(name, true));
+                    Assert.Equal(8, group.SetedImageList.Images.Count);
+                    Assert.Equal("调度员", Field<Label>(center, "lb_UserName").Text);
+                    Assert.NotNull(Field<Button>(center, "btn_AllMembers").BackgroundImage);
+                    // The group picker lists the static groups and no department group.
+                    using (var picker = new UcQueryGroup())
+                    {
+                        TreeView groups = Field<TreeView>(picker, "GroupTreeView");
+                        Assert.Single(groups.Nodes.Find("g_" + Patrol, false));
+                        Assert.Empty(groups.Nodes.Find("g_101", false));
+                    }
+                }
+                finally
+                {
+                    Closed(center);
+                }
+            });
+        }
+
+        [Fact]
+        public void UcMembersShowsAGroupsMembersAndItsJoinMenuRaisesOnJoinGroupTem()
+        {
+            OnUiThread(() =>
+            {
+                DDCenter center = Shown();
+                try
+                {
+                    UcGroup group = Field<UcGroup>(center, "ucGroup1");
+                    TreeView tree = Field<TreeView>(group, "GroupTreeView");
+                    tree.SelectedNode = tree.Nodes.Find("g_" + Patrol, true)[0];
+                    Click(group, "CMSItemForQuery");
+
+                    UcMembers members = Field<UcMembers>(center, "ucMembers1");
+                    ListView list = Field<ListView>(members, "lvMembers");
+                    Assert.Equal(new[] { "1001", "1002", "1004" }, Names(list));
+                    Assert.Equal(Patrol, members.queryGroupId);
+                    Assert.Equal("巡逻一组", Field<TabPage>(center, "groupBox1").Text);
+
+                    Field<TabControl>(center, "MainTabControl").SelectedTab = Field<TabPage>(center, "groupBox1");
+                    list.Items["1002"].Selected = true;
+                    list.Items["1004"].Selected = true;
+                    EventArgs joined = null;
+                    center.OnJoinGroupTem += (s, e) => joined = e;
+                    Click(members, "CMSItemForJoinTem");
+                    Assert.NotNull(joined);
+                    Assert.Equal(new[] { Zhangwei, Wangfang }, common.dropItemsUid.OrderBy(x => x));
+
+                    // The selection went to the checked-member window; unselecting takes it out.
+                    UCCheckedMember checkedMembers = Field<UCCheckedMember>(center.CheckedMemberForm, "ucCheckedMember1");
+                    Assert.Equal(new[] { Zhangwei, Wangfang }, checkedMembers.GetCheckedIDArray().OrderBy(x => x));
+                    list.Items["1002"].Selected = false;
+                    PumpUntil(() => checkedMembers.GetCheckedIDArray().SequenceEqual(new[] { Wangfang }));
+                }
+                finally
+                {
+                    dataManager.SelectedMembers = null;
+                    common.dropItemsUid = null;
+                    Closed(center);
+                }
+            });
+        }
+
+        [Fact]
+        public void AllMembersButtonListsEveryMemberOfTheDepartments()
+        {
+            OnUiThread(() =>
+            {
+                DDCenter center = Shown();
+                try
+                {
+                    Click(center, "btn_AllMembers");
+                    UcMembers members = Field<UcMembers>(center, "ucMembers1");
+                    Assert.Equal(new[] { "1001", "1002", "1003", "1004", "1005", "1006" }, Names(Field<ListView>(members, "lvMembers")));
+                    Assert.True(members.isDepartmentGroup && members.isGetChild);
+                    Assert.Equal(0u, members.queryGroupId);
+                    Assert.Equal("全部用户", Field<TabPage>(center, "groupBox1").Text);
+                }
+                finally
+                {
+                    Closed(center);
+                }
+            });
+        }
+
+        [Fact]
+        public void CallAllCheckedReachesTheServerAsATemporaryCall()
+        {
+            using (RawClient zhangwei = new RawClient(fixture.Server.TcpPort, "zhangwei", "zw1002"))
+            {
+                OnUiThread(() =>
+                {
+                    DDCenter center = Shown();
+                    IActionManager actions = ActionManager.GetInstance();
+                    CallEventArgs called = null;
+                    EventHandler<CallEventArgs> onCall = (s, e) => called = e;
+                    actions.CallEvent += onCall;
+                    try
+                    {
+                        dataManager.isTempCall = false;
+                        new dataManager().SelectedMembersChange(false, new List<uint> { Zhangwei });
+                        UCCheckedMember checkedMembers = Field<UCCheckedMember>(center.CheckedMemberForm, "ucCheckedMember1");
+                        Assert.Equal(new[] { Zhangwei }, checkedMembers.GetCheckedIDArray());
+
+                        Click(center.CheckedMemberForm, "btn_CallAll");
+                        PumpUntil(() => called != null);
+                        Assert.True(called.Success);
+                        Assert.Equal(new[] { Zhangwei }, called.uids);
+                        uint temporary = new ptt.push.CurrentGroup.Builder().MergeFrom(zhangwei.Expect(ptt.push.CurrentGroup.Descriptor.FullName)).Build().Gid;
+                        PumpUntil(() => dataManager.UserInfo.CurrentGroupId == temporary);
+                    }
+                    finally
+                    {
+                        actions.CallEvent -= onCall;
+                        dataManager.SelectedMembers = null;
+                        dataManager.isTempCall = false;
+                        Closed(center);
+                    }
+                });
+            }
+        }
+
+        [Fact]
+        public void RecordFlagIsKeptAcrossAReload()
+        {
+            OnUiThread(() =>
+            {
+                try
+                {
+                    Xml_UserPwd.SetRecordEnable("1");
+                    DDCenter center = Shown();
+                    UcConversation talk = Field<UcConversation>(center, "clientUcMembers");
+                    Assert.False(Field<SplitContainer>(center, "splitContainer1_1").Panel2Collapsed);
+                    Assert.True(Field<RadioButton>(talk, "Rbtn_RecordYes").Checked);
+                    Field<RadioButton>(talk, "Rbtn_RecordNo").Checked = true;
+                    Assert.True(Field<SplitContainer>(center, "splitContainer1_1").Panel2Collapsed);
+                    Closed(center);
+
+                    center = Shown();
+                    talk = Field<UcConversation>(center, "clientUcMembers");
+                    Assert.Equal("0", Xml_UserPwd.SetRecord);
+                    Assert.True(Field<SplitContainer>(center, "splitContainer1_1").Panel2Collapsed);
+                    Assert.True(Field<RadioButton>(talk, "Rbtn_RecordNo").Checked);
+                    Assert.False(Field<UcRecordFiles>(center, "ucRecordFiles1").RecordEnable);
+                    Closed(center);
+                }
+                finally
+                {
+                    Xml_UserPwd.SetRecordEnable("1");
+                }
+            });
+        }
+
+        [Fact]
+        public void FormRecordHistoryListsADaysRecordingsAndDeletesOne()
+        {
+            SqliteHelp.dbPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            string stamp = DateTime.Now.ToString("yyyyMMddHHmmssffff");
+            string first = stamp + "_201_1002", second = stamp + "_201_1004";
+            SqliteHelp.InsertFile(first, new byte[] { 1 }, Zhangwei, Patrol, "张伟");
+            SqliteHelp.InsertFile(second, new byte[] { 2 }, Wangfang, Patrol, "王芳");
+            SqliteHelp.InsertFile(stamp + "_202_1002", new byte[] { 3 }, Zhangwei, 202, "张伟");
+            OnUiThread(() =>
+            {
+                var history = new FormRecordHistory(Patrol);
+                history.Show();
+                DataGridView grid = Field<DataGridView>(history, "dgv_Records");
+                Assert.Equal(new[] { first, second }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["filename"].Value.ToString()).OrderBy(n => n));
+
+                DeleteRecordArgs deleted = null;
+                history.DeleteRecordEvent += (s, e) => deleted = e;
+                grid.ClearSelection();
+                grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["filename"].Value.ToString() == first).Selected = true;
+                Click(history, "btn_Delete");
+                Assert.Equal(new[] { first }, deleted.DelRecordList);
+                Assert.Equal(second, grid.Rows.Cast<DataGridViewRow>().Single().Cells["filename"].Value);
+                Assert.Equal(1, SqliteHelp.ReadHistoryToTable(Patrol, DateTime.Now).Rows.Count);
+
+                // Another day has none.
+                Field<DateTimePicker>(history, "dtp_Date").Value = DateTime.Now.AddDays(-1);
+                Assert.Empty(grid.Rows.Cast<DataGridViewRow>());
+            });
+        }
+
+        [Fact]
+        public void FormGPSswitchSwitchesAMembersLocationOnAndTheStateComesBack()
+        {
+            IActionManager actions = ActionManager.GetInstance();
+            actions.ConfigureUserLocation(new[] { Wangfang }, false);
+            // Online, so that the refresh (QueryUsers asks for online users) brings her state back.
+            using (new RawClient(fixture.Server.TcpPort, "wangfang", "wf1004"))
+            OnUiThread(() =>
+            {
+                try
+                {
+                    var form = new FormGPSswitch { SetColor = "green" };
+                    form.Show();
+                    TreeView tree = Field<TreeView>(form, "treeView_group");
+                    TreeNode squad = tree.Nodes.Find("d_4", true)[0];
+                    form.GetType().GetMethod("treeView_group_NodeMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(form, new object[] { tree, new TreeNodeMouseClickEventArgs(squad, MouseButtons.Left, 1, 0, 0) });
+                    ListView list = Field<ListView>(form, "listView_Member");
+                    Assert.Equal(new[] { "1004" }, Names(list));
+                    Click(form, "刷新ToolStripMenuItem");
+                    PumpUntil(() => list.Items["1004"].ImageIndex == 1);
+
+                    list.Items["1004"].Selected = true;
+                    Click(form, "btn_GPSon");
+                    Assert.Empty(list.SelectedItems);
+                    var watch = Stopwatch.StartNew();
+                    PumpUntil(() =>
+                    {
+                        if (watch.ElapsedMilliseconds > 500)
+                        {
+                            Click(form, "刷新ToolStripMenuItem");
+                            watch.Restart();
+                        }
+                        return list.Items["1004"].ImageIndex == 0;
+                    });
+                    Assert.True(dataManager.MemberList.Find(m => m.MemberId == Wangfang).LocationOn);
+                }
+                finally
+                {
+                    actions.ConfigureUserLocation(new[] { Wangfang }, false);
+                }
+            });
+        }
+    }
+}
