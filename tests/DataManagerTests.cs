@@ -1,11 +1,8 @@
 using System;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
-using System.Text;
 using System.Threading;
 using DataManager;
 using DataManager.Common;
@@ -370,7 +367,11 @@ namespace Tests
         }
     }
 
-    /// <summary>The recordings database: one table a day in recordfiles.db under SqliteHelp.dbPath.</summary>
+    /// <summary>
+    /// The recordings database: one table a day in recordfiles.db under SqliteHelp.dbPath (static, and
+    /// also where the data layer stores the BLL's finished talk turns, hence the same collection).
+    /// </summary>
+    [Collection("Dispatch server")]
     public class RecordingsTests : IDisposable
     {
         readonly string folder = Path.Combine(Path.GetTempPath(), "recordings" + Guid.NewGuid().ToString("N"));
