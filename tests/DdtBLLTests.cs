@@ -310,9 +310,12 @@ namespace Tests
                 Reply(h => ddtbll.OnReleaseMic += h, h => ddtbll.OnReleaseMic -= h, () => ddtbll.ReleaseMic(Group, Group));
 
                 // Listen: the other client's EVRC (pt 103) and AMR (pt 101) are decoded into the
-                // playback buffer, which the silent device does not drain after its first read.
+                // playback buffer, which the silent device does not drain after its first read,
+                // made when playback starts.
                 Push(h => ddtbll.PushMemberGotMic += h, h => ddtbll.PushMemberGotMic -= h, () => other.Send(RequestMic.CreateBuilder().SetGid(Group).Build()));
-                Thread.Sleep(1000);
+                FieldInfo waveOut = typeof(AudioManager).GetField("waveOut", BindingFlags.NonPublic | BindingFlags.Instance);
+                Events.Until(() => ((WaveOut)waveOut.GetValue(audio)).PlaybackState == PlaybackState.Playing, "playback not started");
+                Thread.Sleep(200);
                 double before = audio.waveOutPlayTime().TotalMilliseconds;
                 byte[] evrc = new byte[1600];
                 int evrcLength = Evrcc.evrcc.evrc_encoder_encode_to_packet(Evrcc.evrcc.evrc_encoder_init(3, 3, 1), tone, 1600, evrc, 1600);
