@@ -282,9 +282,10 @@ namespace Tests
                 other.SendRtp(RtpHeader.ProtoPayloadType, new byte[1]);
 
                 // Talk: 30 blocks of 20 ms from the microphone; the first 20 are dropped, the
-                // other 10 make one EVRC packet, sent on the next tick of the send timer.
+                // other 10 make one EVRC packet, sent on the next tick of the send timer. The
+                // press comes from the UI thread, as in the console (WaveIn needs its context).
                 short[] tone = Enumerable.Range(0, 1600).Select(i => (short)(6000 * Math.Sin(i * 0.3))).ToArray();
-                ddtbll.StartRecord(Group, Group);
+                Ui.Run(() => ddtbll.StartRecord(Group, Group));
                 ServerResponseEventArgs granted = Reply(h => ddtbll.OnRequestMic += h, h => ddtbll.OnRequestMic -= h, () => ddtbll.RequestMic(Group));
                 Assert.Equal(Constants.RES_SUCCESSFUL, granted.Parms["result"]);
                 ddtbll.SendTimerStart();
