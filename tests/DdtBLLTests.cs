@@ -157,6 +157,7 @@ namespace Tests
         }
     }
 
+    [Collection("Dispatch server")]
     public class DdtBLLTests : IClassFixture<DdtBLLFixture>
     {
         const uint Group = 101;
@@ -238,7 +239,8 @@ namespace Tests
             List<MsgGroup> list = (List<MsgGroup>)groups.Parms["groups"];
             Assert.Contains(list, g => g.gid == 202 && g.name == "应急小组" && g.type == (byte)MsgGroup.GroupType.STATIC);
 
-            ServerResponseEventArgs members = Reply(h => ddtbll.OnQueryMembers += h, h => ddtbll.OnQueryMembers -= h, () => ddtbll.QueryMembers(202));
+            ServerResponseEventArgs members = Events.Next<ServerResponseEventArgs>(h => ddtbll.OnQueryMembers += h, h => ddtbll.OnQueryMembers -= h, () => ddtbll.QueryMembers(202),
+                e => ((List<MsgGroupMembers>)e.Parms["membersList"]).All(m => m.gid == 202));
             MsgGroupMembers group = ((List<MsgGroupMembers>)members.Parms["membersList"]).Single();
             Assert.Equal(new[] { 1001u, 1003u, 1005u, 1006u }, group.members.Select(u => u.uid).OrderBy(u => u));
         }
@@ -282,9 +284,10 @@ namespace Tests
                 other.SendRtp(RtpHeader.ProtoPayloadType, new byte[1]);
 
                 // Talk: 30 blocks of 20 ms from the microphone; the first 20 are dropped, the
-                // other 10 make one EVRC packet, sent on the next tick of the send timer.
+                // other 10 make one EVRC packet, sent on the next tick of the send timer. The
+                // press comes from the UI thread, as in the console (WaveIn needs its context).
                 short[] tone = Enumerable.Range(0, 1600).Select(i => (short)(6000 * Math.Sin(i * 0.3))).ToArray();
-                ddtbll.StartRecord(Group, Group);
+                Ui.Run(() => ddtbll.StartRecord(Group, Group));
                 ServerResponseEventArgs granted = Reply(h => ddtbll.OnRequestMic += h, h => ddtbll.OnRequestMic -= h, () => ddtbll.RequestMic(Group));
                 Assert.Equal(Constants.RES_SUCCESSFUL, granted.Parms["result"]);
                 ddtbll.SendTimerStart();
@@ -310,9 +313,12 @@ namespace Tests
                 Reply(h => ddtbll.OnReleaseMic += h, h => ddtbll.OnReleaseMic -= h, () => ddtbll.ReleaseMic(Group, Group));
 
                 // Listen: the other client's EVRC (pt 103) and AMR (pt 101) are decoded into the
-                // playback buffer, which the silent device does not drain after its first read.
+                // playback buffer, which the silent device does not drain after its first read,
+                // made when playback starts.
                 Push(h => ddtbll.PushMemberGotMic += h, h => ddtbll.PushMemberGotMic -= h, () => other.Send(RequestMic.CreateBuilder().SetGid(Group).Build()));
-                Thread.Sleep(1000);
+                FieldInfo waveOut = typeof(AudioManager).GetField("waveOut", BindingFlags.NonPublic | BindingFlags.Instance);
+                Events.Until(() => ((WaveOut)waveOut.GetValue(audio)).PlaybackState == PlaybackState.Playing, "playback not started");
+                Thread.Sleep(200);
                 double before = audio.waveOutPlayTime().TotalMilliseconds;
                 byte[] evrc = new byte[1600];
                 int evrcLength = Evrcc.evrcc.evrc_encoder_encode_to_packet(Evrcc.evrcc.evrc_encoder_init(3, 3, 1), tone, 1600, evrc, 1600);
