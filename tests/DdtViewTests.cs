@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
@@ -24,21 +23,11 @@ namespace Tests
     /// stubs/PttServer through the shared dispatch-server fixture.
     /// </summary>
     [Collection("Dispatch server")]
-    public class DdtViewTests
+    public class DdtViewTests : IClassFixture<DataManagerFixture>
     {
         const uint Zhangwei = 1002, Wangfang = 1004, Patrol = 201;
-        static readonly BlockingCollection<Action> UiWork = new BlockingCollection<Action>();
-
         static DdtViewTests()
         {
-            var thread = new Thread(() =>
-            {
-                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-                foreach (Action work in UiWork.GetConsumingEnumerable())
-                    work();
-            }) { IsBackground = true };
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
             // The map's GPS service: the web-services stand-in on this machine.
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -55,33 +44,6 @@ namespace Tests
         public DdtViewTests(DataManagerFixture fixture)
         {
             this.fixture = fixture;
-        }
-
-        static void OnUiThread(Action body)
-        {
-            Exception error = null;
-            var done = new ManualResetEvent(false);
-            UiWork.Add(() =>
-            {
-                try { body(); }
-                catch (Exception ex) { error = ex; }
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                    form.Dispose();
-                done.Set();
-            });
-            done.WaitOne();
-            if (error != null) throw new Exception(error.Message, error);
-        }
-
-        static void PumpUntil(Func<bool> done)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!done() && watch.ElapsedMilliseconds < 20000)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            Assert.True(done());
         }
 
         static T Field<T>(object owner, string name)
@@ -114,7 +76,7 @@ namespace Tests
             form.Controls.Add(center);
             form.Show();
             TreeView tree = Field<TreeView>(Field<UcGroup>(center, "ucGroup1"), "GroupTreeView");
-            PumpUntil(() => tree.Nodes.Find("g_" + Patrol, true).Length > 0);
+            Ui.PumpUntil(() => tree.Nodes.Find("g_" + Patrol, true).Length > 0);
             return center;
         }
 
@@ -129,7 +91,7 @@ namespace Tests
         [Fact]
         public void DdCenterLoadsTheGroupTreeFromTheServersDepartments()
         {
-            OnUiThread(() =>
+            Ui.Run(() =>
             {
                 DDCenter center = Shown();
                 try
@@ -160,7 +122,7 @@ namespace Tests
         [Fact]
         public void UcMembersShowsAGroupsMembersAndItsJoinMenuRaisesOnJoinGroupTem()
         {
-            OnUiThread(() =>
+            Ui.Run(() =>
             {
                 DDCenter center = Shown();
                 try
@@ -189,7 +151,7 @@ namespace Tests
                     UCCheckedMember checkedMembers = Field<UCCheckedMember>(center.CheckedMemberForm, "ucCheckedMember1");
                     Assert.Equal(new[] { Zhangwei, Wangfang }, checkedMembers.GetCheckedIDArray().OrderBy(x => x));
                     list.Items["1002"].Selected = false;
-                    PumpUntil(() => checkedMembers.GetCheckedIDArray().SequenceEqual(new[] { Wangfang }));
+                    Ui.PumpUntil(() => checkedMembers.GetCheckedIDArray().SequenceEqual(new[] { Wangfang }));
                 }
                 finally
                 {
@@ -203,7 +165,7 @@ namespace Tests
         [Fact]
         public void AllMembersButtonListsEveryMemberOfTheDepartments()
         {
-            OnUiThread(() =>
+            Ui.Run(() =>
             {
                 DDCenter center = Shown();
                 try
@@ -225,9 +187,9 @@ namespace Tests
         [Fact]
         public void CallAllCheckedReachesTheServerAsATemporaryCall()
         {
-            using (RawClient zhangwei = new RawClient(fixture.Server.TcpPort, "zhangwei", "zw1002"))
+            using (RawClient zhangwei = new RawClient(fixture.Server, "zhangwei", "zw1002", Zhangwei))
             {
-                OnUiThread(() =>
+                Ui.Run(() =>
                 {
                     DDCenter center = Shown();
                     IActionManager actions = ActionManager.GetInstance();
@@ -242,11 +204,11 @@ namespace Tests
                         Assert.Equal(new[] { Zhangwei }, checkedMembers.GetCheckedIDArray());
 
                         Click(center.CheckedMemberForm, "btn_CallAll");
-                        PumpUntil(() => called != null);
+                        Ui.PumpUntil(() => called != null);
                         Assert.True(called.Success);
                         Assert.Equal(new[] { Zhangwei }, called.uids);
-                        uint temporary = new ptt.push.CurrentGroup.Builder().MergeFrom(zhangwei.Expect(ptt.push.CurrentGroup.Descriptor.FullName)).Build().Gid;
-                        PumpUntil(() => dataManager.UserInfo.CurrentGroupId == temporary);
+                        uint temporary = new ptt.push.CurrentGroup.Builder().MergeFrom(zhangwei.Next(ptt.push.CurrentGroup.Descriptor.FullName)).Build().Gid;
+                        Ui.PumpUntil(() => dataManager.UserInfo.CurrentGroupId == temporary);
                     }
                     finally
                     {
@@ -262,7 +224,7 @@ namespace Tests
         [Fact]
         public void RecordFlagIsKeptAcrossAReload()
         {
-            OnUiThread(() =>
+            Ui.Run(() =>
             {
                 try
                 {
@@ -299,7 +261,7 @@ namespace Tests
             SqliteHelp.InsertFile(first, new byte[] { 1 }, Zhangwei, Patrol, "张伟");
             SqliteHelp.InsertFile(second, new byte[] { 2 }, Wangfang, Patrol, "王芳");
             SqliteHelp.InsertFile(stamp + "_202_1002", new byte[] { 3 }, Zhangwei, 202, "张伟");
-            OnUiThread(() =>
+            Ui.Run(() =>
             {
                 var history = new FormRecordHistory(Patrol);
                 history.Show();
@@ -327,8 +289,8 @@ namespace Tests
             IActionManager actions = ActionManager.GetInstance();
             actions.ConfigureUserLocation(new[] { Wangfang }, false);
             // Online, so that the refresh (QueryUsers asks for online users) brings her state back.
-            using (new RawClient(fixture.Server.TcpPort, "wangfang", "wf1004"))
-            OnUiThread(() =>
+            using (new RawClient(fixture.Server, "wangfang", "wf1004", Wangfang))
+            Ui.Run(() =>
             {
                 try
                 {
@@ -341,13 +303,13 @@ namespace Tests
                     ListView list = Field<ListView>(form, "listView_Member");
                     Assert.Equal(new[] { "1004" }, Names(list));
                     Click(form, "刷新ToolStripMenuItem");
-                    PumpUntil(() => list.Items["1004"].ImageIndex == 1);
+                    Ui.PumpUntil(() => list.Items["1004"].ImageIndex == 1);
 
                     list.Items["1004"].Selected = true;
                     Click(form, "btn_GPSon");
                     Assert.Empty(list.SelectedItems);
                     var watch = Stopwatch.StartNew();
-                    PumpUntil(() =>
+                    Ui.PumpUntil(() =>
                     {
                         if (watch.ElapsedMilliseconds > 500)
                         {
