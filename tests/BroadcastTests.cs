@@ -78,6 +78,7 @@ namespace Tests
                 text.Text = " 十点集合 ";
                 Find<Button>(form, "btn_Send").PerformClick();
                 Ui.PumpUntil(() => text.Text == "");
+                form.Close();
             });
             Assert.Equal(new[] { "请填写要广播的文字！", "广播发送成功！" }, messages);
             ptt.rr.PostWorksheet sent = fixture.Server.Worksheets.Skip(before).Single();

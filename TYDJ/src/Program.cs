@@ -47,7 +47,7 @@ namespace TYDJ
             {
                 return false;
             }
-            string package = new ConfigManager().GetUpdateUrl(settings["UpdateUrl"], Application.ProductVersion, "1");
+            string package = new ConfigManager().GetUpdateUrl(settings["UpdateUrl"], typeof(Program).Assembly.GetName().Version.ToString(), "1");
             if (package == null)
             {
                 return false;
@@ -89,11 +89,8 @@ namespace TYDJ
             ManualResetEvent connected = new ManualResetEvent(false);
             EventHandler<EventArgs> onConnected = (sender, e) => connected.Set();
             nm.OnConnected += onConnected;
-            if (!nm.IsConnected())
-            {
-                nm.Connect();
-            }
-            bool isConnected = nm.IsConnected() || connected.WaitOne(WaitTime);
+            nm.Connect();
+            bool isConnected = connected.WaitOne(WaitTime);
             nm.OnConnected -= onConnected;
             if (!isConnected)
             {
@@ -108,7 +105,9 @@ namespace TYDJ
             ManualResetEvent loggedIn = new ManualResetEvent(false);
             EventHandler<LoginEventArgs> onLogin = (sender, e) => { result = e; loggedIn.Set(); };
             UserManager.LoginEvent += onLogin;
-            um.Login(settings["Account"], settings["Password"]);
+            // The server takes the password's MD5, as ChangePassword sends it.
+            string password = DdtBLL.Common.MD5.md5(settings["Password"], 32);
+            um.Login(settings["Account"], password);
             loggedIn.WaitOne(WaitTime);
             UserManager.LoginEvent -= onLogin;
             if (result == null || !result.Success)
@@ -116,7 +115,7 @@ namespace TYDJ
                 return result == null ? "登录超时" : (result.connect ? result.what : "未连接调度服务器");
             }
             dataManager.UserInfo.LoginName = settings["Account"];
-            dataManager.UserInfo.LoginPassword = settings["Password"];
+            dataManager.UserInfo.LoginPassword = password;
             return null;
         }
     }
