@@ -2,11 +2,13 @@ using System;
 using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using DataManager;
 using DdtView;
-using Entity;
+using Prison.Alarm;
 using Xunit;
 
 namespace Tests
@@ -39,14 +41,20 @@ namespace Tests
         }
 
         [Fact]
-        public void LogsInAndShowsTheConsoleAndAWrongPasswordStopsWithTheServersReason()
+        public void LogsInAndShowsTheConsoleWithItsPartsAndAWrongPasswordStopsWithTheServersReason()
         {
             PttServer.DispatchServer server = new PttServer.DispatchServer(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data.json"));
             server.Start("127.0.0.1", 0, 0);
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            string web = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            new WebServices.Program(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "webservices.txt")).Start(new Uri(web).Port);
             NameValueCollection settings = new NameValueCollection
             {
                 { "ServerIp", "127.0.0.1" }, { "ServerPort", server.TcpPort.ToString() },
-                { "Account", "admin" }, { "Password", "wrong" }, { "WebServiceUrl", "http://127.0.0.1:1/GPSData_WebService.asmx" },
+                { "Account", "admin" }, { "Password", "wrong" }, { "WebServiceUrl", web + "/GPSData_WebService.asmx" },
+                { "AlarmServer", web }, { "AlarmGroupCode", "0123456789abcdef0123456789abcdef" }, { "CallerId", "1" },
             };
             try
             {
@@ -80,6 +88,19 @@ namespace Tests
                     DDCenter.OnKeyDownEvent -= down;
                     DDCenter.OnKeyUpEvent -= up;
                     Assert.Equal(new[] { 1, 1 }, new[] { downs, ups });
+
+                    // The caller-ID box rings: the window shows the number.
+                    File.AppendAllText(BriSDKLib.RingFile, "013812345678\n");
+                    Ui.PumpUntil(() => Descendants(main).Any(c => c.Text == "来电：13812345678"));
+
+                    // The alarm panel lists the stand-in's alarms; the talk-group button of 李四's
+                    // (guard 8, works in group 103) turns the console to that group.
+                    DataGridView alarms = Find<DataGridView>(Find<ucMajorAlarm>(main));
+                    Ui.PumpUntil(() => alarms.Rows.Count == 2);
+                    alarms.CurrentCell = alarms.Rows[1].Cells[7];
+                    typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(alarms, new object[] { new DataGridViewCellEventArgs(7, 1) });
+                    Assert.Equal("二大队", Find<TabPage>(center, "groupBox1").Text);
                     main.Close();
                 });
             }
