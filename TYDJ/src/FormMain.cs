@@ -132,9 +132,22 @@ namespace TYDJ
             }
         }
 
+        /// <summary>
+        /// A space typed into a text box stays text.
+        /// </summary>
+        private bool TextHasFocus()
+        {
+            Control focused = this.ActiveControl;
+            while (focused is ContainerControl && ((ContainerControl)focused).ActiveControl != null)
+            {
+                focused = ((ContainerControl)focused).ActiveControl;
+            }
+            return focused is TextBoxBase;
+        }
+
         protected override void OnKeyDown(KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Space && !(ActiveControl is TextBoxBase))
+            if (e.KeyCode == Keys.Space && !TextHasFocus())
             {
                 if (!spaceDown)
                 {
