@@ -185,6 +185,39 @@ namespace Tests
         }
 
         [Fact]
+        public void DeletingTheShownGroupClearsTheMemberList()
+        {
+            IGroupManager groups = GroupManager.GetInstance();
+            Ui.Run(() =>
+            {
+                DDCenter center = Shown();
+                ResponseEventArgs created = null;
+                EventHandler<ResponseEventArgs> onCreated = (s, e) => created = e;
+                groups.CreateGroupEvent += onCreated;
+                try
+                {
+                    groups.CreateGroup("夜班");
+                    Ui.PumpUntil(() => created != null);
+                    GroupEntity group = dataManager.GroupList.Last(g => g.GroupName == "夜班");
+                    center.OnTurnToGroup(group.GroupId, group.GroupName);
+                    UcMembers members = Field<UcMembers>(center, "ucMembers1");
+                    Assert.Equal(group.GroupId, members.queryGroupId);
+                    Assert.Equal("夜班", Field<TabPage>(center, "groupBox1").Text);
+
+                    groups.DeleteGroup(group.GroupId);
+                    Ui.PumpUntil(() => members.queryGroupId == 0);
+                    Assert.Empty(Field<ListView>(members, "lvMembers").Items);
+                    Assert.Equal("成员列表", Field<TabPage>(center, "groupBox1").Text);
+                }
+                finally
+                {
+                    groups.CreateGroupEvent -= onCreated;
+                    Closed(center);
+                }
+            });
+        }
+
+        [Fact]
         public void CallAllCheckedReachesTheServerAsATemporaryCall()
         {
             using (RawClient zhangwei = new RawClient(fixture.Server, "zhangwei", "zw1002", Zhangwei))
