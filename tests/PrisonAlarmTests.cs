@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -18,23 +15,15 @@ namespace Tests
     {
         const string Unit = "0123456789abcdef0123456789abcdef";
 
-        // Starts the web-service stand-in on a free loopback port with these alarms; returns its address.
+        // The stand-in with these alarms; returns its address.
         static string StandIn()
         {
-            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt");
-            File.WriteAllLines(file, new[]
-            {
+            string file;
+            return WebServicesStandIn.Start(out file,
                 "alarm|" + Unit + "|1|2024-03-03 14:05:00|7|张三|13800000001|3|一监区",
                 "alarm|" + Unit + "|2|2024-03-03 14:06:30|8|李四|13800000002|4|二监区",
                 "alarm|ffffffffffffffffffffffffffffffff|3|2024-03-03 14:07:00|9|王五|13800000003|5|三监区",
-                "works|" + Unit + "|7|101,102",
-            });
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            new WebServices.Program(file).Start(port);
-            return "http://127.0.0.1:" + port;
+                "works|" + Unit + "|7|101,102");
         }
 
         static ucMajorAlarm Shown(string address, out DataGridView grid)
