@@ -2,8 +2,6 @@ using System;
 using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using DataManager;
@@ -45,11 +43,8 @@ namespace Tests
         {
             PttServer.DispatchServer server = new PttServer.DispatchServer(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data.json"));
             server.Start("127.0.0.1", 0, 0);
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            string web = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            new WebServices.Program(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "webservices.txt")).Start(new Uri(web).Port);
+            string data;
+            string web = WebServicesStandIn.Start(out data, File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "webservices.txt")));
             NameValueCollection settings = new NameValueCollection
             {
                 { "ServerIp", "127.0.0.1" }, { "ServerPort", server.TcpPort.ToString() },
