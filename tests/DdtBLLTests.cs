@@ -283,21 +283,33 @@ namespace Tests
             {
                 other.SendRtp(RtpHeader.ProtoPayloadType, new byte[1]);
 
-                // Talk: 30 blocks of 20 ms from the microphone; the first 20 are dropped, the
-                // other 10 make one EVRC packet, sent on the next tick of the send timer. The
-                // press comes from the UI thread, as in the console (WaveIn needs its context).
-                short[] tone = Enumerable.Range(0, 1600).Select(i => (short)(6000 * Math.Sin(i * 0.3))).ToArray();
-                Ui.Run(() => ddtbll.StartRecord(Group, Group));
-                ServerResponseEventArgs granted = Reply(h => ddtbll.OnRequestMic += h, h => ddtbll.OnRequestMic -= h, () => ddtbll.RequestMic(Group));
-                Assert.Equal(Constants.RES_SUCCESSFUL, granted.Parms["result"]);
-                ddtbll.SendTimerStart();
-                MethodInfo dataAvailable = typeof(AudioManager).GetMethod("waveIn_DataAvailable", BindingFlags.NonPublic | BindingFlags.Instance);
-                for (int block = 0; block < 30; block++)
+                // Talk through the sound device, which records mic.wav from the current folder: a
+                // 400 Hz tone, 20 samples a period, so every 20 ms block starts in phase. The first
+                // 20 blocks are dropped, the next 10 make one EVRC packet, sent on the next tick of
+                // the send timer. The press and the device's messages are on the UI thread, as in
+                // the console (WaveIn needs its context), which releases the device after the talk.
+                short[] tone = Enumerable.Range(0, 1600).Select(i => (short)(6000 * Math.Sin(i * Math.PI / 10))).ToArray();
+                using (var mic = new System.IO.BinaryWriter(System.IO.File.Create("mic.wav")))
                 {
-                    byte[] pcm = new byte[320];
-                    Buffer.BlockCopy(tone, block % 10 * 320, pcm, 0, 320);
-                    dataAvailable.Invoke(audio, new object[] { null, new WaveInEventArgs(pcm, 320) });
+                    mic.Write(System.Text.Encoding.ASCII.GetBytes("RIFF"));
+                    mic.Write(36 + 3200);
+                    mic.Write(System.Text.Encoding.ASCII.GetBytes("WAVEfmt "));
+                    mic.Write(new byte[] { 16, 0, 0, 0, 1, 0, 1, 0, 0x40, 0x1F, 0, 0, 0x80, 0x3E, 0, 0, 2, 0, 16, 0 });
+                    mic.Write(System.Text.Encoding.ASCII.GetBytes("data"));
+                    mic.Write(3200);
+                    foreach (short sample in tone)
+                        mic.Write(sample);
                 }
+                Ui.Run(() =>
+                {
+                    ddtbll.StartRecord(Group, Group);
+                    ServerResponseEventArgs granted = Reply(h => ddtbll.OnRequestMic += h, h => ddtbll.OnRequestMic -= h, () => ddtbll.RequestMic(Group));
+                    Assert.Equal(Constants.RES_SUCCESSFUL, granted.Parms["result"]);
+                    ddtbll.SendTimerStart();
+                    Ui.PumpUntil(() => other.Udp.Available > 0);
+                    Events.Next<AudioEventArgs>(h => audio.OnEndSendAudio += h, h => audio.OnEndSendAudio -= h, () => ddtbll.StopRecord());
+                    audio.waveInCleanup();
+                });
                 IPEndPoint from = null;
                 byte[] received = other.Udp.Receive(ref from);
                 RtpHeader header = default(RtpHeader);
@@ -308,26 +320,24 @@ namespace Tests
                 short[] heard = new short[1600];
                 Assert.Equal(3200, Evrcc.evrcc.evrc_decoder_decode_from_packet(Evrcc.evrcc.evrc_decoder_init(), payload, (uint)payload.Length, heard, 1600));
                 Assert.All(Enumerable.Range(0, 1600), i => Assert.InRange(heard[i] - tone[i], -200, 200));
-
-                Events.Next<AudioEventArgs>(h => audio.OnEndSendAudio += h, h => audio.OnEndSendAudio -= h, () => ddtbll.StopRecord());
                 Reply(h => ddtbll.OnReleaseMic += h, h => ddtbll.OnReleaseMic -= h, () => ddtbll.ReleaseMic(Group, Group));
 
-                // Listen: the other client's EVRC (pt 103) and AMR (pt 101) are decoded into the
-                // playback buffer, which the silent device does not drain after its first read,
-                // made when playback starts.
+                // Listen: the other client's EVRC (pt 103) and AMR (pt 101), two seconds of each, are
+                // decoded into the playback buffer, which the device then plays out in real time.
                 Push(h => ddtbll.PushMemberGotMic += h, h => ddtbll.PushMemberGotMic -= h, () => other.Send(RequestMic.CreateBuilder().SetGid(Group).Build()));
                 FieldInfo waveOut = typeof(AudioManager).GetField("waveOut", BindingFlags.NonPublic | BindingFlags.Instance);
                 Events.Until(() => ((WaveOut)waveOut.GetValue(audio)).PlaybackState == PlaybackState.Playing, "playback not started");
-                Thread.Sleep(200);
-                double before = audio.waveOutPlayTime().TotalMilliseconds;
                 byte[] evrc = new byte[1600];
                 int evrcLength = Evrcc.evrcc.evrc_encoder_encode_to_packet(Evrcc.evrcc.evrc_encoder_init(3, 3, 1), tone, 1600, evrc, 1600);
-                other.SendRtp(103, evrc.Take(evrcLength).ToArray());
-                Events.Until(() => audio.waveOutPlayTime().TotalMilliseconds >= before + 200, "EVRC not decoded into playback");
                 byte[] amr = new byte[400];
                 int amrLength = Amrcc.amrcc.EncoderAmrEncode(Amrcc.amrcc.EncoderAmrInit(0), Amrcc.Mode.MR122, tone, 1600, amr, 0);
-                other.SendRtp(101, amr.Take(amrLength).ToArray());
-                Events.Until(() => audio.waveOutPlayTime().TotalMilliseconds >= before + 400, "AMR not decoded into playback");
+                foreach (var packet in new[] { new { pt = (byte)103, data = evrc.Take(evrcLength).ToArray() }, new { pt = (byte)101, data = amr.Take(amrLength).ToArray() } })
+                {
+                    for (int i = 0; i < 10; i++)
+                        other.SendRtp(packet.pt, packet.data);
+                    Events.Until(() => audio.waveOutPlayTime().TotalMilliseconds >= 1000, "pt " + packet.pt + " not decoded into playback");
+                    Events.Until(() => audio.waveOutPlayTime().TotalMilliseconds < 200, "pt " + packet.pt + " not played");
+                }
                 Push(h => ddtbll.PushMemberLostMic += h, h => ddtbll.PushMemberLostMic -= h, () => other.Send(ReleaseMic.CreateBuilder().SetGid(Group).Build()));
             }
         }
