@@ -27,8 +27,10 @@ namespace TYDJ
         public FormMain(NameValueCollection settings)
         {
             this.Text = "调度台";
-            this.ClientSize = new Size(1024, 700);
+            // Maximized fills the screen where a window manager does it; the size does where none runs.
+            this.Size = Screen.PrimaryScreen.WorkingArea.Size;
             this.StartPosition = FormStartPosition.CenterScreen;
+            this.WindowState = FormWindowState.Maximized;
             this.KeyPreview = true;
 
             ddCenter = new DDCenter();
