@@ -20,6 +20,7 @@ namespace TYDJ
     {
         private DDCenter ddCenter;
         private Label label_Call;
+        private Label label_AlarmError;
         private ucMajorAlarm majorAlarm;
         private GetCall getCall;
         private bool spaceDown = false;
@@ -52,8 +53,12 @@ namespace TYDJ
             label_Call = new Label();
             label_Call.AutoSize = true;
             label_Call.Location = new Point(90, 8);
+            label_AlarmError = new Label();
+            label_AlarmError.AutoSize = true;
+            label_AlarmError.Location = new Point(400, 8);
             top.Controls.Add(btn_Broadcast);
             top.Controls.Add(label_Call);
+            top.Controls.Add(label_AlarmError);
 
             this.Controls.Add(ddCenter);
             if (!string.IsNullOrEmpty(settings["AlarmServer"]))
@@ -64,6 +69,7 @@ namespace TYDJ
                 majorAlarm.Dock = DockStyle.Bottom;
                 majorAlarm.Height = 160;
                 majorAlarm.OnMajorAlarmOpenGroup += majorAlarm_OnMajorAlarmOpenGroup;
+                majorAlarm.OnMajorAlarmError += (sender, message) => label_AlarmError.Text = message;
                 this.Controls.Add(majorAlarm);
             }
             this.Controls.Add(top);
