@@ -60,6 +60,16 @@ namespace DdtView
             }
         }
 
+        /// <summary>
+        /// 把 SetMapConfig 保存的中心点和级别读入 dataManager.UserInfo（未保存时为 0）
+        /// </summary>
+        public static void GetMapConfig()
+        {
+            DataManager.dataManager.UserInfo.centerlat = double.Parse(Read("CenterLat", "0"), CultureInfo.InvariantCulture);
+            DataManager.dataManager.UserInfo.centerlng = double.Parse(Read("CenterLng", "0"), CultureInfo.InvariantCulture);
+            DataManager.dataManager.UserInfo.maplevel = int.Parse(Read("MapLevel", "0"));
+        }
+
         public static void GetDBPath()
         {
             DbPath = Read("DbPath", DbPath);

@@ -6,6 +6,7 @@ using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using DataManager;
+using DdtView;
 using Entity;
 
 namespace TYDJ
@@ -57,8 +58,8 @@ namespace TYDJ
         }
 
         /// <summary>
-        /// Connects and logs in, in the order the managers expect. Returns null on success, else
-        /// the reason to show.
+        /// Connects and logs in, in the order the managers expect, then loads the saved map centre.
+        /// Returns null on success, else the reason to show.
         /// </summary>
         public static string Login(NameValueCollection settings)
         {
@@ -116,6 +117,7 @@ namespace TYDJ
             }
             dataManager.UserInfo.LoginName = settings["Account"];
             dataManager.UserInfo.LoginPassword = password;
+            Xml_UserPwd.GetMapConfig();
             return null;
         }
     }
