@@ -50,11 +50,14 @@ namespace Tests
                 { "ServerIp", "127.0.0.1" }, { "ServerPort", server.TcpPort.ToString() },
                 { "Account", "admin" }, { "Password", "wrong" }, { "WebServiceUrl", web + "/GPSData_WebService.asmx" },
                 { "AlarmServer", web }, { "AlarmGroupCode", "0123456789abcdef0123456789abcdef" }, { "CallerId", "1" },
+                { "UpdateUrl", "http://127.0.0.1:1" },
             };
             try
             {
                 Ui.Run(() =>
                 {
+                    // An update check that can't be reached does not stop the start.
+                    Assert.False(TYDJ.Program.StartUpdate(settings));
                     Assert.Equal("账号或密码错误", TYDJ.Program.Login(settings));
 
                     settings["Password"] = "admin123";

@@ -3,11 +3,13 @@ using System.Collections.Specialized;
 using System.Configuration;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
 using System.Threading;
 using System.Windows.Forms;
 using DataManager;
 using DdtView;
 using Entity;
+using IxtaTro.Utils.Log;
 
 namespace TYDJ
 {
@@ -40,15 +42,25 @@ namespace TYDJ
 
         /// <summary>
         /// Asks the update check for a newer package; when there is one, starts the updater with
-        /// its URL and answers true, so that the program ends.
+        /// its URL and answers true, so that the program ends. A check that fails is logged and
+        /// the program goes on.
         /// </summary>
-        static bool StartUpdate(NameValueCollection settings)
+        public static bool StartUpdate(NameValueCollection settings)
         {
             if (string.IsNullOrEmpty(settings["UpdateUrl"]))
             {
                 return false;
             }
-            string package = new ConfigManager().GetUpdateUrl(settings["UpdateUrl"], typeof(Program).Assembly.GetName().Version.ToString(), "1");
+            string package;
+            try
+            {
+                package = new ConfigManager().GetUpdateUrl(settings["UpdateUrl"], typeof(Program).Assembly.GetName().Version.ToString(), "1");
+            }
+            catch (WebException ex)
+            {
+                AppLogger.Instance.Log.Error("update check failed: " + ex.Message);
+                return false;
+            }
             if (package == null)
             {
                 return false;
