@@ -39,7 +39,7 @@ namespace Tests
         }
 
         [Fact]
-        public void LogsInAndShowsTheConsoleWithItsPartsAndAWrongPasswordStopsWithTheServersReason()
+        public void LogsInAndShowsTheConsoleWithItsPartsUntilKickedOutAndAWrongPasswordStopsWithTheServersReason()
         {
             PttServer.DispatchServer server = new PttServer.DispatchServer(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data.json"));
             server.Start("127.0.0.1", 0, 0);
@@ -54,7 +54,7 @@ namespace Tests
             };
             try
             {
-                Ui.Run(() =>
+                System.Collections.Generic.List<string> messages = BroadcastTests.WithMessageBoxes(() =>
                 {
                     // An update check that can't be reached does not stop the start.
                     Assert.False(TYDJ.Program.StartUpdate(settings));
@@ -99,8 +99,12 @@ namespace Tests
                     typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
                         .Invoke(alarms, new object[] { new DataGridViewCellEventArgs(7, 1) });
                     Assert.Equal("二大队", Find<TabPage>(center, "groupBox1").Text);
-                    main.Close();
+
+                    // admin logs in elsewhere: the server kicks the console out, which shows the reason and closes.
+                    using (new RawClient(server, "admin", "admin123", 1001))
+                        Ui.PumpUntil(() => main.IsDisposed);
                 });
+                Assert.Equal(new[] { "logged in elsewhere" }, messages);
             }
             finally
             {

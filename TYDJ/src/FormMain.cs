@@ -14,7 +14,8 @@ namespace TYDJ
 {
     /// <summary>
     /// The main window: DDCenter with the host's part of it, a button for the broadcast window,
-    /// the alarm panel and the caller-ID line when the settings ask for them.
+    /// the alarm panel and the caller-ID line when the settings ask for them. It closes when the
+    /// server kicks the console out.
     /// </summary>
     public class FormMain : Form
     {
@@ -24,6 +25,7 @@ namespace TYDJ
         private ucMajorAlarm majorAlarm;
         private GetCall getCall;
         private bool spaceDown = false;
+        private bool kickedOut = false;
 
         public FormMain(NameValueCollection settings)
         {
@@ -79,6 +81,8 @@ namespace TYDJ
                 getCall = new GetCall();
                 getCall.OnCall += (sender, e) => label_Call.Text = "来电：" + e.phonenum;
             }
+            NetManager.getNetManager().PushKickOutEvent += netManager_KickOut;
+            NetManager.getNetManager().KickOutEvent += netManager_KickOut;
             this.Load += FormMain_Load;
             this.FormClosed += FormMain_FormClosed;
         }
@@ -99,12 +103,32 @@ namespace TYDJ
         private void FormMain_FormClosed(object sender, FormClosedEventArgs e)
         {
             common.ShowMemberInfo -= common_ShowMemberInfo;
+            NetManager.getNetManager().PushKickOutEvent -= netManager_KickOut;
+            NetManager.getNetManager().KickOutEvent -= netManager_KickOut;
             ddCenter.dispose();
         }
 
         private void common_ShowMemberInfo(uint uid)
         {
             new FormMemberInfo(uid).Show(this);
+        }
+
+        /// <summary>
+        /// Kicked out by the server (the push with its reason, then the closed connection): the
+        /// reason is shown once and the console closes.
+        /// </summary>
+        private void netManager_KickOut(object sender, KickOutEventArgs e)
+        {
+            this.BeginInvoke(new MethodInvoker(() =>
+            {
+                if (kickedOut)
+                {
+                    return;
+                }
+                kickedOut = true;
+                MessageBox.Show(this, e.reason, "已被踢下线", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                this.Close();
+            }));
         }
 
         /// <summary>
