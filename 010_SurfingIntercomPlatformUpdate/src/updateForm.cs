@@ -65,7 +65,7 @@ namespace SurfingIntercomPlatformUpdate
             this.Close();
             if (result == "更新完成！")
             {
-                ProcessStartInfo process = new ProcessStartInfo(Application.StartupPath + "\\TYDJ.exe");
+                ProcessStartInfo process = new ProcessStartInfo(Path.Combine(Application.StartupPath, "TYDJ.exe"));
                 Process.Start(process);
             }
             Process.GetCurrentProcess().Kill();
