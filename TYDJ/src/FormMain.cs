@@ -14,21 +14,26 @@ namespace TYDJ
 {
     /// <summary>
     /// The main window: DDCenter with the host's part of it, a button for the broadcast window,
-    /// the alarm panel and the caller-ID line when the settings ask for them.
+    /// the alarm panel and the caller-ID line when the settings ask for them. It closes when the
+    /// server kicks the console out.
     /// </summary>
     public class FormMain : Form
     {
         private DDCenter ddCenter;
         private Label label_Call;
+        private Label label_AlarmError;
         private ucMajorAlarm majorAlarm;
         private GetCall getCall;
         private bool spaceDown = false;
+        private bool kickedOut = false;
 
         public FormMain(NameValueCollection settings)
         {
             this.Text = "调度台";
-            this.ClientSize = new Size(1024, 700);
+            // Maximized fills the screen where a window manager does it; the size does where none runs.
+            this.Size = Screen.PrimaryScreen.WorkingArea.Size;
             this.StartPosition = FormStartPosition.CenterScreen;
+            this.WindowState = FormWindowState.Maximized;
             this.KeyPreview = true;
 
             ddCenter = new DDCenter();
@@ -50,8 +55,12 @@ namespace TYDJ
             label_Call = new Label();
             label_Call.AutoSize = true;
             label_Call.Location = new Point(90, 8);
+            label_AlarmError = new Label();
+            label_AlarmError.AutoSize = true;
+            label_AlarmError.Location = new Point(400, 8);
             top.Controls.Add(btn_Broadcast);
             top.Controls.Add(label_Call);
+            top.Controls.Add(label_AlarmError);
 
             this.Controls.Add(ddCenter);
             if (!string.IsNullOrEmpty(settings["AlarmServer"]))
@@ -62,6 +71,7 @@ namespace TYDJ
                 majorAlarm.Dock = DockStyle.Bottom;
                 majorAlarm.Height = 160;
                 majorAlarm.OnMajorAlarmOpenGroup += majorAlarm_OnMajorAlarmOpenGroup;
+                majorAlarm.OnMajorAlarmError += (sender, message) => label_AlarmError.Text = message;
                 this.Controls.Add(majorAlarm);
             }
             this.Controls.Add(top);
@@ -71,6 +81,8 @@ namespace TYDJ
                 getCall = new GetCall();
                 getCall.OnCall += (sender, e) => label_Call.Text = "来电：" + e.phonenum;
             }
+            NetManager.getNetManager().PushKickOutEvent += netManager_KickOut;
+            NetManager.getNetManager().KickOutEvent += netManager_KickOut;
             this.Load += FormMain_Load;
             this.FormClosed += FormMain_FormClosed;
         }
@@ -91,12 +103,32 @@ namespace TYDJ
         private void FormMain_FormClosed(object sender, FormClosedEventArgs e)
         {
             common.ShowMemberInfo -= common_ShowMemberInfo;
+            NetManager.getNetManager().PushKickOutEvent -= netManager_KickOut;
+            NetManager.getNetManager().KickOutEvent -= netManager_KickOut;
             ddCenter.dispose();
         }
 
         private void common_ShowMemberInfo(uint uid)
         {
             new FormMemberInfo(uid).Show(this);
+        }
+
+        /// <summary>
+        /// Kicked out by the server (the push with its reason, then the closed connection): the
+        /// reason is shown once and the console closes.
+        /// </summary>
+        private void netManager_KickOut(object sender, KickOutEventArgs e)
+        {
+            this.BeginInvoke(new MethodInvoker(() =>
+            {
+                if (kickedOut)
+                {
+                    return;
+                }
+                kickedOut = true;
+                MessageBox.Show(this, e.reason, "已被踢下线", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                this.Close();
+            }));
         }
 
         /// <summary>
