@@ -227,7 +227,7 @@ namespace Tests
             using (RawClient zhangwei = new RawClient(fixture.Server, "zhangwei", "zw1002", Zhangwei))
             {
                 MemberChangeEventArgs muted = Events.Next<MemberChangeEventArgs>(h => groups.MemberChangeEvent += h, h => groups.MemberChangeEvent -= h,
-                    () => actions.ConfigureUser(new[] { Zhangwei }, false), e => e.ChangeMemberList.Any(m => m.MemberId == Zhangwei));
+                    () => actions.ConfigureUser(new[] { Zhangwei }, false), e => e.ChangeMemberList.Any(m => m.MemberId == Zhangwei && !m.Audio_enabled));
                 Assert.False(muted.ChangeMemberList.Single(m => m.MemberId == Zhangwei).Audio_enabled);
                 Assert.False(Member(Zhangwei).Audio_enabled);
                 Assert.False(new ptt.push.Reconfigured.Builder().MergeFrom(zhangwei.Next(ptt.push.Reconfigured.Descriptor.FullName)).Build().Conf.AudioEnabled);
@@ -358,12 +358,14 @@ namespace Tests
                     () => Join(zhangwei, AllHands), e => e.MsgMemberChanged.Any(c => c.joined_members.Contains(Zhangwei)));
                 Assert.Contains(Zhangwei, Group(AllHands).InGroup);
                 Assert.Equal(AllHands, Member(Zhangwei).CurrentGroupId);
+                Assert.True(Member(Zhangwei).Online);
 
                 Events.Next<PushGroupMembersEventArgs>(h => groups.PushGroupMembersEvent += h, h => groups.PushGroupMembersEvent -= h,
                     zhangwei.Dispose, e => e.MsgMemberChanged.Any(c => c.left_members.Contains(Zhangwei)));
             }
             Assert.Equal(AllHands, joined.MsgMemberChanged.First().gid);
             Assert.DoesNotContain(Zhangwei, Group(AllHands).InGroup);
+            Until(() => !Member(Zhangwei).Online);
         }
     }
 

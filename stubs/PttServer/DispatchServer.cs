@@ -237,7 +237,11 @@ namespace PttServer
             if (s.User == null) return;
             Leave(s);
             Session current;
-            if (online.TryGetValue(s.User.Uid, out current) && current == s) online.Remove(s.User.Uid);
+            if (online.TryGetValue(s.User.Uid, out current) && current == s)
+            {
+                online.Remove(s.User.Uid);
+                PushUserChanged(s, s.User);
+            }
             s.User = null;
         }
 
@@ -341,6 +345,13 @@ namespace PttServer
             Send(s, CurrentGroup.CreateBuilder().SetGid(g.Gid).SetReason(reason).SetIp(LocalIp(s)).SetPort((uint)UdpPort).Build());
         }
 
+        /// <summary>Tells the other online users of a user's record (UsersChanged), its online flag among it.</summary>
+        void PushUserChanged(Session from, UserData u)
+        {
+            UsersChanged push = UsersChanged.CreateBuilder().AddUsers(ToUser(u)).Build();
+            foreach (Session x in online.Values.Where(x => x != from)) Send(x, push);
+        }
+
         void PushGroupList(Session from, GroupListChanged push)
         {
             foreach (Session x in online.Values.Where(x => x != from)) Send(x, push);
@@ -367,6 +378,7 @@ namespace PttServer
             s.User = u;
             online[u.Uid] = s;
             Send(s, LoginAck.CreateBuilder().SetResult(0).SetSelf(ToUser(u)).SetConf(ToConfigure(u)).Build());
+            PushUserChanged(s, u);
             return req.Account + " uid " + u.Uid;
         }
 
