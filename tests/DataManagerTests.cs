@@ -239,8 +239,8 @@ namespace Tests
                 ResponseEventArgs switched = Events.Next<ResponseEventArgs>(h => UserManager.SwitchLocationEvent += h, h => UserManager.SwitchLocationEvent -= h,
                     () => actions.ConfigureUserLocation(new[] { Zhangwei }, false));
                 Assert.True(switched.Success);
-                groups.QueryUser(new List<uint> { Zhangwei });
                 Until(() => !Member(Zhangwei).LocationOn);
+                Assert.True(Member(Zhangwei).Audio_enabled);
 
                 Assert.True(Events.Next<ResponseEventArgs>(h => UserManager.SwitchLocationEvent += h, h => UserManager.SwitchLocationEvent -= h,
                     () => actions.ConfigureUserReportPeriod(new[] { Zhangwei }, 45)).Success);

@@ -100,7 +100,7 @@ namespace Tests
                     TreeView tree = Field<TreeView>(group, "GroupTreeView");
                     Assert.Equal("d_1", tree.Nodes[0].Name);
                     foreach (string name in new[] { "d_2", "d_3", "d_4", "g_101", "g_102", "g_103", "g_104" })
-                        Assert.NotEmpty(tree.Nodes.Find(name, true));
+                        Assert.Single(tree.Nodes.Find(name, true));
                     Assert.Equal(8, group.SetedImageList.Images.Count);
                     Assert.Equal("调度员", Field<Label>(center, "lb_UserName").Text);
                     Assert.NotNull(Field<Button>(center, "btn_AllMembers").BackgroundImage);
@@ -242,6 +242,7 @@ namespace Tests
                         Assert.Equal(new[] { Zhangwei }, called.uids);
                         uint temporary = new ptt.push.CurrentGroup.Builder().MergeFrom(zhangwei.Next(ptt.push.CurrentGroup.Descriptor.FullName)).Build().Gid;
                         Ui.PumpUntil(() => dataManager.UserInfo.CurrentGroupId == temporary);
+                        Ui.PumpUntil(() => Field<Button>(center, "titleButton2").Text == "调度员的临时呼叫");
                     }
                     finally
                     {

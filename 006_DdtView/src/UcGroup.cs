@@ -1134,10 +1134,8 @@ namespace DdtView
         /// <returns></returns>
         private TreeNode FindGroupNode(uint nodename)
         {
-            // Only the root's direct children are searched, so this finds only groups placed
-            // directly under the root department.
             TreeNode retnode = null;
-            TreeNode[] nodes = GroupTreeView.Nodes[0].Nodes.Find("g_" + nodename, false);
+            TreeNode[] nodes = GroupTreeView.Nodes[0].Nodes.Find("g_" + nodename, true);
             if (nodes != null && nodes.Length > 0)
             {
                 retnode = nodes[0];

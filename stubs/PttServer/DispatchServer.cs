@@ -546,7 +546,12 @@ namespace PttServer
             g.Members.Add(s.User.Uid);
             g.Members.AddRange(called);
             groups[g.Gid] = g;
-            foreach (uint uid in g.Members.Where(online.ContainsKey)) MoveTo(online[uid], g, "call from " + s.User.Name);
+            GroupListChanged announce = GroupListChanged.CreateBuilder().AddUpdateGroups(ToGroup(g)).Build();
+            foreach (uint uid in g.Members.Where(online.ContainsKey))
+            {
+                Send(online[uid], announce);
+                MoveTo(online[uid], g, "call from " + s.User.Name);
+            }
             CallAck.Builder ack = CallAck.CreateBuilder().SetResult(0);
             foreach (uint uid in called) ack.AddUids(uid);
             Send(s, ack.Build());
@@ -661,10 +666,12 @@ namespace PttServer
         string OnConfigureUser(Session s, byte[] body)
         {
             ConfigureUser req = new ConfigureUser.Builder().MergeFrom(body).Build();
-            ConfigureUserAck.Builder ack = ConfigureUserAck.CreateBuilder().SetResult(0)
-                .SetAccountEnabled(req.AccountEnabled).SetAudioEnabled(req.AudioEnabled);
+            List<UserData> configured = req.UidsList.Where(users.ContainsKey).Distinct().Select(uid => users[uid]).ToList();
+            // audio_enabled: the request's, else the users' as it stands (the console copies it onto them)
+            ConfigureUserAck.Builder ack = ConfigureUserAck.CreateBuilder().SetResult(0).SetAccountEnabled(req.AccountEnabled)
+                .SetAudioEnabled(req.HasAudioEnabled ? req.AudioEnabled : configured.All(u => u.AudioEnabled));
             UsersChanged.Builder push = UsersChanged.CreateBuilder();
-            foreach (UserData u in req.UidsList.Where(users.ContainsKey).Distinct().Select(uid => users[uid]))
+            foreach (UserData u in configured)
             {
                 if (req.HasAudioEnabled) u.AudioEnabled = req.AudioEnabled;
                 if (req.HasSwitchLocation) u.LocationOn = req.SwitchLocation;
@@ -676,7 +683,7 @@ namespace PttServer
             }
             Send(s, ack.Build());
             UsersChanged users_ = push.Build();
-            foreach (Session x in online.Values.Where(x => x != s)) Send(x, users_);
+            foreach (Session x in online.Values) Send(x, users_);
             return "uids " + string.Join(",", req.UidsList);
         }
 
