@@ -1010,8 +1010,9 @@ namespace DataManager
         private static IGroupManager _instance;
 
         /// <summary>
-        /// The null check and creation sit outside the lock, so two threads arriving first together
-        /// could each build an instance that subscribes to the interface events.
+        /// The null check and creation are not locked, so two threads arriving first together
+        /// could each build an instance that subscribes to the interface events. No lock is taken
+        /// on the instance here: GroupListChange holds it while its handlers wait on the UI thread.
         /// </summary>
         public static IGroupManager GetInstance()
         {
@@ -1019,10 +1020,7 @@ namespace DataManager
             {
                 _instance = new GroupManager();
             }
-            lock (_instance)
-            {
-                return _instance;
-            }
+            return _instance;
         }
     }
 }
