@@ -322,8 +322,10 @@ namespace Tests
                 Assert.All(Enumerable.Range(0, 1600), i => Assert.InRange(heard[i] - tone[i], -200, 200));
                 Reply(h => ddtbll.OnReleaseMic += h, h => ddtbll.OnReleaseMic -= h, () => ddtbll.ReleaseMic(Group, Group));
 
-                // Listen: the other client's EVRC (pt 103) and AMR (pt 101), two seconds of each, are
-                // decoded into the playback buffer, which the device then plays out in real time.
+                // Listen: the other client's EVRC (pt 103) and AMR (pt 101), three seconds of each sent
+                // in a second and a half (packets at once would be decoded on several threads into
+                // NetChat's unsynchronized queue), are decoded into the playback buffer, which the
+                // device then plays out in real time.
                 Push(h => ddtbll.PushMemberGotMic += h, h => ddtbll.PushMemberGotMic -= h, () => other.Send(RequestMic.CreateBuilder().SetGid(Group).Build()));
                 FieldInfo waveOut = typeof(AudioManager).GetField("waveOut", BindingFlags.NonPublic | BindingFlags.Instance);
                 Events.Until(() => ((WaveOut)waveOut.GetValue(audio)).PlaybackState == PlaybackState.Playing, "playback not started");
@@ -333,8 +335,11 @@ namespace Tests
                 int amrLength = Amrcc.amrcc.EncoderAmrEncode(Amrcc.amrcc.EncoderAmrInit(0), Amrcc.Mode.MR122, tone, 1600, amr, 0);
                 foreach (var packet in new[] { new { pt = (byte)103, data = evrc.Take(evrcLength).ToArray() }, new { pt = (byte)101, data = amr.Take(amrLength).ToArray() } })
                 {
-                    for (int i = 0; i < 10; i++)
+                    for (int i = 0; i < 15; i++)
+                    {
                         other.SendRtp(packet.pt, packet.data);
+                        Thread.Sleep(100);
+                    }
                     Events.Until(() => audio.waveOutPlayTime().TotalMilliseconds >= 1000, "pt " + packet.pt + " not decoded into playback");
                     Events.Until(() => audio.waveOutPlayTime().TotalMilliseconds < 200, "pt " + packet.pt + " not played");
                 }
