@@ -4,9 +4,11 @@
  * thread that gives every queued buffer back when its time at the opened format is up: output is
  * dropped, input is filled with the next samples of mic.wav in the current folder (16-bit PCM mono
  * at the opened rate, looped), or with silence where there is none. A buffer comes back through
- * the callback the open asked for: a function is called from the device's thread, a window gets
- * MM_WIM_DATA or MM_WOM_DONE posted through System.Windows.Forms' XplatUI.PostMessage, reached
- * with the Mono embedding API that the mono executable exports. The output volume is kept in memory. */
+ * the callback the open asked for: a function is called, or a window gets MM_WIM_DATA or
+ * MM_WOM_DONE posted through System.Windows.Forms' XplatUI.PostMessage, reached with the Mono
+ * embedding API that the mono executable exports. The device's thread does that through a thread
+ * of its own that ends after it, as a thread that has called into the runtime stays attached to it
+ * until it ends, and Mono's shutdown waits for every such thread. The output volume is kept in memory. */
 #include <dlfcn.h>
 #include <pthread.h>
 #include <stdint.h>
@@ -86,13 +88,28 @@ static void post_to_window(void *domain, void *window, unsigned message, void *w
     detach(cookie, &state);
 }
 
+/* Once Mono shuts down it finalizes the program's buffers in any order, so nothing is given back then. */
+static int shutting_down(void)
+{
+    int (*is_shutting_down)(void) = dlsym(RTLD_DEFAULT, "mono_runtime_is_shutting_down");
+    return is_shutting_down && is_shutting_down();
+}
+
 static void give_back(device *dev, header *h)
 {
+    if (shutting_down())
+        return;
     h->flags = (h->flags & ~WHDR_INQUEUE) | WHDR_DONE;
     if (dev->callback_type == CALLBACK_FUNCTION)
         ((wave_callback)dev->callback)(dev, dev->message, dev->instance, h, NULL);
     else if (dev->callback_type == CALLBACK_WINDOW)
         post_to_window(dev->domain, dev->callback, dev->message, dev, h);
+}
+
+static void *give_back_thread(void *args)
+{
+    give_back(((void **)args)[0], ((void **)args)[1]);
+    return NULL;
 }
 
 static void record(device *dev, header *h)
@@ -118,6 +135,8 @@ static void *run(void *arg)
     device *dev = arg;
     struct timespec now;
     header *h;
+    void *args[2];
+    pthread_t thread;
     pthread_mutex_lock(&dev->lock);
     while (!dev->closing) {
         if (!dev->running || !dev->queue) {
@@ -139,7 +158,12 @@ static void *run(void *arg)
         if (dev->input)
             record(dev, h);
         pthread_mutex_unlock(&dev->lock);
-        give_back(dev, h);
+        args[0] = dev;
+        args[1] = h;
+        if (pthread_create(&thread, NULL, give_back_thread, args))
+            give_back(dev, h);
+        else
+            pthread_join(thread, NULL);
         pthread_mutex_lock(&dev->lock);
     }
     pthread_mutex_unlock(&dev->lock);
@@ -277,7 +301,7 @@ int waveOutPause(device *handle) { return set_state(handle, 0, 0, 0); }
 int waveOutRestart(device *handle) { return set_state(handle, 1, 0, 0); }
 int waveOutReset(device *handle) { return set_state(handle, 1, 1, 0); }
 int waveInStart(device *handle) { return set_state(handle, 1, 0, 0); }
-int waveInStop(device *handle) { return set_state(handle, 0, 1, 0); }
+int waveInStop(device *handle) { return set_state(handle, 0, 0, 0); } /* buffers are filled at once: none is part-filled */
 int waveInReset(device *handle) { return set_state(handle, 0, 1, 0); }
 
 int waveOutGetPosition(device *handle, uint32_t *time, int size) { return get_position(handle, time, size); }
