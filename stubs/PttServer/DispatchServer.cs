@@ -290,6 +290,14 @@ namespace PttServer
             return online.Values.Where(x => x.Group == gid).ToList();
         }
 
+        /// <summary>Those whose console lists the group (its online members) and those in it.</summary>
+        IEnumerable<Session> Concerned(uint gid)
+        {
+            GroupData g;
+            IEnumerable<uint> members = groups.TryGetValue(gid, out g) ? g.Members : Enumerable.Empty<uint>();
+            return members.Where(online.ContainsKey).Select(uid => online[uid]).Union(Present(gid)).ToList();
+        }
+
         /// <summary>The address the client reached this server at, as the number a.b.c.d = a&lt;&lt;24|b&lt;&lt;16|c&lt;&lt;8|d.</summary>
         static uint IpNumber(IPAddress address)
         {
@@ -313,7 +321,7 @@ namespace PttServer
             if (s.Group == gid) return;
             Leave(s);
             s.Group = gid;
-            PushMembersChanged(Present(gid).Where(x => x != s),
+            PushMembersChanged(Concerned(gid),
                 MembersChanged.Types.MemberChanged.CreateBuilder().SetGid(gid).AddJoinedMembers(s.User.Uid).Build());
         }
 
@@ -325,7 +333,7 @@ namespace PttServer
             s.Group = 0;
             if (!groups.TryGetValue(gid, out g)) return;
             if (g.MicHolder == s.User.Uid) FreeMic(g);
-            PushMembersChanged(Present(gid),
+            PushMembersChanged(Concerned(gid),
                 MembersChanged.Types.MemberChanged.CreateBuilder().SetGid(gid).AddLeftMembers(s.User.Uid).Build());
         }
 
