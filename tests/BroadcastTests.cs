@@ -22,18 +22,20 @@ namespace Tests
 
         /// <summary>
         /// Runs body on the UI thread; the message boxes it opens are answered OK by a watcher
-        /// and their texts returned.
+        /// and their texts returned. The watcher waits for body to start, as the UI thread may
+        /// still run another class's test, with boxes of its own.
         /// </summary>
         public static List<string> WithMessageBoxes(Action body)
         {
             List<string> texts = new List<string>();
-            bool running = true;
+            bool running = true, started = false;
             Thread watcher = new Thread(() =>
             {
                 HashSet<Form> answered = new HashSet<Form>();
                 while (running)
                 {
                     Thread.Sleep(50);
+                    if (!started) continue;
                     try
                     {
                         foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.IsHandleCreated).ToList())
@@ -47,7 +49,7 @@ namespace Tests
                 }
             }) { IsBackground = true };
             watcher.Start();
-            try { Ui.Run(body); }
+            try { Ui.Run(() => { started = true; body(); }); }
             finally { running = false; watcher.Join(); }
             return texts;
         }
