@@ -954,9 +954,8 @@ namespace Entity
         /// </summary>
         public MemberEntity Clone()
         {
-            // The copy leaves BD_Lng and BD_Lat at 0, whatever the source holds, so code that
-            // reads those on a clone sees 0.0 rather than the source coordinates.
             MemberEntity member = new MemberEntity();
+            member.ArrId = this.ArrId;
             member.Adress = this.Adress;
             member.Audio_enabled = this.Audio_enabled;
             member.LocationOn = this.LocationOn;
@@ -964,6 +963,8 @@ namespace Entity
             member.GpsTime = this.GpsTime;
             member.Lat = this.Lat;
             member.Lng = this.Lng;
+            member.BD_Lat = this.BD_Lat;
+            member.BD_Lng = this.BD_Lng;
             member.MemberId = this.MemberId;
             member.MemberName = this.MemberName;
             member.Online = this.Online;
