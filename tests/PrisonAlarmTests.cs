@@ -91,9 +91,25 @@ namespace Tests
                 yes.Start();
                 Click(grid, 0, 8);
                 yes.Stop();
+                // Another row's content is clicked before the reply: the finished alarm still goes.
+                Click(grid, 1, 0);
                 Ui.PumpUntil(() => finished != null && grid.Rows.Count == 1);
                 Assert.Equal(1, finished.AlarmID);
-                Assert.Equal(1, new DispatchService { Url = address + "/Manager/WebService/DispatchService.asmx" }.GetKeyAlarm(Unit, "").ResultCount);
+                Assert.Equal("李四", grid.Rows[0].Cells[1].Value);
+                var service = new DispatchService { Url = address + "/Manager/WebService/DispatchService.asmx" };
+                Assert.Equal(1, service.GetKeyAlarm(Unit, "").ResultCount);
+
+                // An alarm the server no longer holds open is an error, and its row stays.
+                string error = null;
+                alarm.OnMajorAlarmError += (s, message) => error = message;
+                Assert.True(service.HandleKeyAlarm(Unit, 2, ""));
+                finished = null;
+                yes.Start();
+                Click(grid, 0, 8);
+                yes.Stop();
+                Ui.PumpUntil(() => error != null);
+                Assert.Null(finished);
+                Assert.Equal(1, grid.Rows.Count);
             });
         }
 

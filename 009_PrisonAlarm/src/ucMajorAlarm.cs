@@ -161,10 +161,15 @@ namespace Prison.Alarm
 
         private void _alarmWebService_HandleKeyAlarmCompleted(object sender, Prison.Alarm.AlarmWebService.HandleKeyAlarmCompletedEventArgs e)
         {
-            if (_majorAlarmCompleted != null) _majorAlarmCompleted(this, new Prison.Alarm.Args.MajorAlarmEventArgs(this._currentMajorAlarm));
-            // Removes whatever alarm is current when the reply arrives; clicking another row in
-            // the meantime changes _currentMajorAlarm.
-            majorAlarmBindingSource.Remove(this._currentMajorAlarm);
+            if (e.Error != null || !e.Result)
+            {
+                if (_majorAlarmError != null) _majorAlarmError(this, e.Error != null ? e.Error.Message : "完成报警信息的调度失败");
+                return;
+            }
+            // The alarm sent with the request, whatever row is current when the reply arrives.
+            MajorAlarm finished = (MajorAlarm)e.UserState;
+            if (_majorAlarmCompleted != null) _majorAlarmCompleted(this, new Prison.Alarm.Args.MajorAlarmEventArgs(finished));
+            majorAlarmBindingSource.Remove(finished);
         }
 
         private void _alarmWebService_GetKeyAlarmCompleted(object sender, Prison.Alarm.AlarmWebService.GetKeyAlarmCompletedEventArgs e)
@@ -251,8 +256,7 @@ namespace Prison.Alarm
         {
 			if(e.RowIndex == -1)
 			     return;
-			// Set before the column check, so any click on a row's content makes that row the
-			// target of a later completion reply.
+			// Set before the column check, so any click on a row's content makes that row current.
 			_currentMajorAlarm = (MajorAlarm) this.dataGridView1.CurrentRow.DataBoundItem;
 			// Column 7 is the talk-group button and column 8 the finish button, by their order in
 			// Columns.AddRange; reordering columns changes these indexes.
@@ -273,7 +277,7 @@ namespace Prison.Alarm
                     // Raised before the server confirms; the row is removed only once
                     // HandleKeyAlarmCompleted fires.
                     if (_majorAlarmChanged != null) _majorAlarmChanged(this, Prison.Alarm.Enums.ChangeType.FinshAlarm, 1);
-                    _alarmWebService.HandleKeyAlarmAsync(this._groupCode, this._currentMajorAlarm.AlarmID, "调度员-[" + this._handlerName + "]-对此报警信息进行调度");
+                    _alarmWebService.HandleKeyAlarmAsync(this._groupCode, this._currentMajorAlarm.AlarmID, "调度员-[" + this._handlerName + "]-对此报警信息进行调度", this._currentMajorAlarm);
                 }
 			}
         }

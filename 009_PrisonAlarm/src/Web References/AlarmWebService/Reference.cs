@@ -67,13 +67,18 @@ namespace Prison.Alarm.AlarmWebService {
         
         /// <remarks/>
         public void HandleKeyAlarmAsync(string groupCode, int alarmId, string remark) {
+            this.HandleKeyAlarmAsync(groupCode, alarmId, remark, null);
+        }
+        
+        /// <remarks/>
+        public void HandleKeyAlarmAsync(string groupCode, int alarmId, string remark, object userState) {
             if ((this.HandleKeyAlarmOperationCompleted == null)) {
                 this.HandleKeyAlarmOperationCompleted = new System.Threading.SendOrPostCallback(this.OnHandleKeyAlarmOperationCompleted);
             }
             this.InvokeAsync("HandleKeyAlarm", new object[] {
                         groupCode,
                         alarmId,
-                        remark}, this.HandleKeyAlarmOperationCompleted, null);
+                        remark}, this.HandleKeyAlarmOperationCompleted, userState);
         }
         
         private void OnHandleKeyAlarmOperationCompleted(object arg) {
