@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Concurrent;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -71,6 +72,24 @@ namespace Tests
             Assert.Equal(CompleteType.Success, Run(url, dir, out info));
             Assert.Equal("new exe", File.ReadAllText(Path.Combine(dir, "TYDJ.exe")));
             Assert.Equal("dll", File.ReadAllText(Path.Combine(dir, "lib", "x.dll")));
+        }
+
+        [Fact]
+        public void ACutPackageIsOneErrorAndNoSuccess()
+        {
+            var text = new StringBuilder();
+            for (int i = 0; i < 300; i++)
+                text.Append(Guid.NewGuid());
+            byte[] zip = Zip("TYDJ.exe", text.ToString());
+            Array.Resize(ref zip, zip.Length / 2);
+            var types = new BlockingCollection<CompleteType>();
+            var task = new UpgradeTasker(Serve(zip, "application/zip"));
+            task.OnComplete += (t, flag, ex, i) => types.Add(t);
+            task.BeginUpgradeTaskAsync(new Hashtable(), Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")), string.Empty);
+            CompleteType type;
+            Assert.True(types.TryTake(out type, 20000));
+            Assert.Equal(CompleteType.Error, type);
+            Assert.False(types.TryTake(out type, 1000));
         }
 
         [Fact]

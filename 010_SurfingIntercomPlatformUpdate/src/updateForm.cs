@@ -43,9 +43,10 @@ namespace SurfingIntercomPlatformUpdate
             string str = "";
             try
             {
-                //复制文件
-                CopyFiles(tempDir, _localPath, true);
-                str = "更新完成！";
+                //复制文件（仅在下载并解压缩成功时）
+                if (completetype == CompleteType.Success)
+                    CopyFiles(tempDir, _localPath, true);
+                str = completetype == CompleteType.Success ? "更新完成！" : "对不起，更新失败！";
             }
             catch (Exception)
             {
@@ -60,7 +61,8 @@ namespace SurfingIntercomPlatformUpdate
         public void updateForm_oncomplete()
         {
             Directory.Delete(Path.Combine(_localPath, Contents.DIR_BACK), true);
-            Directory.Delete(Path.Combine(_localPath, Contents.DIR_UPGRADE), true);
+            if (Directory.Exists(Path.Combine(_localPath, Contents.DIR_UPGRADE)))
+                Directory.Delete(Path.Combine(_localPath, Contents.DIR_UPGRADE), true);
             MessageBox.Show(result);
             this.Close();
             if (result == "更新完成！")

@@ -171,12 +171,14 @@ namespace SurfingIntercomPlatformUpdate.Taskers
                         {
                             if (this.OnComplete != null)
                                 this.OnComplete(CompleteType.Error, flag, ex, string.Empty);
+                            return;
                         }
                         
                     }
                     else
                     {
                         this.OnComplete(CompleteType.Error, flag, new Exception("解压缩出错"), string.Empty);
+                        return;
                     }
                     #endregion
                 }
@@ -184,6 +186,7 @@ namespace SurfingIntercomPlatformUpdate.Taskers
                 {
 
                     this.OnComplete(CompleteType.Error, flag, ex, string.Empty);
+                    return;
                 }
 
                 //最后，调用回调函数执行完成响应
