@@ -291,6 +291,9 @@ namespace Broadcast
             else
             {
                 rm = null;
+                // The box takes the key or button release, so the recording act ends here.
+                EnableUI(true);
+                hasKeyDown = hasMouseDown = false;
                 DialogResult rs = MessageBox.Show(this, "请检测是否开启录音设备", "系统提示",
                     MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
                 //用检测失败时，线出现提示框，如果选择Yes则连接设备配置界面
@@ -328,9 +331,11 @@ namespace Broadcast
                     else
                     {
                         // The bytes are copied so the send does not depend on rm, which is set to
-                        // null just below.
+                        // null before the send: the confirmation box deactivates the form, and a
+                        // set rm would make Deactivate offer to cancel the recording.
                         mData = new byte[rm.RecordByteString.Length];
                         rm.RecordByteString.CopyTo(mData, 0);
+                        rm = null;
                         PostWorkSheetRequest();
                     }
                     btn_Record.ImageIndex = 1;
@@ -570,12 +575,12 @@ namespace Broadcast
                 label_Time.ForeColor = Color.Green;
             }
             label_Time.Text = string.Format("{0}:{1}.{2}", _min, _sec, _sec_second);
-            // At the limit the timer ends the recording itself. StopRecord then sends, and
-            // PostWorkSheetRequest asks for confirmation because timeCount is at or above
-            // MaxRecordTime.
+            // At the limit the timer ends the recording act itself, as the confirmation box takes
+            // the release. StopRecord then sends, and PostWorkSheetRequest asks for confirmation
+            // because timeCount is at or above MaxRecordTime.
             if (timeCount >= ConfigManager.MaxRecordTime)
             {
-                this.StopRecord();
+                this.StopRecordAct();
             }
         }
         /// <summary>
