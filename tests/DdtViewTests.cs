@@ -58,6 +58,12 @@ namespace Tests
             else ((ToolStripItem)item).PerformClick();
         }
 
+        // A manager's event as the control's handler gets it on the UI thread.
+        static void Raise(object owner, string handler, EventArgs e)
+        {
+            owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, e });
+        }
+
         static string[] Names(ListView list)
         {
             return list.Items.Cast<ListViewItem>().Select(i => i.Name).OrderBy(n => n).ToArray();
@@ -116,6 +122,105 @@ namespace Tests
                 {
                     Closed(center);
                 }
+            });
+        }
+
+        [Fact]
+        public void UcGroupKeepsItsMemberNodesInStepWithMemberEvents()
+        {
+            Ui.Run(() =>
+            {
+                DDCenter center = Shown();
+                try
+                {
+                    UcGroup group = Field<UcGroup>(center, "ucGroup1");
+                    TreeView tree = Field<TreeView>(group, "GroupTreeView");
+                    // A refresh of a member shown in his group with audio on (icon 5) keeps the in-group icon.
+                    uint self = dataManager.UserInfo.UserId;
+                    TreeNode inGroup = tree.Nodes.Find("u_" + self, true)[0];
+                    inGroup.ImageIndex = 5;
+                    Raise(group, "DataManager_MemberChangeEvent", new MemberChangeEventArgs { ChangeMemberList = dataManager.MemberList.FindAll(m => m.MemberId == self) });
+                    Assert.Equal(5, inGroup.ImageIndex);
+                    // A removed member leaves every group and department that shows him.
+                    Assert.NotEmpty(tree.Nodes.Find("u_" + Wangfang, true));
+                    Raise(group, "DataManager_MemberChangeEvent", new MemberChangeEventArgs { Remove = true, ChangeMemberList = dataManager.MemberList.FindAll(m => m.MemberId == Wangfang) });
+                    Assert.Empty(tree.Nodes.Find("u_" + Wangfang, true));
+                }
+                finally
+                {
+                    Closed(center);
+                }
+            });
+        }
+
+        [Fact]
+        public void UcGroupReconcilesARefreshedDepartmentTree()
+        {
+            DepartmentEntity loaded = dataManager.DepartmentTree;
+            Ui.Run(() =>
+            {
+                DDCenter center = Shown();
+                try
+                {
+                    UcGroup group = Field<UcGroup>(center, "ucGroup1");
+                    TreeView tree = Field<TreeView>(group, "GroupTreeView");
+                    // A department that comes back with no group list loses its group nodes.
+                    dataManager.DepartmentTree = new DepartmentEntity { Did = loaded.Did, Name = loaded.Name, ChatGroupList = loaded.ChatGroupList,
+                        SubDepartmentList = loaded.SubDepartmentList.Select(d => d.Did != 3 ? d : new DepartmentEntity { Did = d.Did, Name = d.Name, SubDepartmentList = d.SubDepartmentList }).ToList() };
+                    Raise(group, "_GroupManager_GetDepartmentEvent", EventArgs.Empty);
+                    Assert.Empty(tree.Nodes.Find("g_103", true));
+                    Assert.Single(tree.Nodes.Find("d_3", true));
+
+                    // A load with no departments shows the plain message; the next load builds the tree.
+                    dataManager.DepartmentTree = null;
+                    Raise(group, "_GroupManager_GetDepartmentEvent", EventArgs.Empty);
+                    Assert.Equal("没有调度群组。", tree.Nodes[0].Text);
+                    dataManager.DepartmentTree = loaded;
+                    Raise(group, "_GroupManager_GetDepartmentEvent", EventArgs.Empty);
+                    Assert.Equal("d_1", tree.Nodes[0].Name);
+                    Assert.Single(tree.Nodes.Find("g_103", true));
+
+                    // A group that arrives while the root shows departments only goes first under the root.
+                    foreach (TreeNode node in tree.Nodes[0].Nodes.Cast<TreeNode>().Where(n => n.Name.StartsWith("g_")).ToList())
+                        node.Remove();
+                    Raise(group, "GroupManager_GroupChangeEvent", new QueryMembersEventArgs { ChangeGroupList = dataManager.GroupList.FindAll(g => g.GroupId == Patrol) });
+                    Assert.Equal(new[] { "g_" + Patrol, "d_2", "d_3" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Name));
+                }
+                finally
+                {
+                    dataManager.DepartmentTree = loaded;
+                    Closed(center);
+                }
+            });
+        }
+
+        [Fact]
+        public void UcDepartmentTreeMergesANewDepartmentUnderItsParentAndLetsGoOfTheManagerWhenDisposed()
+        {
+            DepartmentEntity loaded = dataManager.DepartmentTree;
+            Ui.Run(() =>
+            {
+                var form = new Form();
+                var departments = new UcDepartmentTree();
+                form.Controls.Add(departments);
+                form.Show();
+                try
+                {
+                    dataManager.DepartmentTree = new DepartmentEntity { Did = loaded.Did, Name = loaded.Name, SubDepartmentList = loaded.SubDepartmentList.Where(d => d.Did != 3).ToList() };
+                    Raise(departments, "_GroupManager_GetDepartmentEvent", EventArgs.Empty);
+                    dataManager.DepartmentTree = loaded;
+                    Raise(departments, "_GroupManager_GetDepartmentEvent", EventArgs.Empty);
+                    TreeView tree = Field<TreeView>(departments, "treeView1");
+                    Assert.Single(tree.Nodes);
+                    Assert.Single(tree.Nodes[0].Nodes.Find("d_3", false));
+                }
+                finally
+                {
+                    dataManager.DepartmentTree = loaded;
+                }
+                form.Dispose();
+                Delegate handlers = Field<Delegate>(GroupManager.GetInstance(), "getDepartmentHandler");
+                Assert.DoesNotContain(handlers == null ? new Delegate[0] : handlers.GetInvocationList(), h => h.Target == departments);
             });
         }
 
@@ -282,6 +387,28 @@ namespace Tests
                 finally
                 {
                     Xml_UserPwd.SetRecordEnable("1");
+                }
+            });
+        }
+
+        [Fact]
+        public void UcConversationEndsTheTalkOfASpeakerMissingFromTheMemberList()
+        {
+            Ui.Run(() =>
+            {
+                DDCenter center = Shown();
+                try
+                {
+                    UcConversation talk = Field<UcConversation>(center, "clientUcMembers");
+                    var speak = new MemberSpeakEventArgs { GroupId = talk.enterGroupId, Speaking = true, SpeakerMemberId = 9999, SpeakerMemberName = "外来" };
+                    Raise(talk, "UserManager_MemberSpeakEvent", speak);
+                    speak.Speaking = false;
+                    Raise(talk, "UserManager_MemberSpeakEvent", speak);
+                    Assert.Equal("", Field<Label>(talk, "SpeakMemberNamelabel").Text);
+                }
+                finally
+                {
+                    Closed(center);
                 }
             });
         }

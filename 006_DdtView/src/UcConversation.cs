@@ -547,15 +547,15 @@ namespace DdtView
                             _AudioManager.PlaySound("memberLostMic.wav");
 
                             // The speaker's label is cleared only if it shows that same speaker
-                            // and not this user. Find may return null if the member is not in
-                            // MemberList, and speaker.MemberId would then throw.
+                            // and not this user. Find returns null if the member is not in
+                            // MemberList; the speaker's id from the event stands in then.
                             if (this.SpeakMemberNamelabel.Text != "我正在讲话！" && e.SpeakerMemberId == currentGotMicId)
                             { 
                                 this.SpeakMemberNamelabel.Text = "";
 
                                 MemberEntity speaker = DataManager.dataManager.MemberList.Find(x => x.MemberId == e.SpeakerMemberId);
                                 List<uint> memberIds = new List<uint>();
-                                memberIds.Add(speaker.MemberId);
+                                memberIds.Add(speaker != null ? speaker.MemberId : e.SpeakerMemberId);
                                 DataManager.dataManager manager = new DataManager.dataManager();
                                 manager.CallMembersChange(true, memberIds);
                             }
@@ -752,13 +752,19 @@ namespace DdtView
         }
 
         /// <summary>
-        /// Runs on a thread-pool thread every 500 ms while the floor is being requested. On the
+        /// Runs every 500 ms while the floor is being requested; the tick comes on a pool thread
+        /// and moves to the UI thread, where the handlers that share its fields run. On the
         /// fourth tick (about 2 s) with no success it gives up through zucallButton_MouseUp. Until
         /// then it re-sends RequestMic only while the button is still held; if the button was let
         /// go, it stops and resets the UI.
         /// </summary>
         private void reqMicTimer_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new ElapsedEventHandler(reqMicTimer_Elapsed), new Object[] { sender, e });
+                return;
+            }
             reqMicTimes++;
             if (reqMicTimes == 4)
             {
@@ -853,9 +859,9 @@ namespace DdtView
             PTOSVOL_L = (m_VolumeValue & 0xFFFF0000) >> 16;
 
             // waveOutGetVolume packs right channel in the low 16 bits and left in the high 16
-            // bits, each 0..0xFFFF. The two halves are OR-ed, not averaged, then scaled to the
-            // trackbar range; e.g. R=0x8000, L=0x8000 gives 0x8000*100/0xFFFF = 50.
-            this.trackBar1_Play.Value = (int.Parse(PTOSVOL_R.ToString()) | int.Parse(PTOSVOL_L.ToString())) * (this.trackBar1_Play.Maximum - this.trackBar1_Play.Minimum) / 0xFFFF;
+            // bits, each 0..0xFFFF. The louder of the two is scaled to the trackbar range; e.g.
+            // R=0x7FFF, L=0x8000 gives 0x8000*100/0xFFFF = 50.
+            this.trackBar1_Play.Value = (int)Math.Max(PTOSVOL_R, PTOSVOL_L) * (this.trackBar1_Play.Maximum - this.trackBar1_Play.Minimum) / 0xFFFF;
         }
 
         private void SetVolume()
@@ -933,11 +939,12 @@ namespace DdtView
         }
 
         /// <summary>
-        /// Undoes the static UserManager and DDCenter subscriptions made in eventload. These static
-        /// events would otherwise keep this control alive.
+        /// Undoes the subscriptions made in eventload, to the static UserManager and DDCenter events
+        /// and to the managers' events. These would otherwise keep this control alive.
         /// </summary>
         internal void dispose()
         {
+            DataManager.ActionManager.GetInstance().CallEvent -= new EventHandler<CallEventArgs>(ActionManager_CallEvent);
             DataManager.UserManager.CurrentGroupEvent -= new EventHandler<CurrentGroupEventArgs>(UserManager_CurrentGroupEvent);
             DataManager.UserManager.ReleaseMicEvent -= new EventHandler<ReleaseMicEventArgs>(UserManager_ReleaseMicEvent);
             DataManager.UserManager.LostMicEvent -= new EventHandler<LostMicEventArgs>(UserManager_LostMicEvent);

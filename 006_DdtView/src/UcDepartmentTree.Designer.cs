@@ -17,6 +17,10 @@ namespace DdtView
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                _GroupManager.GetDepartmentEvent -= new System.EventHandler<System.EventArgs>(_GroupManager_GetDepartmentEvent);
+            }
             base.Dispose(disposing);
         }
 

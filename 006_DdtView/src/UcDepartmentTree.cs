@@ -49,8 +49,8 @@ namespace DdtView
         private void eventload()
         {
 
-            // The handler is added once per control and never removed, so the manager keeps this
-            // control alive and calls it after disposal.
+            // The handler is added once per control and removed in Dispose, so the manager neither
+            // keeps this control alive nor calls it after disposal.
             _GroupManager.GetDepartmentEvent += new EventHandler<EventArgs>(_GroupManager_GetDepartmentEvent);
 
         }
@@ -233,9 +233,8 @@ namespace DdtView
                         BindSubTreeNode(subDepNode, subDepartment);
                     }
                 }
-                // A new department found during the merge is added at the root of the tree view,
-                // not under depNode.
-                treeView1.Nodes.Add(subDepNode);
+                // A new department found during the merge is added under depNode, its parent.
+                depNode.Nodes.Add(subDepNode);
             }
             else
             {

@@ -242,7 +242,7 @@ namespace DdtView
                 common.allsysGroups.Add(department.Did);
                 TreeNode RootNode = GroupTreeView.Nodes[0];
 
-                if (RootNode.Tag.ToString() != department.Did.ToString())
+                if (RootNode.Tag == null || RootNode.Tag.ToString() != department.Did.ToString())
                 {
                     GroupTreeView.Nodes.Clear();
                     BuildTree();
@@ -300,7 +300,7 @@ namespace DdtView
                 // are left alone.
                 if (node.ImageIndex == common.img_static_group)
                 {
-                    MsgGroup mg = department.ChatGroupList.Find(x => x.gid.ToString() == node.Tag.ToString());
+                    MsgGroup mg = department.ChatGroupList == null ? null : department.ChatGroupList.Find(x => x.gid.ToString() == node.Tag.ToString());
                     if (mg == null)
                     {
                         departmentNode.Nodes.Remove(node);
@@ -308,7 +308,7 @@ namespace DdtView
                 }
                 else if (node.ImageIndex == common.img_department)
                 {
-                    DepartmentEntity mg = department.SubDepartmentList.Find(x => x.Did.ToString() == node.Tag.ToString());
+                    DepartmentEntity mg = department.SubDepartmentList == null ? null : department.SubDepartmentList.Find(x => x.Did.ToString() == node.Tag.ToString());
                     if (mg == null)
                     {
                         departmentNode.Nodes.Remove(node);
@@ -746,8 +746,8 @@ namespace DdtView
                     GroupTreeView.Nodes[0].Nodes.Add(tn); return;
                 }
                 // Scans backwards for the boundary where a department follows a group. If no such
-                // boundary exists, for example when every child is a department, nothing is
-                // inserted.
+                // boundary exists, for example when every child is a department, the group goes
+                // first.
                 for (int i = cnt - 1; i > 0; i--)
                 {
                     if (GroupTreeView.Nodes[0].Nodes[i].ImageIndex == 7 && GroupTreeView.Nodes[0].Nodes[i - 1].ImageIndex == 0)
@@ -756,6 +756,7 @@ namespace DdtView
                         return;
                     }
                 }
+                GroupTreeView.Nodes[0].Nodes.Insert(0, tn);
             }
         }
 
@@ -804,9 +805,10 @@ namespace DdtView
         }
 
         /// <summary>
-        /// Builds "Name(online/total)" for a department. For example, 3 of 10 members online gives
-        /// "Name(3/10)". GetNameFromNodeText is given the current text so the existing count is not
-        /// repeated. On any exception this returns null, and the completion then skips the update.
+        /// Builds "(online/total)" for a department. For example, 3 of 10 members online gives
+        /// "(3/10)". It runs off the UI thread, so it reads no node: the completion puts the count
+        /// after GetNameFromNodeText of the current text, so the existing count is not repeated.
+        /// On any exception this returns null, and the completion then skips the update.
         /// </summary>
         private TreeNode updateCompanyNodeName(int did)
         {
@@ -821,9 +823,7 @@ namespace DdtView
                         onlinenum++;
                 }
                 removenode.Tag = did;
-                TreeNode[] dids = GroupTreeView.Nodes.Find("d_" + did, true);
-                if (dids.Length > 0)
-                    removenode.Text = com.GetNameFromNodeText(dids[0].Text) + "(" + onlinenum + "/" + lm.Count+ ")";
+                removenode.Text = "(" + onlinenum + "/" + lm.Count+ ")";
             }
             catch (Exception ex)
             {
@@ -852,7 +852,7 @@ namespace DdtView
                     TreeNode[] leftNodes = GroupTreeView.Nodes.Find("d_" + did, true);
                     if (leftNodes.Length > 0)
                     {
-                        leftNodes[0].Text = result.Text;
+                        leftNodes[0].Text = com.GetNameFromNodeText(leftNodes[0].Text) + result.Text;
                     }
                 }
             }
@@ -937,7 +937,8 @@ namespace DdtView
                 List<string> nodelist = new List<string>();
                 foreach (MemberEntity item in list)
                 {
-                    GroupTreeView.Nodes.RemoveByKey("u_" + item.MemberId);
+                    foreach (TreeNode node in GroupTreeView.Nodes.Find("u_" + item.MemberId, true))
+                        node.Remove();
                 }
             }
             else
@@ -963,7 +964,7 @@ namespace DdtView
                         // or 2. Audio on selects 1 or 5, and audio off selects 2 or 6.
                         if (m.Audio_enabled)
                         {
-                            if (m.Online && item.ImageIndex == 6)
+                            if (m.Online && (item.ImageIndex == 5 || item.ImageIndex == 6))
                             {
                                 item.ImageIndex = 5;
                             }
@@ -974,7 +975,7 @@ namespace DdtView
                         }
                         else
                         {
-                            if (m.Online && item.ImageIndex == 5)
+                            if (m.Online && (item.ImageIndex == 5 || item.ImageIndex == 6))
                             {
                                 item.ImageIndex = 6;
                             }
@@ -1395,7 +1396,7 @@ namespace DdtView
             {
                 if (dropSelectGid > 0)
                 {
-                    TreeNode tnNode = GroupTreeView.Nodes[GroupTreeView.Nodes.IndexOfKey(dropSelectGid.ToString())];
+                    TreeNode tnNode = FindGroupNode(dropSelectGid);
                     TreeViewEventArgs args = new TreeViewEventArgs(tnNode);
                     onDownListViewEvent(this, args);
                     _ActionManager = DataManager.ActionManager.GetInstance();
@@ -1925,7 +1926,7 @@ namespace DdtView
 
         /// <summary>
         /// Delegates for the thread-pool text refresh: deleteGN builds a group label by gid, and
-        /// deleteCN builds a department label by did.
+        /// deleteCN builds a department count by did.
         /// </summary>
         private delegate TreeNode deleteGN(uint gid);
         private delegate TreeNode deleteCN(int did);
