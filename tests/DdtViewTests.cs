@@ -136,6 +136,13 @@ namespace Tests
                     ListView list = Field<ListView>(members, "lvMembers");
                     Assert.Equal(new[] { "1001", "1002", "1004" }, Names(list));
                     Assert.Equal(Patrol, members.queryGroupId);
+                    // A group whose in-group list has not come yet shows its members all the same.
+                    GroupEntity patrol = dataManager.GroupList.Find(g => g.GroupId == Patrol);
+                    List<uint> inGroup = patrol.InGroup;
+                    patrol.InGroup = null;
+                    try { members.GetGroupMembers(Patrol); }
+                    finally { patrol.InGroup = inGroup; }
+                    Assert.Equal(new[] { "1001", "1002", "1004" }, Names(list));
                     Assert.Equal("巡逻一组", Field<TabPage>(center, "groupBox1").Text);
 
                     Field<TabControl>(center, "MainTabControl").SelectedTab = Field<TabPage>(center, "groupBox1");
@@ -159,6 +166,68 @@ namespace Tests
                     common.dropItemsUid = null;
                     Closed(center);
                 }
+            });
+        }
+
+        [Fact]
+        public void CheckedMemberWindowKeepsAMemberTakenOutAndBackAtOnceAndTakesMembersAgainAfterClearAll()
+        {
+            Ui.Run(() =>
+            {
+                var form = new FromCheckedMember();
+                UCCheckedMember checkedMembers = Field<UCCheckedMember>(form, "ucCheckedMember1");
+                var selection = new dataManager();
+                try
+                {
+                    selection.SelectedMembersChange(false, new List<uint> { Zhangwei, Wangfang });
+                    selection.SelectedMembersChange(true, new List<uint> { Zhangwei });
+                    Assert.Equal(new[] { Wangfang }, checkedMembers.GetCheckedIDArray());
+                    selection.SelectedMembersChange(false, new List<uint> { Zhangwei });
+                    Assert.Equal(new[] { Zhangwei, Wangfang }, checkedMembers.GetCheckedIDArray().OrderBy(x => x));
+
+                    checkedMembers.ClearAll();
+                    dataManager.SelectedMembers = null;
+                    selection.SelectedMembersChange(false, new List<uint> { Wangfang });
+                    Assert.Equal(new[] { Wangfang }, checkedMembers.GetCheckedIDArray());
+                }
+                finally
+                {
+                    dataManager.SelectedMembers = null;
+                }
+            });
+        }
+
+        [Fact]
+        public void MsgUserCollectionReadsAndWritesItsListBoxsItems()
+        {
+            Ui.Run(() =>
+            {
+                var box = new CoolCheckedListBox();
+                var users = new MsgUserCollection(box);
+                MsgUser first = new MsgUser { uid = Zhangwei }, second = new MsgUser { uid = Wangfang };
+                users.Add(first);
+                users.Add(second);
+                Assert.False(users.IsReadOnly);
+                Assert.Same(second, users[1]);
+                users[0] = second;
+                Assert.Same(second, box.Items[0]);
+                users.RemoveAt(0);
+                Assert.Same(second, box.Items[0]);
+                users.Clear();
+                Assert.Empty(box.Items);
+            });
+        }
+
+        [Fact]
+        public void EdLvItemsRemovesEveryItemMissingFromTheNewList()
+        {
+            Ui.Run(() =>
+            {
+                var list = new ListView();
+                foreach (string name in new[] { "1001", "1002", "1003" })
+                    list.Items.Add(new ListViewItem { Name = name });
+                new common().edLvItems(list, new List<ListViewItem> { new ListViewItem { Name = "1003" } });
+                Assert.Equal(new[] { "1003" }, Names(list));
             });
         }
 
@@ -315,6 +384,56 @@ namespace Tests
                 Field<DateTimePicker>(history, "dtp_Date").Value = DateTime.Now.AddDays(-1);
                 Assert.Empty(grid.Rows.Cast<DataGridViewRow>());
             });
+        }
+
+        [Fact]
+        public void UcGPSMapSetsItsBrowserUpAsItIsMade()
+        {
+            Ui.Run(() =>
+            {
+                var map = new UcGPSMap();
+                try
+                {
+                    // The page's calls come back to the map once the browser is set up on the UI thread.
+                    Assert.Same(map, map.webBrowser1.ObjectForScripting);
+                }
+                finally
+                {
+                    map.GetType().GetMethod("dispose", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(map, null);
+                    map.Dispose();
+                }
+            });
+        }
+
+        [Fact]
+        public void UcSetMapCenterSendsTheChosenCityAndSavesACentreWithoutUserInfo()
+        {
+            UserEntity user = dataManager.UserInfo;
+            List<string> messages = BroadcastTests.WithMessageBoxes(() =>
+            {
+                var form = new Form();
+                var center = new UcSetMapCenter();
+                form.Controls.Add(center);
+                form.Show();
+                ServerPushEventArgs asked = null;
+                center.OnGetMapCenter += (s, e) => asked = e;
+                Field<ComboBox>(center, "cmbCity").SelectedIndex = 1;
+                Click(center, "button1");
+                Assert.Equal("邯郸", asked.Parms["city"]);
+
+                MapCenterEventArgs saved = null;
+                center.OnsetCenterSessce += (s, e) => saved = e;
+                Field<TextBox>(center, "textBoxlat").Text = "北纬";
+                Click(center, "button2");
+                Assert.Null(saved);
+                // Without user info (a case Load handles) a centre is saved and passed on.
+                Field<TextBox>(center, "textBoxlat").Text = "36.6";
+                dataManager.UserInfo = null;
+                try { Click(center, "button2"); }
+                finally { dataManager.UserInfo = user; }
+                Assert.Equal(36.6, saved.lat);
+            });
+            Assert.Equal(new[] { "中心点设置失败！" }, messages);
         }
 
         [Fact]

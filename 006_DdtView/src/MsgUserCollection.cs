@@ -57,7 +57,7 @@ namespace DdtView
         {
             get
             {
-                return IsReadOnly;
+                return Owner.Items.IsReadOnly;
             }
         }
 
@@ -68,7 +68,7 @@ namespace DdtView
         {
             get
             {
-                return this[index] as MsgUser;
+                return Owner.Items[index] as MsgUser;
             }
             set
             {
@@ -77,7 +77,7 @@ namespace DdtView
                 {
                     throw new ArgumentException();
                 }
-                this[index] = value;
+                Owner.Items[index] = value;
             }
         }
 
@@ -86,7 +86,7 @@ namespace DdtView
         /// </summary>
         public void Insert(int index, object value)
         {
-            Insert(index, value as MsgUser);
+            Owner.Items.Insert(index, value as MsgUser);
         }
 
         /// <summary>
@@ -94,7 +94,7 @@ namespace DdtView
         /// </summary>
         public void Remove(object value)
         {
-            Remove(value as MsgUser);
+            Owner.Items.Remove(value as MsgUser);
         }
 
         /// <summary>
@@ -102,7 +102,7 @@ namespace DdtView
         /// </summary>
         public void RemoveAt(int index)
         {
-            RemoveAt(index);
+            Owner.Items.RemoveAt(index);
         }
 
         /// <summary>
@@ -115,7 +115,7 @@ namespace DdtView
             {
                 throw new System.ArgumentException();
             }
-            return Add(value as MsgUser);
+            return Owner.Items.Add(value as MsgUser);
         }
 
         /// <summary>
@@ -123,7 +123,7 @@ namespace DdtView
         /// </summary>
         public void Clear()
         {
-            Clear();
+            Owner.Items.Clear();
         }
 
         /// <summary>
@@ -131,7 +131,7 @@ namespace DdtView
         /// </summary>
         public bool Contains(object value)
         {
-            return Contains(value as MsgUser);
+            return Owner.Items.Contains(value as MsgUser);
         }
 
         /// <summary>
@@ -139,7 +139,7 @@ namespace DdtView
         /// </summary>
         public int IndexOf(object value)
         {
-            return IndexOf(value as MsgUser);
+            return Owner.Items.IndexOf(value as MsgUser);
         }
 
         #endregion
@@ -181,7 +181,7 @@ namespace DdtView
         public void CopyTo(Array array, int index)
         {
             // The target array must be a MsgUser[]; any other array type fails the cast.
-            CopyTo((MsgUser[])array, index);
+            Owner.Items.CopyTo((MsgUser[])array, index);
         }
 
         #endregion

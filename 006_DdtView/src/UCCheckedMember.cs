@@ -3,7 +3,7 @@
  * CheckedMembers dictionary keyed by uid, and the check list box that shows the same MsgUser
  * objects. Adding builds each MsgUser from DataManager.dataManager.MemberList, gives it a state
  * icon and ticks it, while removing looks the object up by uid and takes it out of both. Both
- * paths run on the UI thread, and removal is first handed to a thread-pool call. SetColorStyle
+ * paths run on the UI thread, before the call returns. SetColorStyle
  * must run before the first add, because SetedImageList starts null and adding reads it.
  */
 using System;
@@ -112,8 +112,9 @@ namespace DdtView
         /// </summary>
         public void ClearAll()
         {
-            // Empties only the list box; CheckedMembers keeps its entries, so adding those uids
-            // later is skipped as duplicates until CheckedMemberClear runs.
+            // Empties the list box and CheckedMembers, so those uids can be added again; unlike
+            // CheckedMemberClear it leaves DataManager's selection as it is.
+            CheckedMembers.Clear();
             checkedListBox1.Items.Clear();
         }
 
@@ -193,10 +194,8 @@ namespace DdtView
         /// <param name="uids"></param>
         internal void DelCheckeMember(List<uint> uids)
         {
-            UCCheckedMember.AsyncEventHandler async = new UCCheckedMember.AsyncEventHandler(AsyncDelCheckeMember);
-            // Returns at once; the delete runs on a thread-pool thread and then re-posts itself to
-            // the UI thread.
-            async.BeginInvoke(uids, null, null);
+            // Done before returning, as adding is, so a member added back at once stays.
+            AsyncDelCheckeMember(uids);
         }
 
         /// <summary>

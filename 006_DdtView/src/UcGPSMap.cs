@@ -145,13 +145,12 @@ namespace DdtView
                 DataManager.UserManager.MemberSpeakEvent += new EventHandler<MemberSpeakEventArgs>(UserManager_MemberSpeakEvent);
                 DataManager.UserManager.CurrentGroupEvent += new EventHandler<CurrentGroupEventArgs>(UserManager_CurrentGroupEvent);
 
-                // The page is loaded from the application folder. Navigation is started through
-                // BeginInvoke so the constructor returns without waiting for it.
+                // The page is loaded from the application folder. Navigation is started here on the
+                // UI thread, the browser's own; it loads the page without the constructor waiting.
                 _GPSMapUrl = (System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GPShtmldemo\\demo_2_1_0_4.html"));
                 if (!string.IsNullOrEmpty(_GPSMapUrl))
                 {
-                    loadDelegate Method = new loadDelegate(InitMap);
-                    Method.BeginInvoke(null, null);
+                    InitMap();
                 }
             }
             catch (Exception ex)
@@ -707,13 +706,20 @@ namespace DdtView
                 this.Invoke(new AsyncCallback(showmarkComplete), new object[] { ar });
                 return;
             }
-            // The state object is the delegate itself, passed at BeginInvoke. EndInvoke must be
-            // called on that same instance. Any exception thrown by ShowMarkerToString surfaces
-            // here.
-            showmarkerDelegate y = (showmarkerDelegate)ar.AsyncState;
+            try
+            {
+                // The state object is the delegate itself, passed at BeginInvoke. EndInvoke must be
+                // called on that same instance. Any exception thrown by ShowMarkerToString surfaces
+                // here and is logged.
+                showmarkerDelegate y = (showmarkerDelegate)ar.AsyncState;
 
-            JavaScriptArray result = y.EndInvoke(ar);
-            map.MapShowMarker(result, webBrowser1);
+                JavaScriptArray result = y.EndInvoke(ar);
+                map.MapShowMarker(result, webBrowser1);
+            }
+            catch (Exception e)
+            {
+                AppLogger.Instance.Log.Error(e.Message + e.StackTrace);
+            }
         }
         #endregion
 
@@ -2049,6 +2055,11 @@ namespace DdtView
                 _netManager.OnConnected -= new EventHandler<EventArgs>(NetManager_OnConnected);
                 GpsSysGroupMemberUpdate -= new EventHandler<EventArgs>(UcGPSMap_GpsMemberUpdate);
                 DataManager.UserManager.MemberSpeakEvent -= new EventHandler<MemberSpeakEventArgs>(UserManager_MemberSpeakEvent);
+                // The refresh timer stops for good; a tick still running cannot re-arm it.
+                if (flashLoacation != null)
+                {
+                    flashLoacation.Dispose();
+                }
                 // The map data is cleared last, after the event subscriptions are gone.
                 ClearMapData();
             }

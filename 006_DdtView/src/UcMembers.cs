@@ -84,7 +84,7 @@ namespace DdtView
             List<ListViewItem> items = new List<ListViewItem>();
             if (group != null)
             {
-                items = com.getMemberItems(group.MemberIdList, group.InGroup ?? new List<uint>());
+                items = com.getMemberItems(group.MemberIdList, group.InGroup);
             }
             lvMembers.BeginUpdate();
             clearLv();

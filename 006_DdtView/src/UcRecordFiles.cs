@@ -456,13 +456,13 @@ namespace DdtView
         {
             if (e.DelRecordList != null && e.DelRecordList.Count > 0)
             {
-                // Runs in reverse so removals do not shift the rows still to be checked. Grid row
-                // i is taken to be dtRecord row i.
+                // Runs in reverse so removals do not shift the rows still to be checked. Each grid
+                // row removes its own table row, as a sorted grid's order differs from the table's.
                 for (int i = dataGridView1.Rows.Count - 1; i >= 0; i--)
                 {
                     if (e.DelRecordList.Contains(dataGridView1.Rows[i].Cells["filename"].Value.ToString()))
                     {
-                        dtRecord.Rows.Remove(dtRecord.Rows[i]);
+                        dtRecord.Rows.Remove(((DataRowView)dataGridView1.Rows[i].DataBoundItem).Row);
                     }
                 }
             }

@@ -52,9 +52,8 @@ namespace DdtView
         private void button1_Click(object sender, EventArgs e)
         {
             ServerPushEventArgs parms = new ServerPushEventArgs();
-            // SelectedText is the highlighted text of the editable part, not the chosen item; with
-            // a DropDownList it is an empty string.
-            parms.Parms.Add("city", cmbCity.SelectedText);
+            // The chosen city's name; empty when no city is chosen.
+            parms.Parms.Add("city", cmbCity.Text);
             if (OnGetMapCenter != null)
             {
                 OnGetMapCenter(this, parms);
@@ -71,8 +70,12 @@ namespace DdtView
         private void button2_Click(object sender, EventArgs e)
         {
 
-            double lat = Convert.ToDouble(textBoxlat.Text);
-            double lng = Convert.ToDouble(textBoxlng.Text);
+            double lat, lng;
+            if (!double.TryParse(textBoxlat.Text, out lat) || !double.TryParse(textBoxlng.Text, out lng))
+            {
+                MessageBox.Show("中心点设置失败！");
+                return;
+            }
             // Throws when no level is selected; Load always selects one.
             int level = ((ListItem)(cmblevel.SelectedItem)).ValueMember;
 
@@ -82,9 +85,12 @@ namespace DdtView
             if (result)
             {
                 //更新
-                DataManager.dataManager.UserInfo.centerlat = lat;
-                // The zoom level is not copied into UserInfo, only passed on in the event.
-                DataManager.dataManager.UserInfo.centerlng = lng;
+                if (DataManager.dataManager.UserInfo != null)
+                {
+                    DataManager.dataManager.UserInfo.centerlat = lat;
+                    // The zoom level is not copied into UserInfo, only passed on in the event.
+                    DataManager.dataManager.UserInfo.centerlng = lng;
+                }
                 MapCenterEventArgs mp = new MapCenterEventArgs();
                 mp.lat = lat;
                 mp.lng = lng;

@@ -144,7 +144,7 @@ namespace DdtView
         public void edLvItems(ListView lv, List<ListViewItem> items)
         {
             //删除不在列表中的  
-            for (int i = 0; i < lv.Items.Count; i++)
+            for (int i = lv.Items.Count - 1; i >= 0; i--)
             {
                 // Contains compares item references, not keys, so an existing item whose key
                 // matches a new item is still removed here and the new item is then added in the
@@ -603,10 +603,8 @@ namespace DdtView
                 {
                     for (int i = 0; i < list.Count; i++)
                     {
-                        // When ingrouplist is null this line throws and the outer catch logs it,
-                        // so no items from list are added. Otherwise ids already listed as
-                        // in-group are skipped, which avoids duplicates.
-                        if (!ingrouplist.Contains(list[i]))
+                        // Ids already listed as in-group are skipped, which avoids duplicates.
+                        if (ingrouplist == null || !ingrouplist.Contains(list[i]))
                         {
                             MemberEntity me = DataManager.dataManager.MemberList.Find(x => x.MemberId == list[i]);
                             if (me == null)
