@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using DataManager;
 using DataManager.Common;
@@ -348,6 +351,18 @@ namespace Tests
         }
 
         [Fact]
+        public void AfterCallDisposeRepliesReachOnlyTheNewInstance()
+        {
+            int old = 0;
+            actions.EmpowerMembershipEvent += (s, e) => old++;
+            actions.CallDispose();
+            IActionManager renewed = ActionManager.GetInstance();
+            Assert.False(Events.Next<EmpowerMembershipEventArgs>(h => renewed.EmpowerMembershipEvent += h, h => renewed.EmpowerMembershipEvent -= h,
+                () => renewed.EmpowerMembership(9999, new[] { Zhangwei })).Success);
+            Assert.Equal(0, old);
+        }
+
+        [Fact]
         public void MembersChangedPushesMoveMembersInAndOutOfTheGroup()
         {
             Enter(AllHands);
@@ -366,6 +381,95 @@ namespace Tests
             Assert.Equal(AllHands, joined.MsgMemberChanged.First().gid);
             Assert.DoesNotContain(Zhangwei, Group(AllHands).InGroup);
             Until(() => !Member(Zhangwei).Online);
+        }
+    }
+
+    /// <summary>NetManager on a server that resets every connection: the link stays down after each socket error.</summary>
+    [Collection("Dispatch server")]
+    public class NetManagerTests
+    {
+        [Fact]
+        public void EachSocketErrorThatLastsIsReported()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        Socket s = listener.AcceptSocket();
+                        s.LingerState = new LingerOption(true, 0);
+                        s.Close();
+                    }
+                }
+                catch (Exception) { } // stopped
+            }) { IsBackground = true }.Start();
+            NetManager net = NetManager.getNetManager();
+            ConfigManager.setServerConfig("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port.ToString());
+            net.eventload();
+            try
+            {
+                Events.Next<EventArgs>(h => net.OnConnectError += h, h => net.OnConnectError -= h, net.Connect);
+                Events.Next<EventArgs>(h => net.OnConnectError += h, h => net.OnConnectError -= h, net.Connect);
+            }
+            finally
+            {
+                net.disposeNetEvent();
+                net.ConnectClose();
+                listener.Stop();
+            }
+        }
+    }
+
+    /// <summary>RecordManager on the stand-in sound device, which records mic.wav from the current folder.</summary>
+    [Collection("Dispatch server")]
+    public class RecordManagerTests
+    {
+        [Fact]
+        public void StopKeepsTheBatchNotYetFullPaddedWithSilence()
+        {
+            // The voice test's tone: every 20 ms block starts in phase.
+            short[] tone = Enumerable.Range(0, 1600).Select(i => (short)(6000 * Math.Sin(i * Math.PI / 10))).ToArray();
+            using (var mic = new BinaryWriter(File.Create("mic.wav")))
+            {
+                mic.Write(System.Text.Encoding.ASCII.GetBytes("RIFF"));
+                mic.Write(36 + 3200);
+                mic.Write(System.Text.Encoding.ASCII.GetBytes("WAVEfmt "));
+                mic.Write(new byte[] { 16, 0, 0, 0, 1, 0, 1, 0, 0x40, 0x1F, 0, 0, 0x80, 0x3E, 0, 0, 2, 0, 16, 0 });
+                mic.Write(System.Text.Encoding.ASCII.GetBytes("data"));
+                mic.Write(3200);
+                foreach (short sample in tone)
+                    mic.Write(sample);
+            }
+            RecordManager recorder = new RecordManager();
+            FieldInfo gathered = typeof(RecordManager).GetField("pcmRecordSize", BindingFlags.NonPublic | BindingFlags.Instance);
+            FieldInfo encoded = typeof(RecordManager).GetField("mStream", BindingFlags.NonPublic | BindingFlags.Instance);
+            Ui.Run(() =>
+            {
+                // Stopped a few blocks into the second packet.
+                Assert.True(recorder.StartRecord());
+                Ui.PumpUntil(() => ((MemoryStream)encoded.GetValue(recorder)).Length > 0 && (int)gathered.GetValue(recorder) > 0);
+                recorder.StopRecord();
+            });
+            // RTP packets of 1600 encoded samples: the tone up to the last block recorded, then silence.
+            byte[] recording = recorder.RecordByteString;
+            Assert.Equal(0, recording.Length % 1612);
+            short[] heard = new short[recording.Length / 1612 * 1600];
+            for (int at = 0; at < recording.Length; at += 1612)
+            {
+                ptt.RtpHeader header = default(ptt.RtpHeader);
+                byte[] payload = null;
+                ptt.RtpCodec.decode(recording, at, 1612, ref header, ref payload);
+                short[] packet = new short[1600];
+                Evrcc.evrcc.evrc_decoder_decode_from_packet(Evrcc.evrcc.evrc_decoder_init(), payload, (uint)payload.Length, packet, 1600);
+                packet.CopyTo(heard, at / 1612 * 1600);
+            }
+            int end = Array.FindLastIndex(heard, x => x != 0) / 160 * 160 + 160;
+            Assert.InRange(end, 1760, heard.Length);
+            Assert.NotEqual(0, end % 1600);
+            Assert.All(Enumerable.Range(0, end), i => Assert.InRange(heard[i] - tone[i % 1600], -200, 200));
         }
     }
 

@@ -55,6 +55,10 @@ namespace Tests
             Assert.Equal(116.3974, Member(1002).BD_Lng);
             Assert.Equal(0, Member(1003).BD_Lng);
             Assert.Null(Member(1004));
+
+            // The map asks for the members it shows.
+            DateTime served;
+            Assert.Equal(new[] { 1001, 1002 }, dataManager.GetMapUsers(new List<uint> { 1001, 1002, 1003 }, DateTime.Now, out served).Select(u => u.UID).OrderBy(x => x));
         }
 
         [Fact]
@@ -98,7 +102,7 @@ namespace Tests
 
     public class UpdateCheckTests
     {
-        // Two stand-ins, as GetUpdateUrl leaves its responses open and Mono allows two a host.
+        // Two stand-ins, one for each kind of console.
         [Fact]
         public void AnOldVersionGetsThePackageUrlAndTheCurrentOneNull()
         {

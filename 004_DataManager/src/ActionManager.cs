@@ -85,6 +85,9 @@ namespace DataManager
         /// </summary>
         ~ActionManager()
         {
+            // CallDispose has already detached this instance and cleared the field.
+            if (PttInterface == null)
+                return;
             // A fresh delegate still removes the earlier subscription, because delegate equality
             // compares target and method, not the delegate instance.
             PttInterface.OnTempCall -= new EventHandler<ServerResponseEventArgs>(PttInterface_OnTempCall);
@@ -100,6 +103,13 @@ namespace DataManager
         #region 登出
         public virtual void Dispose()
         {
+            // Detaches from the shared interface, which would otherwise keep this object alive.
+            PttInterface.OnTempCall -= new EventHandler<ServerResponseEventArgs>(PttInterface_OnTempCall);
+            PttInterface.OnDispatch -= new EventHandler<ServerResponseEventArgs>(PttInterface_OnDispatch);
+            PttInterface.OnEmpowerMembership -= new EventHandler<ServerResponseEventArgs>(PttInterface_OnEmpowerMembership);
+            PttInterface.OnDepriveMembership -= new EventHandler<ServerResponseEventArgs>(PttInterface_OnDepriveMembership);
+            PttInterface.OnTakebackMic -= new EventHandler<ServerResponseEventArgs>(PttInterface_OnTakebackMic);
+            PttInterface.OnPostWorkSheet -= new EventHandler<ServerResponseEventArgs>(PttInterface_OnPostWorkSheet);
             // Puts this object back on the finalization queue, so the finalizer still runs when
             // the object is collected.
             GC.ReRegisterForFinalize(this);
@@ -109,8 +119,9 @@ namespace DataManager
         /// </summary>
         public void CallDispose()
         {
-            // Only this object's field is cleared; the shared IDdtbll instance itself is left
-            // alone.
+            // This object's handlers are removed and its field cleared; the shared IDdtbll
+            // instance itself is left alone.
+            Dispose();
             PttInterface = null;
             _instance = null;
             // The new instance's constructor subscribes to IDdtbll again. Handlers attached to the

@@ -97,7 +97,7 @@ namespace DataManager
                         }
                     }
                     // A row is written only when the name had at least two underscores; the file
-                    // is deleted either way.
+                    // is deleted either way, unless the insert throws.
                     if (!string.IsNullOrEmpty(md5))
                     {
                         SqliteHelp.InsertFile(md5, bFile, dataManager.UserInfo.UserId, gid, dataManager.UserInfo.UserName);

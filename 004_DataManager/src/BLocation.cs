@@ -34,11 +34,11 @@ public class BLocation
         {
             if (!string.IsNullOrEmpty(x) && !string.IsNullOrEmpty(y))
             {
-                // Parsed as float with the current culture, so only about seven significant digits
-                // survive. For example, 116.404445 keeps roughly four decimals. Encoding.Default
-                // is the machine's ANSI code page.
-                cordinate.Lon = float.Parse(Encoding.Default.GetString(Convert.FromBase64String(x)));
-                cordinate.Lat = float.Parse(Encoding.Default.GetString(Convert.FromBase64String(y)));
+                // Parsed as float with the invariant culture, so only about seven significant
+                // digits survive. For example, 116.404445 keeps roughly four decimals.
+                // Encoding.Default is the machine's ANSI code page.
+                cordinate.Lon = float.Parse(Encoding.Default.GetString(Convert.FromBase64String(x)), System.Globalization.CultureInfo.InvariantCulture);
+                cordinate.Lat = float.Parse(Encoding.Default.GetString(Convert.FromBase64String(y)), System.Globalization.CultureInfo.InvariantCulture);
             }
         }
         catch (Exception err)

@@ -56,10 +56,12 @@ namespace DataManager
             }
 
             WebRequest webRequest = WebRequest.Create(CheckVersionUrl);
-            WebResponse webResponse = webRequest.GetResponse();
-            StreamReader stream = new StreamReader(webResponse.GetResponseStream());
-
-            string url = stream.ReadToEnd();
+            string url;
+            using (WebResponse webResponse = webRequest.GetResponse())
+            using (StreamReader stream = new StreamReader(webResponse.GetResponseStream()))
+            {
+                url = stream.ReadToEnd();
+            }
             if (url.Contains("http://"))
             {
                 return url;

@@ -701,7 +701,9 @@ namespace DataManager
                             dataManager.GroupList.Add(group);
                             changeGroupList.Add(group);
                         }
-                        else
+                        // An entry that carries no member list (a pushed update) leaves the stored
+                        // lists alone; the members are queried afterwards.
+                        else if (group.MemberIdList != null)
                         {
                             // Works on clones because checkedmemberlist removes items from its
                             // first list while comparing, and that must not eat the member lists
@@ -893,6 +895,7 @@ namespace DataManager
                     m.MemberId = uid;
                     m.Online = true;
                     m.CurrentGroupId = currentgid;
+                    m.ArrId = dataManager.MemberList.Count;
                     dataManager.MemberList.Add(m);
                     uids.Add(uid);
 

@@ -583,17 +583,19 @@ namespace DataManager
             BLocation location = new BLocation();
             Coordinate cordone = new Coordinate();
 
-            // The numbers are concatenated with the current culture, so on a machine whose decimal
-            // separator is a comma the query string changes form.
-            string url = "http://api.map.baidu.com/ag/coord/convert?from=0&to=4&x=" + lng + "&y=" + lat;
+            // The numbers are written with the invariant culture, so the decimal separator is a
+            // point whatever the machine's culture.
+            string url = "http://api.map.baidu.com/ag/coord/convert?from=0&to=4&x=" + lng.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&y=" + lat.ToString(System.Globalization.CultureInfo.InvariantCulture);
             string result = string.Empty;
             try
             {
                 WebRequest wReq = WebRequest.Create(url);
-                HttpWebResponse wResp = (HttpWebResponse)wReq.GetResponse();
-                Stream dataStream = wResp.GetResponseStream();
-                StreamReader reader = new StreamReader(dataStream, Encoding.GetEncoding("UTF-8"));
-                result = reader.ReadToEnd();
+                using (HttpWebResponse wResp = (HttpWebResponse)wReq.GetResponse())
+                {
+                    Stream dataStream = wResp.GetResponseStream();
+                    StreamReader reader = new StreamReader(dataStream, Encoding.GetEncoding("UTF-8"));
+                    result = reader.ReadToEnd();
+                }
                 location = (BLocation)JavaScriptConvert.DeserializeObject(result, location.GetType());
             }
             catch (Exception)

@@ -203,7 +203,7 @@ namespace DataManager
         /// </summary>
         private void PttInterface_OnSocketError(object sender, EventArgs e)
         {
-            // The timer is created once; further socket errors are ignored while it exists.
+            // Further socket errors are ignored while the timer exists.
             if (timer_ConnectError == null)
             {
                 tryConnect();
@@ -219,13 +219,16 @@ namespace DataManager
         {
             if (timer_ConnectError != null)
             {
-                // Reports only when the countdown is at or below zero and the link is still down.
-                // It then restores the countdown to 100 and disables the timer.
-                if (timer_ConnectErrorTimes <= 0 && !PttInterface.IsConnected())//当时间到了后，状态还是不正常
+                // Each tick counts down; at zero the countdown is restored to 100 and the timer is
+                // disabled and dropped, so the next socket error starts a new one. The error is
+                // reported only when the link is still down.
+                if (--timer_ConnectErrorTimes <= 0)
                 {
                     timer_ConnectErrorTimes = 100;
                     timer_ConnectError.Enabled = false;
-                    OnConnectError(sender, e);
+                    timer_ConnectError = null;
+                    if (!PttInterface.IsConnected() && OnConnectError != null)//当时间到了后，状态还是不正常
+                        OnConnectError(sender, e);
                     return;
                 }
             }

@@ -4,7 +4,8 @@
  * creates the stream. waveIn_DataAvailable discards the first 20 buffers. After that it either
  * encodes each buffer with AMR, collecting frames for OnRecord, or gathers PCM and passes it to
  * EvrcEncode, which wraps each encoded packet in an RTP header and appends it to the stream.
- * StopRecord copies the stream into RecordByteString and then stops and disposes the device.
+ * StopRecord stops the device, encodes the PCM still gathered, copies the stream into
+ * RecordByteString and disposes the device.
  */
 using System;
 using System.Collections.Generic;
@@ -45,7 +46,8 @@ namespace DataManager
         private WaveIn waveIn;
         private WaveFormat format;
         /// <summary>
-        /// AMR encoder handle returned by EncoderAmrInit in StartRecord.
+        /// AMR encoder handle returned by EncoderAmrInit in StartRecord, which releases the
+        /// previous one.
         /// </summary>
         private IntPtr state;
         private Boolean recording;
@@ -94,6 +96,8 @@ namespace DataManager
         ~RecordManager()
         {
             Evrcc.evrcc.evrc_encoder_uninit(intPtr);
+            if (state != IntPtr.Zero)
+                Amrcc.amrcc.EncoderAmrExit(state);
         }
 
         public byte[] RecordByteString 
@@ -114,8 +118,12 @@ namespace DataManager
             {
                 isRecordFirst=true;
                 dropbuffer = 20;
+                pcmRecordSize = 0;
+                recordPos = 0;
                 // 8000 Hz, 16-bit mono gives 320 bytes per 20 ms buffer.
                 format = new WaveFormat(8000, 16, 1);
+                if (state != IntPtr.Zero)
+                    Amrcc.amrcc.EncoderAmrExit(state);
                 state = Amrcc.amrcc.EncoderAmrInit(1);//AR_CLASS_A_EXING_LOW
                 recording = true;
                 waveIn = new WaveIn();
@@ -214,6 +222,8 @@ namespace DataManager
                     //20241102另外的录音工具，总是有一次少于320
                     if (e.BytesRecorded != 320)
                     {
+                        // The rest of the batch is silence, not samples of earlier batches.
+                        Array.Clear(tempPostBuf, pcmRecordSize, tempPostBuf.Length - pcmRecordSize);
                         EvrcEncode(tempPostBuf);
                         pcmRecordSize = 0;
                     }
@@ -268,8 +278,16 @@ namespace DataManager
         {
             try
             {
+                waveIn.StopRecording();
                 if (mStream != null)
                 {
+                    // A batch not yet full is encoded too, padded with silence.
+                    if (codeFormat == "evrc" && pcmRecordSize > 0)
+                    {
+                        Array.Clear(tempPostBuf, pcmRecordSize, tempPostBuf.Length - pcmRecordSize);
+                        EvrcEncode(tempPostBuf);
+                        pcmRecordSize = 0;
+                    }
                     // Rewinds the stream and reads all of it into a new array, which
                     // RecordByteString then exposes.
                     BinaryReader stream = new BinaryReader(mStream);
@@ -279,7 +297,6 @@ namespace DataManager
                     _recordByteString = new byte[bytes.Length];
                     bytes.CopyTo(_recordByteString, 0);
                 }
-                waveIn.StopRecording();
                 waveIn.Dispose();
                 // From here on, waveIn_DataAvailable returns early for any late buffer.
                 recording = false;

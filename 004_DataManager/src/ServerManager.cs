@@ -29,7 +29,7 @@ namespace DataManager
         private string account;
         private System.Timers.Timer timer;
         /// <summary>
-        /// Set once the first response has been reported, so that replies from the remaining
+        /// Set once the first response or the timeout is taken, so that replies from the remaining
         /// servers are ignored; QueryServer clears it at the start of each lookup.
         /// </summary>
         private Boolean boolLogin = false;
@@ -89,16 +89,16 @@ namespace DataManager
 
                 //获得登录域名
                 List<Server> servers = new List<Server>();
-                // An entry without a colon makes itemlist[1] throw, and the catch below logs it;
-                // because parsing finishes before any query is sent, nothing is sent and the timer
-                // is not started.
+                // An entry without a colon makes itemlist[1] throw, and a non-numeric port makes
+                // Convert throw; the catch below logs it. Because parsing finishes before any query
+                // is sent, nothing is sent and the timer is not started.
                 string[] list = _severDNSaddress.Split(new char[] { ',' });
                 foreach (string item in list)
                 {
                     string[] itemlist = item.Split(new char[] { ':' });
                     Server server = new Server();
                     server.Ip = itemlist[0];
-                    server.Port = itemlist[1];
+                    server.Port = Convert.ToInt32(itemlist[1]).ToString();
                     servers.Add(server);
                 }
 
@@ -107,8 +107,6 @@ namespace DataManager
                 {
                     foreach (Server s in servers)
                     {
-                        // The port text is converted here, so a non-numeric port throws
-                        // FormatException, which the catch below logs.
                         QueryServerBLL querServerUDP = new QueryServerBLL(s.Ip, Convert.ToInt32(s.Port));
                         // Every query reports to the same handler, and boolLogin decides which
                         // reply counts.
@@ -142,6 +140,15 @@ namespace DataManager
         {
             try
             {
+                // A reply already reported wins; otherwise the timeout is the result.
+                lock (this)
+                {
+                    if (this.boolLogin)
+                    {
+                        return;
+                    }
+                    boolLogin = true;
+                }
                 // All queries are closed before subscribers receive the failure result.
                 this.closeUdpQueryServer();
 
@@ -196,16 +203,21 @@ namespace DataManager
         {
             try
             {
-                // Only the first reply is handled; every later one returns here.
-                if (this.boolLogin)
-                {
-                    return;
-                }
                 this.timer.Enabled = false;
                 this.timer.Stop();
                 // Values are read by name from the response; a missing value or one of a different
                 // type throws, and the catch logs it.
                 int result = (int)e.GetParmValueByName("result");
+                // Only the first reply is handled, checked and marked under the lock; every later
+                // one returns here, as does a reply after the timeout.
+                lock (this)
+                {
+                    if (this.boolLogin)
+                    {
+                        return;
+                    }
+                    boolLogin = true;
+                }
                 // Result 0 means the server returned an address; an empty ip leaves the current
                 // Constants values unchanged.
                 if (result == 0)
@@ -224,9 +236,6 @@ namespace DataManager
                 //发出事件
                 if (this.bb != null)
                 {
-                    // boolLogin is set only when a subscriber exists; with no subscriber, later
-                    // replies are still processed.
-                    boolLogin = true;
                     QueryServerEventArgs args = new QueryServerEventArgs();
                     args.result = result;
 

@@ -155,7 +155,7 @@ namespace DataManager
 
                     AppLogger.Instance.Log.Info("---请求webservice---");
                     GPSDataResult result = Service.GetLastGPSData(uids.ToArray(), LocationType.BD09);
-                    AppLogger.Instance.Log.Info("-------------【result.Note】： " + result.Note + "---------");
+                    AppLogger.Instance.Log.Info("-------------【result.Note】： " + (result != null ? result.Note : null) + "---------");
                     Service = null;
 
                     if (result != null)
@@ -248,6 +248,10 @@ namespace DataManager
             {
                 if (uids != null && uids.Count > 0)
                 {
+                    foreach (uint uid in uids)
+                    {
+                        ids.Add((int)uid);
+                    }
 
                     GPSData_WebService Service = new GPSData_WebService();
                     Service.Url = ConfigManager.WebServiceUrl;
@@ -271,6 +275,7 @@ namespace DataManager
                             {
                                 user = new MemberEntity();
                                 user.MemberId = (uint)users[i].UID;
+                                user.ArrId = MemberList.Count;
                                 MemberList.Add(user);
                             }
 

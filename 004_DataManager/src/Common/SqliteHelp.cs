@@ -51,6 +51,7 @@ namespace DataManager.Common
             catch (Exception e)
             {
                 AppLogger.Instance.Log.Error(e.Message + e.StackTrace);
+                throw;
             }
 
 
@@ -76,6 +77,7 @@ namespace DataManager.Common
                         {
                             bytes = (byte[])myreader[1];
                         }
+                        myreader.Close();
                         cnn.Close();
                     }
                 }
