@@ -400,12 +400,20 @@ namespace Tests
                     while (true)
                     {
                         Socket s = listener.AcceptSocket();
+                        // Reset a moment after the accept, so a request sent on connecting
+                        // (a console that was in a group enters it again) goes out first.
+                        Thread.Sleep(300);
                         s.LingerState = new LingerOption(true, 0);
                         s.Close();
                     }
                 }
                 catch (Exception) { } // stopped
             }) { IsBackground = true }.Start();
+            // The retry and the countdown run on pool threads, which the view tests' map controls
+            // may hold for a while yet, waiting for a page that Mono's browser never loads.
+            ManualResetEvent poolFree = new ManualResetEvent(false);
+            ThreadPool.QueueUserWorkItem(_ => poolFree.Set());
+            Assert.True(poolFree.WaitOne(60000));
             NetManager net = NetManager.getNetManager();
             ConfigManager.setServerConfig("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port.ToString());
             net.eventload();
