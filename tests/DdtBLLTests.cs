@@ -323,9 +323,10 @@ namespace Tests
                 Reply(h => ddtbll.OnReleaseMic += h, h => ddtbll.OnReleaseMic -= h, () => ddtbll.ReleaseMic(Group, Group));
 
                 // Listen: the other client's EVRC (pt 103) and AMR (pt 101), three seconds of each sent
-                // in a second and a half (packets at once would be decoded on several threads into
-                // NetChat's unsynchronized queue), are decoded into the playback buffer, which the
-                // device then plays out in real time.
+                // in a second and a half, are decoded into the playback buffer, which the device then
+                // plays out in real time. The member's talk is recorded.
+                bool recordEnable = NetChat.RecordEnable;
+                NetChat.RecordEnable = true;
                 Push(h => ddtbll.PushMemberGotMic += h, h => ddtbll.PushMemberGotMic -= h, () => other.Send(RequestMic.CreateBuilder().SetGid(Group).Build()));
                 FieldInfo waveOut = typeof(AudioManager).GetField("waveOut", BindingFlags.NonPublic | BindingFlags.Instance);
                 Events.Until(() => ((WaveOut)waveOut.GetValue(audio)).PlaybackState == PlaybackState.Playing, "playback not started");
@@ -343,8 +344,108 @@ namespace Tests
                     Events.Until(() => audio.waveOutPlayTime().TotalMilliseconds >= 1000, "pt " + packet.pt + " not decoded into playback");
                     Events.Until(() => audio.waveOutPlayTime().TotalMilliseconds < 200, "pt " + packet.pt + " not played");
                 }
+                // Then 60 EVRC packets of 50 ms at once, told apart by their first byte: every EVRC
+                // packet is saved to the member's recording as received.
+                string recording = ((DdtbllInstance)ddtbll).netchat1.fileStream.Name;
+                int burstLength = Evrcc.evrcc.evrc_encoder_encode_to_packet(Evrcc.evrcc.evrc_encoder_init(3, 3, 1), tone, 400, evrc, 1600);
+                for (int i = 0; i < 60; i++)
+                {
+                    evrc[0] = (byte)i;
+                    other.SendRtp(103, evrc.Take(burstLength).ToArray());
+                }
+                Events.Until(() => audio.waveOutPlayTime().TotalMilliseconds >= 1000, "burst not decoded into playback");
                 Push(h => ddtbll.PushMemberLostMic += h, h => ddtbll.PushMemberLostMic -= h, () => other.Send(ReleaseMic.CreateBuilder().SetGid(Group).Build()));
+                NetChat.RecordEnable = recordEnable;
+                byte[] saved = System.IO.File.ReadAllBytes(recording);
+                Assert.Equal(15 * (4 + evrcLength) + 60 * (4 + burstLength), saved.Length);
+                Assert.Equal(Enumerable.Range(0, 60), Enumerable.Range(0, 60).Select(i => (int)saved[15 * (4 + evrcLength) + i * (4 + burstLength) + 4]).OrderBy(b => b));
             }
+        }
+
+        [Fact]
+        public void BindSelfBindsTheLocalEndpointItIsGiven()
+        {
+            // As GetNetChatInterface leaves it for a server elsewhere: the local endpoint is the server's.
+            NetChat chat = NetChat.GetNetChatInterface("192.0.2.1", 10001);
+            string bound = null;
+            Thread bind = new Thread(() => bound = (string)typeof(NetChat).GetMethod("BindSelf", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(chat, new object[] { new IPEndPoint(IPAddress.Loopback, 0) })) { IsBackground = true };
+            bind.Start();
+            Assert.True(bind.Join(5000), "BindSelf did not return");
+            Assert.Equal("127.0.0.1 : 0", bound);
+        }
+
+        class DdtbllProbe : DdtbllInstance { }
+
+        [Fact]
+        public void ANormalDisconnectIsReportedWithNoKickOutHandler()
+        {
+            TcpListener server = new TcpListener(IPAddress.Loopback, 0);
+            server.Start();
+            int port = Constants.TCP_SERVER_PORT;
+            Constants.TCP_SERVER_PORT = ((IPEndPoint)server.LocalEndpoint).Port;
+            DdtbllProbe probe = new DdtbllProbe();
+            try
+            {
+                Events.Next<EventArgs>(h => probe.OnConnected += h, h => probe.OnConnected -= h, () => probe.Connect());
+                Events.Next<EventArgs>(h => probe.OnDisConnected += h, h => probe.OnDisConnected -= h, () => server.AcceptTcpClient().Close());
+            }
+            finally
+            {
+                Constants.TCP_SERVER_PORT = port;
+                probe.ConnectClose();
+                server.Stop();
+                // The connected flag is shared: the fixture's connection is still up.
+                typeof(DdtbllInstance).GetField("isConnected", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, true);
+            }
+        }
+
+        [Fact]
+        public void QueryServerRepliesArrivingTogetherAreEachRead()
+        {
+            using (UdpClient dns = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                dns.Client.ReceiveTimeout = 10000;
+                QueryServerBLL query = new QueryServerBLL("127.0.0.1", ((IPEndPoint)dns.Client.LocalEndPoint).Port);
+                BlockingCollection<int> ports = new BlockingCollection<int>();
+                query.OnQueryServer += (s, e) => ports.Add((int)e.Parms["serverport"]);
+                query.sendQuery("admin", "test");
+                try
+                {
+                    IPEndPoint from = null;
+                    dns.Receive(ref from);
+                    foreach (int port in Enumerable.Range(10001, 50))
+                    {
+                        byte[] reply = QueryServerAck.CreateBuilder().SetResult(0).AddServers(ptt.Server.CreateBuilder().SetIp(0x0100007F)
+                            .SetPort((ushort)IPAddress.HostToNetworkOrder((short)port)).Build()).Build().ToByteArray();
+                        byte[] frame = new byte[reply.Length + 128];
+                        dns.Send(frame, Pttpro.packet_encode(frame, (uint)frame.Length, QueryServerAck.Descriptor.FullName, reply, (uint)reply.Length, 1), from);
+                    }
+                    List<int> got = new List<int>();
+                    int p1;
+                    while (got.Count < 50 && ports.TryTake(out p1, 5000)) got.Add(p1);
+                    Assert.Equal(Enumerable.Range(10001, 50), got.OrderBy(p => p));
+                }
+                finally
+                {
+                    query.timer.Enabled = false;
+                    query.CloseUDP();
+                }
+            }
+        }
+
+        [Fact]
+        public void FuncTimeoutLogsTheActionsExceptionBeforeAndAfterTheTimeout()
+        {
+            string log = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "app.log"), run = Guid.NewGuid().ToString();
+            Func<string> logged = () =>
+            {
+                using (var reader = new System.IO.StreamReader(new System.IO.FileStream(log, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite)))
+                    return reader.ReadToEnd();
+            };
+            new FuncTimeout(i => { throw new InvalidOperationException("failed at once " + run); }, 1000);
+            new FuncTimeout(i => { Thread.Sleep(500); throw new InvalidOperationException("failed after its timeout " + run); }, 100);
+            Events.Until(() => logged().Contains("failed at once " + run) && logged().Contains("failed after its timeout " + run), "an action's exception was lost");
         }
 
         [Fact]

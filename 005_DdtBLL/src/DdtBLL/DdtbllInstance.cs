@@ -164,14 +164,16 @@ namespace DdtBLL
             if (checkNetThread != null)
             {
                 //通知界面,测试服务器连接成功
-                OnConnected(this, EventArgs.Empty);
+                if (OnConnected != null)
+                    OnConnected(this, EventArgs.Empty);
                 checkNetThread.Abort();
                 checkNetThread = null;
             }
             else
             {
                 //通知界面，测试服务器连接成功         
-                OnConnectionStatusChanged(this, EventArgs.Empty);
+                if (OnConnectionStatusChanged != null)
+                    OnConnectionStatusChanged(this, EventArgs.Empty);
             }
         }
 
@@ -185,7 +187,8 @@ namespace DdtBLL
             {
                 if (e.Client.TypeOfExit == Session.ExitType.Normal) //正常退出
                 {
-                    this.kickOut(this, EventArgs.Empty);
+                    if (kickOut != null)
+                        this.kickOut(this, EventArgs.Empty);
                     AppLogger.Instance.Log.Info("正常网络断开");
                     if (OnDisConnected != null)
                     {
@@ -852,6 +855,8 @@ namespace DdtBLL
         /// <returns></returns>
         public bool EmpowerMembership(uint gid, uint[] uids)
         {
+            if (!isConnected)
+                return false;
             return dispatchAcObj.EmpowerMembership(gid, uids);
         }
         /// <summary>
@@ -862,6 +867,8 @@ namespace DdtBLL
         /// <returns></returns>
         public bool DepriveMembership(uint gid, uint[] uids)
         {
+            if (!isConnected)
+                return false;
             return dispatchAcObj.DepriveMembership(gid, uids);
         }
         /// <summary>

@@ -22,8 +22,8 @@ namespace DdtBLL.BLL
         private static string path = AppDomain.CurrentDomain.BaseDirectory.ToString();
         private static string filePath = path + System.IO.Path.DirectorySeparatorChar + "files";
         private delegate void AddPlayFrame_handler(byte[] buffer, int len);
-        static Queue qu_TimerSend = new Queue();
-        static Queue qu_SaveEvr = new Queue();
+        static Queue qu_TimerSend = Queue.Synchronized(new Queue());
+        static Queue qu_SaveEvr = Queue.Synchronized(new Queue());
 
         private byte[] tempAmrBuffer = new byte[50];
         private byte[] amrFileHeader = new byte[] { 0x23, 0x21, 0x41, 0x4D, 0x52, 0x0A };
@@ -97,8 +97,8 @@ namespace DdtBLL.BLL
             try
             {
                 initFormat();
-                // Both encoders are created once per InitWave. intPtr is also used as the decoder
-                // state in OutRecord.
+                // Both encoders are created once per InitWave. OutRecord decodes with a decoder of
+                // its own.
                 state = Amrcc.amrcc.EncoderAmrInit(1);
                 intPtr = Evrcc.evrcc.evrc_encoder_init(3, 3, 1);
                 CheckWaveOut();
@@ -304,6 +304,11 @@ namespace DdtBLL.BLL
             {
                 fileMem = WriteFileStream();
             }
+            else if (fileStream != null)
+            {
+                fileStream.Close();
+                fileStream = null;
+            }
             // Listeners always get the end event. The path is empty when the request failed, and
             // also empty when saving is off.
             if (requestResult)
@@ -457,7 +462,7 @@ namespace DdtBLL.BLL
             {
                 // Each press gets a fresh send queue, so packets left from the last message are
                 // not sent.
-                qu_TimerSend = new Queue();
+                qu_TimerSend = Queue.Synchronized(new Queue());
                 // Incoming playback is muted while talking. StopRecordWait turns it back on.
                 waveOutPlayEnable = false;
                 Action<int> waveOutStop1 = new Action<int>(waveOutStop);
@@ -717,6 +722,7 @@ namespace DdtBLL.BLL
         /// <param name="filePath"></param>
         internal void OutRecord(byte[] bFile, string filePath)
         {
+            IntPtr decoder = Evrcc.evrcc.evrc_decoder_init();
             try
             {
                 Queue qu = new Queue();
@@ -735,7 +741,7 @@ namespace DdtBLL.BLL
                     j = j + 4 + ilength;
                     // Sets the decode output capacity at 16000 samples per packet.
                     short[] dec_synth_data = new short[16000];
-                    int skl = Evrcc.evrcc.evrc_decoder_decode_from_packet(intPtr, amr, (uint)amr.Length, dec_synth_data, (uint)dec_synth_data.Length);
+                    int skl = Evrcc.evrcc.evrc_decoder_decode_from_packet(decoder, amr, (uint)amr.Length, dec_synth_data, (uint)dec_synth_data.Length);
                     if (skl > 0)
                     {
                         byte[] cov2 = new byte[skl];
@@ -762,6 +768,10 @@ namespace DdtBLL.BLL
             catch (Exception ex)
             {
                 AppLogger.Instance.Log.Error(ex.Message + ex.StackTrace);
+            }
+            finally
+            {
+                Evrcc.evrcc.evrc_decoder_uninit(decoder);
             }
         }
 

@@ -275,7 +275,7 @@ namespace DdtBLL.BLL
         internal string BindSelf(IPEndPoint ipe)
         {
 
-         
+            ipeLocal = ipe;
             // Binding is retried without limit; after each failure the port becomes UPDBasePort
             // plus a counter that grows by one, so the first retry uses UPDBasePort + 1.
             while (true)
@@ -363,8 +363,8 @@ namespace DdtBLL.BLL
                     if (LocalSocket.Poll(10000000, SelectMode.SelectRead))
                     {
                         // Every datagram goes into the shared bytData buffer, so ReceiveData
-                        // copies the received bytes out before decoding.
-                        LocalSocket.BeginReceiveFrom(bytData, 0, bytData.Length, System.Net.Sockets.SocketFlags.None, ref epRemote, ReceiveData, null);
+                        // copies the received bytes out here, before the next receive starts.
+                        ReceiveData(LocalSocket.BeginReceiveFrom(bytData, 0, bytData.Length, System.Net.Sockets.SocketFlags.None, ref epRemote, null, null));
                     }
                 }
                 catch (Exception ex)
@@ -499,8 +499,11 @@ namespace DdtBLL.BLL
                         // Decoded frames are queued only while live playback is on and no saved
                         // recording is being replayed; during a replay live speech is still
                         // written to the file but not played.
-                        if (quNetChat == null)
-                            quNetChat = new System.Collections.Queue();
+                        lock (this)
+                        {
+                            if (quNetChat == null)
+                                quNetChat = System.Collections.Queue.Synchronized(new System.Collections.Queue());
+                        }
                         quNetChat.Enqueue(z);
                     }
                 }
@@ -511,6 +514,7 @@ namespace DdtBLL.BLL
 
                 //写文件
 
+                lock (this)
                 if (fileStream != null && RecordEnable)
                 {
                     // Each saved record is a four-byte length from BitConverter, so in machine
@@ -604,10 +608,10 @@ namespace DdtBLL.BLL
                 AppLogger.Instance.Log.Error(ex.Message + ex.StackTrace);
             }
 
-            // The file is closed and cleared under its own lock so that the next GotMic opens a
-            // new file.
+            // The file is closed and cleared under the instance lock, which EvrcDecode's writes
+            // also take, so that the next GotMic opens a new file.
             if (fileStream != null)
-                lock (fileStream)
+                lock (this)
                 {
                     fileStream.Close();
                     fileStream = null;

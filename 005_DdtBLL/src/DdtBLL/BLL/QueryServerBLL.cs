@@ -107,7 +107,7 @@ namespace DdtBLL.BLL
                 {
                     if (LocalSocket.Poll(10000000, SelectMode.SelectRead))
                     {
-                        LocalSocket.BeginReceiveFrom(bytData, 0, bytData.Length, SocketFlags.None, ref epRemote, new AsyncCallback(ReceiveData), null);
+                        LocalSocket.BeginReceiveFrom(bytData, 0, bytData.Length, SocketFlags.None, ref epRemote, new AsyncCallback(ReceiveData), null).AsyncWaitHandle.WaitOne();
                     }
                 }
                 catch (Exception ex)
@@ -133,7 +133,7 @@ namespace DdtBLL.BLL
             catch (Exception ex)
             {
                 AppLogger.Instance.Log.Error(ex.Message);
-                throw ex;
+                return;
             }
             if (intLength > 0)
             {

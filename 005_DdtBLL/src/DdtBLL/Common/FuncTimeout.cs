@@ -1,5 +1,6 @@
 using System;
 using System.Timers;
+using IxtaTro.Utils.Log;
 namespace DdtBLL.Common
 {
     /// <summary>
@@ -37,6 +38,14 @@ namespace DdtBLL.Common
         //回调函数
         public void MyAsyncCallback(IAsyncResult ar){
             isCompleted = true;
+            try
+            {
+                FunctionNeedRun.EndInvoke(ar);
+            }
+            catch (Exception ex)
+            {
+                AppLogger.Instance.Log.Error(ex.Message + ex.StackTrace);
+            }
         }
         //委托类型的处理
         private void timer1_Elapsed(object obj, ElapsedEventArgs e)
@@ -48,7 +57,6 @@ namespace DdtBLL.Common
                 {
                     this.onTimeOut(null, null);
                 }
-                FunctionNeedRun.EndInvoke(ar);
             }
         }
     }
