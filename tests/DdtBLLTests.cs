@@ -365,8 +365,8 @@ namespace Tests
         [Fact]
         public void BindSelfBindsTheLocalEndpointItIsGiven()
         {
-            // As GetNetChatInterface leaves it for a server elsewhere: the local endpoint is the server's.
-            NetChat chat = NetChat.GetNetChatInterface("192.0.2.1", 10001);
+            // As GetNetChatInterface leaves it: the local endpoint is the server's.
+            NetChat chat = NetChat.GetNetChatInterface("127.0.0.1", 10001);
             string bound = null;
             Thread bind = new Thread(() => bound = (string)typeof(NetChat).GetMethod("BindSelf", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(chat, new object[] { new IPEndPoint(IPAddress.Loopback, 0) })) { IsBackground = true };

@@ -107,7 +107,10 @@ namespace DdtBLL.BLL
                 {
                     if (LocalSocket.Poll(10000000, SelectMode.SelectRead))
                     {
-                        LocalSocket.BeginReceiveFrom(bytData, 0, bytData.Length, SocketFlags.None, ref epRemote, new AsyncCallback(ReceiveData), null).AsyncWaitHandle.WaitOne();
+                        // Each receive gets a buffer of its own, which the callback copies out
+                        // on a pool thread while the next receive goes on.
+                        bytData = new byte[Constants.UDPReceiveBufferSize];
+                        LocalSocket.BeginReceiveFrom(bytData, 0, bytData.Length, SocketFlags.None, ref epRemote, new AsyncCallback(ReceiveData), bytData).AsyncWaitHandle.WaitOne();
                     }
                 }
                 catch (Exception ex)
@@ -141,7 +144,7 @@ namespace DdtBLL.BLL
                 {
                     byte[] buff = new byte[intLength];
 
-                    Buffer.BlockCopy(bytData, 0, buff, 0, intLength);
+                    Buffer.BlockCopy((byte[])iar.AsyncState, 0, buff, 0, intLength);
                     //收到数据开始处理    
 
                     doit(buff);
