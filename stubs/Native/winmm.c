@@ -88,16 +88,18 @@ static void post_to_window(void *domain, void *window, unsigned message, void *w
     detach(cookie, &state);
 }
 
-/* Once Mono shuts down it finalizes the program's buffers in any order, so nothing is given back then. */
-static int shutting_down(void)
+/* Once Mono shuts down, or unloads the domain that opened the device (as a test runner does), it
+ * finalizes the program's buffers in any order, so nothing is given back then. */
+static int shutting_down(device *dev)
 {
     int (*is_shutting_down)(void) = dlsym(RTLD_DEFAULT, "mono_runtime_is_shutting_down");
-    return is_shutting_down && is_shutting_down();
+    int (*is_unloading)(void *) = dlsym(RTLD_DEFAULT, "mono_domain_is_unloading");
+    return (is_shutting_down && is_shutting_down()) || (is_unloading && dev->domain && is_unloading(dev->domain));
 }
 
 static void give_back(device *dev, header *h)
 {
-    if (shutting_down())
+    if (shutting_down(dev))
         return;
     h->flags = (h->flags & ~WHDR_INQUEUE) | WHDR_DONE;
     if (dev->callback_type == CALLBACK_FUNCTION)
