@@ -439,18 +439,7 @@ namespace Tests
         public void StopKeepsTheBatchNotYetFullPaddedWithSilence()
         {
             // The voice test's tone: every 20 ms block starts in phase.
-            short[] tone = Enumerable.Range(0, 1600).Select(i => (short)(6000 * Math.Sin(i * Math.PI / 10))).ToArray();
-            using (var mic = new BinaryWriter(File.Create("mic.wav")))
-            {
-                mic.Write(System.Text.Encoding.ASCII.GetBytes("RIFF"));
-                mic.Write(36 + 3200);
-                mic.Write(System.Text.Encoding.ASCII.GetBytes("WAVEfmt "));
-                mic.Write(new byte[] { 16, 0, 0, 0, 1, 0, 1, 0, 0x40, 0x1F, 0, 0, 0x80, 0x3E, 0, 0, 2, 0, 16, 0 });
-                mic.Write(System.Text.Encoding.ASCII.GetBytes("data"));
-                mic.Write(3200);
-                foreach (short sample in tone)
-                    mic.Write(sample);
-            }
+            short[] tone = DdtBLLTests.ToneMic();
             RecordManager recorder = new RecordManager();
             FieldInfo gathered = typeof(RecordManager).GetField("pcmRecordSize", BindingFlags.NonPublic | BindingFlags.Instance);
             FieldInfo encoded = typeof(RecordManager).GetField("mStream", BindingFlags.NonPublic | BindingFlags.Instance);

@@ -272,6 +272,24 @@ namespace Tests
             }
         }
 
+        // Writes mic.wav, 0.2 s of a 400 Hz tone (16-bit PCM mono at 8 kHz), and returns its samples.
+        internal static short[] ToneMic()
+        {
+            short[] tone = Enumerable.Range(0, 1600).Select(i => (short)(6000 * Math.Sin(i * Math.PI / 10))).ToArray();
+            using (var mic = new System.IO.BinaryWriter(System.IO.File.Create("mic.wav")))
+            {
+                mic.Write(System.Text.Encoding.ASCII.GetBytes("RIFF"));
+                mic.Write(36 + 3200);
+                mic.Write(System.Text.Encoding.ASCII.GetBytes("WAVEfmt "));
+                mic.Write(new byte[] { 16, 0, 0, 0, 1, 0, 1, 0, 0x40, 0x1F, 0, 0, 0x80, 0x3E, 0, 0, 2, 0, 16, 0 });
+                mic.Write(System.Text.Encoding.ASCII.GetBytes("data"));
+                mic.Write(3200);
+                foreach (short sample in tone)
+                    mic.Write(sample);
+            }
+            return tone;
+        }
+
         [Fact]
         public void VoiceIsSentRelayedAndDecodedBothWays()
         {
@@ -288,18 +306,7 @@ namespace Tests
                 // 20 blocks are dropped, the next 10 make one EVRC packet, sent on the next tick of
                 // the send timer. The press and the device's messages are on the UI thread, as in
                 // the console (WaveIn needs its context), which releases the device after the talk.
-                short[] tone = Enumerable.Range(0, 1600).Select(i => (short)(6000 * Math.Sin(i * Math.PI / 10))).ToArray();
-                using (var mic = new System.IO.BinaryWriter(System.IO.File.Create("mic.wav")))
-                {
-                    mic.Write(System.Text.Encoding.ASCII.GetBytes("RIFF"));
-                    mic.Write(36 + 3200);
-                    mic.Write(System.Text.Encoding.ASCII.GetBytes("WAVEfmt "));
-                    mic.Write(new byte[] { 16, 0, 0, 0, 1, 0, 1, 0, 0x40, 0x1F, 0, 0, 0x80, 0x3E, 0, 0, 2, 0, 16, 0 });
-                    mic.Write(System.Text.Encoding.ASCII.GetBytes("data"));
-                    mic.Write(3200);
-                    foreach (short sample in tone)
-                        mic.Write(sample);
-                }
+                short[] tone = ToneMic();
                 Ui.Run(() =>
                 {
                     ddtbll.StartRecord(Group, Group);
