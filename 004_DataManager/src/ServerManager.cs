@@ -134,6 +134,22 @@ namespace DataManager
             }
         }
         /// <summary>
+        /// Claims the lookup's result for the caller, the first reply or the timeout, once.
+        /// </summary>
+        private bool TakeResult()
+        {
+            lock (this)
+            {
+                if (this.boolLogin)
+                {
+                    return false;
+                }
+                boolLogin = true;
+                return true;
+            }
+        }
+
+        /// <summary>
         /// 定时器超时处理
         /// </summary>
         private void timer_Elapsed(object sender, ElapsedEventArgs e)
@@ -141,13 +157,9 @@ namespace DataManager
             try
             {
                 // A reply already reported wins; otherwise the timeout is the result.
-                lock (this)
+                if (!TakeResult())
                 {
-                    if (this.boolLogin)
-                    {
-                        return;
-                    }
-                    boolLogin = true;
+                    return;
                 }
                 // All queries are closed before subscribers receive the failure result.
                 this.closeUdpQueryServer();
@@ -208,15 +220,11 @@ namespace DataManager
                 // Values are read by name from the response; a missing value or one of a different
                 // type throws, and the catch logs it.
                 int result = (int)e.GetParmValueByName("result");
-                // Only the first reply is handled, checked and marked under the lock; every later
-                // one returns here, as does a reply after the timeout.
-                lock (this)
+                // Only the first reply is handled; every later one returns here, as does a reply
+                // after the timeout.
+                if (!TakeResult())
                 {
-                    if (this.boolLogin)
-                    {
-                        return;
-                    }
-                    boolLogin = true;
+                    return;
                 }
                 // Result 0 means the server returned an address; an empty ip leaves the current
                 // Constants values unchanged.

@@ -99,7 +99,6 @@ namespace DdtBLL.BLL
         //异步非阻塞读取
         private void DoListen()
         {
-            bytData = new byte[Constants.UDPReceiveBufferSize];
             epRemote = new IPEndPoint(IPAddress.Any, 0);
             while (isDoListen)
             {
