@@ -1,5 +1,5 @@
 // Stand-in for Google.ProtocolBuffers (protobuf-csharp-port 2.x), which no registry serves here:
-// the message and builder bases, ByteString, ExtensionRegistry and the list type that 001_ptt's
+// the message and builder bases, ByteString, ExtensionRegistry and the list type that ptt's
 // generated classes and their callers use. The wire format is Google.Protobuf's (FieldAccessorTable).
 using System.Collections.Generic;
 

@@ -1,6 +1,6 @@
 /*
  * The connection messages (ptt.net): heartbeat, ping and pong, in the generated form of the other
- * 001_ptt files. The descriptor below is protoc's FileDescriptorProto of net.proto beside this file.
+ * ptt files. The descriptor below is protoc's FileDescriptorProto of net.proto beside this file.
  */
 #pragma warning disable 1591, 0612, 3021
 #region Designer generated code

@@ -1,5 +1,5 @@
 /*
- * The messages the server pushes (ptt.push), in the generated form of the other 001_ptt files. The
+ * The messages the server pushes (ptt.push), in the generated form of the other ptt files. The
  * descriptor below is protoc's FileDescriptorProto of push.proto beside this file; the static
  * constructor builds it against Datastruct's and fills each message's descriptor and accessor table.
  */
