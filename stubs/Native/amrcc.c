@@ -1,4 +1,4 @@
-/* Stand-in for the native AMR codec library "amrcc" behind 005_DdtBLL/src/Amrcc (the vendor's
+/* Stand-in for the native AMR codec library "amrcc" behind DdtBLL/src/Amrcc (the vendor's
  * library is not available). It hands the real AMR-NB work on to Debian's libopencore-amrnb.
  * AMR data is the storage format: one ToC byte per frame followed by the frame's bits. */
 #include <stdlib.h>

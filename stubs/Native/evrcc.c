@@ -1,4 +1,4 @@
-/* Stand-in for the native EVRC codec library "evrcc" behind 005_DdtBLL/src/Evrcc: no registry
+/* Stand-in for the native EVRC codec library "evrcc" behind DdtBLL/src/Evrcc: no registry
  * serves an EVRC codec, so this one carries 8 kHz 16-bit speech as G.711 mu-law, framed per
  * 20 ms (160 samples = 160 bytes a frame). A packet and a stream are both the frames back to
  * back. Encoders return bytes written; decoders return the PCM bytes written, the unit that
