@@ -211,7 +211,6 @@ namespace ptt.rr {
     /// the static constructor finishes, readers would see null.
     /// </summary>
     private static pbd::FileDescriptor descriptor;
-    private static pbd::FileDescriptor.InternalDescriptorAssigner r;
     /// <summary>
     /// Returns the field as it stands and does no lazy building of its own. Reading it is safe
     /// inside the delegate only because the delegate stores the root before its first MessageTypes
@@ -231,7 +230,7 @@ namespace ptt.rr {
       // valid Base64; a single piece need not end on a four-character boundary.
       // Convert.FromBase64String throws FormatException on a malformed total, and that exception
       // aborts the static constructor.
-      byte[] core0 = global::System.Convert.FromBase64String("Cghyci5wcm90bxIGcHR0LnJyGhBkYXRhc3RydWN0LnByb3RvIukBCgVMb2dp" + 
+      byte[] descriptorData = global::System.Convert.FromBase64String("Cghyci5wcm90bxIGcHR0LnJyGhBkYXRhc3RydWN0LnByb3RvIukBCgVMb2dp" + 
           "bhIPCgdhY2NvdW50GAEgAigJEhAKCHBhc3N3b3JkGAIgAigJEhAKBXJvbGVz" + 
           "GAMgASgNOgEwEg8KB3ZlcnNpb24YBCABKAUSEAoIcGxhdGZvcm0YBSABKAkS" + 
           "DgoGZGV2aWNlGAYgASgJEhsKDmV4cGVjdF9wYXlsb2FkGAcgASgNOgMxMDES" + 
@@ -814,7 +813,7 @@ namespace ptt.rr {
       // resolves references to types in the dependency, and checks that the dependency array
       // matches the names listed in the description in count and order, throwing if it does not.
       // It then calls the assigner.
-      pbd::FileDescriptor.InternalBuildGeneratedFileFrom(core0, new pbd::FileDescriptor[] {
+      pbd::FileDescriptor.InternalBuildGeneratedFileFrom(descriptorData, new pbd::FileDescriptor[] {
           global::ptt.Datastruct.Descriptor, 
         }, assigner);
     }
