@@ -23,7 +23,7 @@ namespace CallNumber
             string str = "";
             BriSDKLib.TBriEvent_Data info;
             int uMsg = m.Msg;
-            if (uMsg != 3024U)
+            if (uMsg != 3024)
             {
                 base.DefWndProc(ref m);
             }
@@ -38,23 +38,23 @@ namespace CallNumber
                     case 1:
                         // Channels are zero-based on the device but shown one-based, so channel 0
                         // reads as 1.
-                        str = "通道" + Convert.ToString((int)(info.uChannelID + 1)) + "：电话机摘机";
+                        str = "通道" + Convert.ToString(info.uChannelID + 1) + "：电话机摘机";
                         break;
                     case 2:
-                        str = "通道" + Convert.ToString((int)(info.uChannelID + 1)) + "：电话机挂机";
+                        str = "通道" + Convert.ToString(info.uChannelID + 1) + "：电话机挂机";
                         break;
                     case 3:
-                        str = "通道" + Convert.ToString((int)(info.uChannelID + 1)) + "：来电响铃";
+                        str = "通道" + Convert.ToString(info.uChannelID + 1) + "：来电响铃";
                         break;
                     case 4:
-                        str = "通道" + Convert.ToString((int)(info.uChannelID + 1)) + "：接收到来电号码 " + FromASCIIByteArray(info.szData);
+                        str = "通道" + Convert.ToString(info.uChannelID + 1) + "：接收到来电号码 " + FromASCIIByteArray(info.szData);
                         // Only event 4 fills phonenum and strch, so every other event leaves
                         // phonenum empty and raises nothing.
                         phonenum = FromASCIIByteArray(info.szData);
                         strch = (info.uChannelID + 1).ToString();
                         break;
                     case 5:
-                        str = "通道" + Convert.ToString((int)(info.uChannelID + 1)) + "：停止呼入，产生一个未接电话 ";
+                        str = "通道" + Convert.ToString(info.uChannelID + 1) + "：停止呼入，产生一个未接电话 ";
                         break;
                     case 6:
                         break;
@@ -84,36 +84,36 @@ namespace CallNumber
                         break;
 
                     case 15:
-                        str = "通道" + Convert.ToString((int)(info.uChannelID + 1)) + "：接收到按键 " + FromASCIIByteArray(info.szData);
+                        str = "通道" + Convert.ToString(info.uChannelID + 1) + "：接收到按键 " + FromASCIIByteArray(info.szData);
                         break;
 
                     case 0x10:
                         break;
 
                     case 0x11:
-                        str = "通道" + Convert.ToString((int)(info.uChannelID + 1)) + "：远程挂机 ";
+                        str = "通道" + Convert.ToString(info.uChannelID + 1) + "：远程挂机 ";
                         break;
 
                     case 0x12:
-                        str = "通道" + Convert.ToString((int)(info.uChannelID + 1)) + "：接收到忙音,线路已经断开 ";
+                        str = "通道" + Convert.ToString(info.uChannelID + 1) + "：接收到忙音,线路已经断开 ";
                         break;
 
                     case 0x13:
-                        str = "通道" + Convert.ToString((int)(info.uChannelID + 1)) + "：检测到拨号音 ";
+                        str = "通道" + Convert.ToString(info.uChannelID + 1) + "：检测到拨号音 ";
                         break;
 
                     case 20:
-                        str = "通道" + Convert.ToString((int)(info.uChannelID + 1)) + "：电话机拨号 " + FromASCIIByteArray(info.szData);
+                        str = "通道" + Convert.ToString(info.uChannelID + 1) + "：电话机拨号 " + FromASCIIByteArray(info.szData);
                         break;
 
                     case 0x15:
-                        str = "通道" + Convert.ToString((int)(info.uChannelID + 1)) + "：拨号后接收到回铃音 ";
+                        str = "通道" + Convert.ToString(info.uChannelID + 1) + "：拨号后接收到回铃音 ";
                         break;
 
                     case 0xc7:
-                        if (info.lResult == 3L)
+                        if (info.lResult == 3)
                         {
-                            str = "通道" + Convert.ToString((int)(info.uChannelID + 1)) + "：设备可能被移除 ";
+                            str = "通道" + Convert.ToString(info.uChannelID + 1) + "：设备可能被移除 ";
                         }
                         break;
                 }
@@ -180,7 +180,7 @@ namespace CallNumber
                 str = "打开设备成功";
                 // Subscribes each channel of every device, since DevInfo with -1 gives the total
                 // channel count.
-                for (short s = 0; s < BriSDKLib.QNV_DevInfo(-1, 7); s = (short)(s + 1))
+                for (short s = 0; s < BriSDKLib.QNV_DevInfo(-1, 7); s++)
                 {
                     //将通道对应的事件消息，连接到本窗口来
                     BriSDKLib.QNV_Event(s, 30, (int)this.Handle, "", new System.Text.StringBuilder(0), 0);
