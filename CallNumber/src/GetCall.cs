@@ -22,8 +22,7 @@ namespace CallNumber
             string strch = "";
             string str = "";
             BriSDKLib.TBriEvent_Data info;
-            int uMsg = m.Msg;
-            if (uMsg != 3024)
+            if (m.Msg != 3024)
             {
                 base.DefWndProc(ref m);
             }
@@ -32,8 +31,7 @@ namespace CallNumber
                 // LParam points to the event record sent by the device library, copied here into a
                 // managed struct.
                 info = (BriSDKLib.TBriEvent_Data)Marshal.PtrToStructure(m.LParam, typeof(BriSDKLib.TBriEvent_Data));
-                int iEvent = info.lEventType;
-                switch (iEvent)
+                switch (info.lEventType)
                 {
                     case 1:
                         // Channels are zero-based on the device but shown one-based, so channel 0
@@ -148,8 +146,7 @@ namespace CallNumber
                     // becomes 13812345678.
                     if (ph.Length > 11)
                     {
-                        char[] phc = ph.ToCharArray();
-                        if (phc[0] == '0')
+                        if (ph[0] == '0')
                         {
                             ph = ph.TrimStart(new char[] { '0' });
 
@@ -164,8 +161,7 @@ namespace CallNumber
         public static string FromASCIIByteArray(byte[] characters)
         {
             System.Text.ASCIIEncoding encoding = new System.Text.ASCIIEncoding();
-            string constring = encoding.GetString(characters);
-            return (constring);
+            return encoding.GetString(characters);
         }
         public string Open()
         {
