@@ -85,18 +85,18 @@ namespace CallNumber
                         str = "通道" + Convert.ToString(info.uChannelID + 1) + "：接收到按键 " + FromASCIIByteArray(info.szData);
                         break;
 
-                    case 0x10:
+                    case 16:
                         break;
 
-                    case 0x11:
+                    case 17:
                         str = "通道" + Convert.ToString(info.uChannelID + 1) + "：远程挂机 ";
                         break;
 
-                    case 0x12:
+                    case 18:
                         str = "通道" + Convert.ToString(info.uChannelID + 1) + "：接收到忙音,线路已经断开 ";
                         break;
 
-                    case 0x13:
+                    case 19:
                         str = "通道" + Convert.ToString(info.uChannelID + 1) + "：检测到拨号音 ";
                         break;
 
@@ -104,11 +104,11 @@ namespace CallNumber
                         str = "通道" + Convert.ToString(info.uChannelID + 1) + "：电话机拨号 " + FromASCIIByteArray(info.szData);
                         break;
 
-                    case 0x15:
+                    case 21:
                         str = "通道" + Convert.ToString(info.uChannelID + 1) + "：拨号后接收到回铃音 ";
                         break;
 
-                    case 0xc7:
+                    case 199:
                         if (info.lResult == 3)
                         {
                             str = "通道" + Convert.ToString(info.uChannelID + 1) + "：设备可能被移除 ";
