@@ -35,14 +35,14 @@ namespace DataManager
         {
             _audioManager = DdtBLL.BLL.AudioManager.GetInstance();
             // Each constructed instance adds its own handler to the shared inner audio manager.
-            _audioManager.OnEndSendAudio += _audioManager_OnEndSendRecord;
+            _audioManager.OnEndSendAudio += _audioManager_OnEndSendAudio;
             PttInterface = DdtbllInstance.GetInstance();
         }
 
         /// <summary>
         ///当前用户结束说话后操作 发送出去的录音帧
         /// </summary>
-        void _audioManager_OnEndSendRecord(object sender, AudioEventArgs e)
+        void _audioManager_OnEndSendAudio(object sender, AudioEventArgs e)
         {
             string filepath = e.filepath;
 
@@ -72,7 +72,7 @@ namespace DataManager
                 ///文件存在才插入数据库
                 if (File.Exists(filepath))
                 {
-                    string md5 = "";
+                    string recordName = "";
                     uint gid = 0;
                     FileStream fs = new FileStream(filepath, FileMode.Open, FileAccess.Read);
                     byte[] bFile = new byte[fs.Length];
@@ -93,14 +93,14 @@ namespace DataManager
                             // nothing is inserted or deleted.
                             gid = Convert.ToUInt32(array[array.Length - 2]);
                             FileInfo fileinfo = new FileInfo(filepath);
-                            md5 = fileinfo.Name.Replace(".amr", "");
+                            recordName = fileinfo.Name.Replace(".amr", "");
                         }
                     }
                     // A row is written only when the name had at least two underscores; the file
                     // is deleted either way, unless the insert throws.
-                    if (!string.IsNullOrEmpty(md5))
+                    if (!string.IsNullOrEmpty(recordName))
                     {
-                        SqliteHelp.InsertFile(md5, bFile, dataManager.UserInfo.UserId, gid, dataManager.UserInfo.UserName);
+                        SqliteHelp.InsertFile(recordName, bFile, dataManager.UserInfo.UserId, gid, dataManager.UserInfo.UserName);
                     }
                     File.Delete(memfilePath);
                     bFile = null;
@@ -209,7 +209,7 @@ namespace DataManager
             }
         }
 
-        public void GetRequestResult(bool Result)
+        public void SetRequestResult(bool Result)
         {
             _audioManager.requestResult = Result;
         }

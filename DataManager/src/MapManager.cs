@@ -578,7 +578,7 @@ namespace DataManager
             }
         }
         //坐标转换
-        public static Coordinate GetAddress(double lat, double lng)
+        public static Coordinate ConvertCoordinate(double lat, double lng)
         {
             BLocation location = new BLocation();
             Coordinate cordone = new Coordinate();

@@ -260,8 +260,8 @@ namespace DataManager
                 times++;
                 // BeginInvoke runs waitConnect on a thread pool thread, so the event thread is not
                 // held for the 500 ms sleep.
-                delegateDo checkComplete = new delegateDo(waitConnect);
-                checkComplete.BeginInvoke(null, null);
+                delegateDo retry = new delegateDo(waitConnect);
+                retry.BeginInvoke(null, null);
                 return false;
             }
             times = 0;

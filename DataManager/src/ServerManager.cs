@@ -32,7 +32,7 @@ namespace DataManager
         /// Set once the first response or the timeout is taken, so that replies from the remaining
         /// servers are ignored; QueryServer clears it at the start of each lookup.
         /// </summary>
-        private Boolean boolLogin = false;
+        private Boolean resultTaken = false;
         private string _severContext;
         /// <summary>
         /// Must be set before QueryServer is called, as entries of the form ip:port joined by
@@ -83,7 +83,7 @@ namespace DataManager
         {
             try
             {
-                boolLogin = false;
+                resultTaken = false;
                 this.QueryServerUDPList = new List<QueryServerBLL>();
                 this.account = account;
 
@@ -108,7 +108,7 @@ namespace DataManager
                     foreach (Server s in servers)
                     {
                         QueryServerBLL querServerUDP = new QueryServerBLL(s.Ip, Convert.ToInt32(s.Port));
-                        // Every query reports to the same handler, and boolLogin decides which
+                        // Every query reports to the same handler, and resultTaken decides which
                         // reply counts.
                         querServerUDP.OnQueryServer += new EventHandler<ServerResponseEventArgs>(querServerUDP_OnQueryServer);
                         querServerUDP.sendQuery(account, _severContext);
@@ -140,11 +140,11 @@ namespace DataManager
         {
             lock (this)
             {
-                if (this.boolLogin)
+                if (this.resultTaken)
                 {
                     return false;
                 }
-                boolLogin = true;
+                resultTaken = true;
                 return true;
             }
         }

@@ -592,7 +592,7 @@ namespace DdtView
                         {
                             token = this.enterGroupId;
                             alreadyRequestMic = true;
-                            this._AudioManager.GetRequestResult(true);
+                            this._AudioManager.SetRequestResult(true);
                             _AudioManager.SendTimerStart();
                         }
 
@@ -978,7 +978,7 @@ namespace DdtView
                     // ended, so the floor is not handed back while audio is still queued.
                     // shouldReleaseMic is cleared first so one send-end releases at most once.
                     alreadyRequestMic = false;
-                    this._AudioManager.GetRequestResult(false);
+                    this._AudioManager.SetRequestResult(false);
                     if (enterGroupId > 0)
                     {
                         if (this.shouldReleaseMic == true)
