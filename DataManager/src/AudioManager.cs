@@ -86,12 +86,12 @@ namespace DataManager
                         // Name format used here: gid is the second-to-last underscore part and the
                         // key is the file name without ".amr". For "x_5_abc.amr" gid is 5 and the
                         // key is "x_5_abc".
-                        string[] array = filepath.Split('_');
-                        if (array.Length > 2)
+                        string[] parts = filepath.Split('_');
+                        if (parts.Length > 2)
                         {
                             // A non-numeric part makes Convert throw; the catch below logs it and
                             // nothing is inserted or deleted.
-                            gid = Convert.ToUInt32(array[array.Length - 2]);
+                            gid = Convert.ToUInt32(parts[parts.Length - 2]);
                             FileInfo fileinfo = new FileInfo(filepath);
                             recordName = fileinfo.Name.Replace(".amr", "");
                         }

@@ -709,19 +709,19 @@ namespace DataManager
                             // first list while comparing, and that must not eat the member lists
                             // of the live shared entry.
                             Fgroup = Fgroup.Clone();
-                            List<uint> temp1 = Fgroup.MemberIdList;
-                            List<uint> temp2 = group.MemberIdList;
+                            List<uint> oldMembers = Fgroup.MemberIdList;
+                            List<uint> newMembers = group.MemberIdList;
                             GroupEntity Fgroup1 = dataManager.GroupList.Find(x => x.GroupId == group.GroupId).Clone();
-                            List<uint> tempIngroup1 = Fgroup1.InGroup;
-                            List<uint> tempIngroup2 = group.InGroup;
-                            bool changed = checkedmemberlist(temp1, temp2);
+                            List<uint> oldInGroup = Fgroup1.InGroup;
+                            List<uint> newInGroup = group.InGroup;
+                            bool changed = checkedmemberlist(oldMembers, newMembers);
                             // The clone's lists have been consumed by the comparison and are not
                             // used again.
-                            temp1 = null;
+                            oldMembers = null;
                             if (!changed)
                             {
-                                changed = checkedmemberlist(tempIngroup1, tempIngroup2);
-                                tempIngroup1 = null;
+                                changed = checkedmemberlist(oldInGroup, newInGroup);
+                                oldInGroup = null;
                             }
                             // Only member ids and in-group ids are copied onto the stored entry; a
                             // differing name or type in the incoming entry is not applied here.

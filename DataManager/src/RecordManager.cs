@@ -67,13 +67,13 @@ namespace DataManager
         /// bytes held in tempPostBuf in the EVRC branch.
         /// </summary>
         private int pcmRecordSize;
-        private EventHandler<Entity.RecodrEventArgs> bc;
+        private EventHandler<Entity.RecodrEventArgs> recordHandler;
         /// <summary>
         /// EVRC encoder handle, created in the constructor and released in the finalizer, one per
         /// RecordManager.
         /// </summary>
-        public IntPtr intPtr;
-        private RtpHeader rhd;
+        public IntPtr evrcEncoder;
+        private RtpHeader rtpHeader;
         /// <summary>
         /// Makes the first buffer of each recording reset the RTP header state.
         /// </summary>
@@ -85,17 +85,17 @@ namespace DataManager
         private int dropbuffer = 20;
         internal event EventHandler<Entity.RecodrEventArgs> OnRecord
         {
-            add { lock (this) { bc += value; } }
-            remove { lock (this) { bc -= value; } }
+            add { lock (this) { recordHandler += value; } }
+            remove { lock (this) { recordHandler -= value; } }
         }
 
         public RecordManager()
         {
-            intPtr = Evrcc.evrcc.evrc_encoder_init(3, 3, 1);//1帧中几块21ms
+            evrcEncoder = Evrcc.evrcc.evrc_encoder_init(3, 3, 1);//1帧中几块21ms
         }
         ~RecordManager()
         {
-            Evrcc.evrcc.evrc_encoder_uninit(intPtr);
+            Evrcc.evrcc.evrc_encoder_uninit(evrcEncoder);
             if (state != IntPtr.Zero)
                 Amrcc.amrcc.EncoderAmrExit(state);
         }
@@ -191,11 +191,11 @@ namespace DataManager
                     // sixth gives 1920 > 1600 and sends the five frames already collected.
                     if (pcmRecordSize + e.BytesRecorded > RecordBufferSize)
                     {
-                        byte[] d = new byte[recordPos];
-                        Array.Copy(amrPostBuf, 0, d, 0, recordPos);
+                        byte[] frames = new byte[recordPos];
+                        Array.Copy(amrPostBuf, 0, frames, 0, recordPos);
                         // Exactly recordPos bytes are copied, so the listener gets only filled
                         // bytes; the last argument tags the AMR mode.
-                        Entity.RecodrEventArgs args = new Entity.RecodrEventArgs(d, recordPos, Convert.ToByte(Amrcc.Mode.MR475));
+                        Entity.RecodrEventArgs args = new Entity.RecodrEventArgs(frames, recordPos, Convert.ToByte(Amrcc.Mode.MR475));
                         raiseOnRecord(args);
                         recordPos = 0;
                         pcmRecordSize = 0;
@@ -242,20 +242,20 @@ namespace DataManager
             // it was called.
             short[] tempShort16Buffer = new short[RecordBufferSize];
             Buffer.BlockCopy(tempPostBuf, 0, tempShort16Buffer, 0, tempPostBuf.Length);
-            byte[] aa = new byte[RecordBufferSize];
+            byte[] encoded = new byte[RecordBufferSize];
 
-            // Returns the number of encoded bytes written into aa.
-            len = Evrcc.evrcc.evrc_encoder_encode_to_packet(intPtr,
+            // Returns the number of bytes written into encoded.
+            len = Evrcc.evrcc.evrc_encoder_encode_to_packet(evrcEncoder,
                 tempShort16Buffer,
                 (uint)tempShort16Buffer.Length,
-                aa, (uint)aa.Length);
+                encoded, (uint)encoded.Length);
 
             // Builds the next RTP header for this user from the values passed here;
-            // RtpCodec.encode then joins it with the first len bytes of aa into one packet, which
+            // RtpCodec.encode then joins it with the first len bytes of encoded into one packet, which
             // is appended to the recording.
-            rhd = ptt.RtpHeader.NextAudioRtpHeader(dataManager.UserInfo.UserId, Convert.ToByte(103), RecordBufferSize);
-            var ff = ptt.RtpCodec.encode(rhd, aa, len);
-            mStream.Write(ff, 0, ff.Length);
+            rtpHeader = ptt.RtpHeader.NextAudioRtpHeader(dataManager.UserInfo.UserId, Convert.ToByte(103), RecordBufferSize);
+            var packet = ptt.RtpCodec.encode(rtpHeader, encoded, len);
+            mStream.Write(packet, 0, packet.Length);
         }
 
         //采样结果保存
@@ -267,7 +267,7 @@ namespace DataManager
         {
             // The delegate is copied first, so an unsubscribe between the null check and the call
             // cannot leave it null.
-            EventHandler<Entity.RecodrEventArgs> handler = bc;
+            EventHandler<Entity.RecodrEventArgs> handler = recordHandler;
             if (handler != null)
             {
                 handler(this, e);

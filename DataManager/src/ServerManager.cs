@@ -25,7 +25,7 @@ namespace DataManager
         /// set to null once the queries are closed.
         /// </summary>
         private List<QueryServerBLL> QueryServerUDPList;
-        private EventHandler<QueryServerEventArgs> bb;
+        private EventHandler<QueryServerEventArgs> queryServerHandler;
         private string account;
         private System.Timers.Timer timer;
         /// <summary>
@@ -46,8 +46,8 @@ namespace DataManager
         public event EventHandler<QueryServerEventArgs> QueryServerEvent
         {
             // Locks on this, the same monitor that closeUdpQueryServer uses around the list.
-            add { lock (this) { bb += value; } }
-            remove { lock (this) { bb -= value; } }
+            add { lock (this) { queryServerHandler += value; } }
+            remove { lock (this) { queryServerHandler -= value; } }
         }
 
         public string SeverContext
@@ -165,12 +165,12 @@ namespace DataManager
                 this.closeUdpQueryServer();
 
                 //发出事件 寻址不成功
-                if (this.bb != null)
+                if (this.queryServerHandler != null)
                 {
                     QueryServerEventArgs args = new QueryServerEventArgs();
                     // -1 is the result reported when no server answered within the timeout.
                     args.result = -1;
-                    this.bb(this, args);
+                    this.queryServerHandler(this, args);
                 }
             }
             catch (Exception ex)
@@ -242,12 +242,12 @@ namespace DataManager
                 }
 
                 //发出事件
-                if (this.bb != null)
+                if (this.queryServerHandler != null)
                 {
                     QueryServerEventArgs args = new QueryServerEventArgs();
                     args.result = result;
 
-                    this.bb(this, args);
+                    this.queryServerHandler(this, args);
                 }
                 // Closes the other servers' queries after the winning result has been reported.
                 closeUdpQueryServer();

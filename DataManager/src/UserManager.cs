@@ -65,12 +65,12 @@ namespace DataManager
             // With no connection, or when the login request itself returns false, the failure is
             // reported at once through LoginEvent with connect set to false; otherwise the result
             // arrives later in PttInterface_OnLogin.
-            bool flag = false;
+            bool loginSent = false;
             if (PttInterface.IsConnected())
             {
-                flag = PttInterface.Login(UserName, Password);
+                loginSent = PttInterface.Login(UserName, Password);
             }
-            if (!flag)
+            if (!loginSent)
             {
                 LoginEventArgs args = new LoginEventArgs();
                 args.connect = false;

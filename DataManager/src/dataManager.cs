@@ -51,7 +51,7 @@ namespace DataManager
         /// <param name="uids"></param>
         public void SelectedMembersChange(bool Remove, List<uint> uids)
         {
-            List<uint> ts = new List<uint>();
+            List<uint> changed = new List<uint>();
             if (Remove)//删除
             {
                 if (SelectedMembers == null)
@@ -60,7 +60,7 @@ namespace DataManager
                 {
                     SelectedMembers.Remove(uid);
                 }
-                ts = uids;
+                changed = uids;
             }
             else//增加
             {
@@ -73,16 +73,16 @@ namespace DataManager
                     if (index < 0)
                     {
                         SelectedMembers.Add(uid);
-                        ts.Add(uid);
+                        changed.Add(uid);
                     }
                 }
             }
 
-            if (ts.Count > 0 && SelectedMembersEvent != null)
+            if (changed.Count > 0 && SelectedMembersEvent != null)
             {
                 SelectedMembersEventArgs e = new SelectedMembersEventArgs();
                 e.Remove = Remove;
-                e.ChangeSelectedList = ts;
+                e.ChangeSelectedList = changed;
                 SelectedMembersEvent(this, e);
             }
         }
@@ -95,7 +95,7 @@ namespace DataManager
         /// <param name="uids"></param>
         public void CallMembersChange(bool Remove, List<uint> uids)
         {
-            List<uint> ts = new List<uint>();
+            List<uint> changed = new List<uint>();
             if (Remove)//删除
             {
                 if (CallMembers == null)
@@ -104,7 +104,7 @@ namespace DataManager
                 {
                     CallMembers.Remove(uid);
                 }
-                ts = uids;
+                changed = uids;
             }
             else//增加
             {
@@ -117,16 +117,16 @@ namespace DataManager
                     if (index < 0)
                     {
                         CallMembers.Add(uid);
-                        ts.Add(uid);
+                        changed.Add(uid);
                     }
                 }
             }
 
-            if (ts.Count > 0 && CallMembersEvent != null)
+            if (changed.Count > 0 && CallMembersEvent != null)
             {
                 CallMembersEventArgs e = new CallMembersEventArgs();
                 e.Remove = Remove;
-                e.CallMembersList = ts;
+                e.CallMembersList = changed;
                 CallMembersEvent(this, e);
             }
         }
@@ -338,10 +338,10 @@ namespace DataManager
         /// </summary>
         public static void QueryUserThreadStar()
         {
-            GetDataDelegate gd = new GetDataDelegate(QueryUserThread);
-            IAsyncResult ff = gd.BeginInvoke(null, null);
-            ff.AsyncWaitHandle.WaitOne(10000, true);
-            gd.EndInvoke(ff);
+            GetDataDelegate query = new GetDataDelegate(QueryUserThread);
+            IAsyncResult asyncResult = query.BeginInvoke(null, null);
+            asyncResult.AsyncWaitHandle.WaitOne(10000, true);
+            query.EndInvoke(asyncResult);
         }
 
         /// <summary>

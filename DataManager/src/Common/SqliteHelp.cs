@@ -30,18 +30,18 @@ namespace DataManager.Common
                     {
                         mycommand.ExecuteNonQuery();
 
-                        using (var tr = new SQLiteCommand(cnn))
+                        using (var insertCommand = new SQLiteCommand(cnn))
                         {
-                            tr.CommandText = "INSERT INTO " + tablename + " VALUES(@filename, @file,@filesize,@createtime,@userId,@groupId,@membername)";
+                            insertCommand.CommandText = "INSERT INTO " + tablename + " VALUES(@filename, @file,@filesize,@createtime,@userId,@groupId,@membername)";
 
-                            tr.Parameters.Add("@file", DbType.Binary).Value = bytes;
-                            tr.Parameters.AddWithValue("@filesize", bytes.Length);
-                            tr.Parameters.AddWithValue("@createtime", DateTime.Now);
-                            tr.Parameters.AddWithValue("@filename", filename);
-                            tr.Parameters.AddWithValue("@userId", userId);
-                            tr.Parameters.AddWithValue("@groupId", groupId);
-                            tr.Parameters.AddWithValue("@membername", membername);
-                            tr.ExecuteNonQuery();
+                            insertCommand.Parameters.Add("@file", DbType.Binary).Value = bytes;
+                            insertCommand.Parameters.AddWithValue("@filesize", bytes.Length);
+                            insertCommand.Parameters.AddWithValue("@createtime", DateTime.Now);
+                            insertCommand.Parameters.AddWithValue("@filename", filename);
+                            insertCommand.Parameters.AddWithValue("@userId", userId);
+                            insertCommand.Parameters.AddWithValue("@groupId", groupId);
+                            insertCommand.Parameters.AddWithValue("@membername", membername);
+                            insertCommand.ExecuteNonQuery();
 
                             cnn.Close();
                         }
