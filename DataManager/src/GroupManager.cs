@@ -242,8 +242,6 @@ namespace DataManager
                     dataManager.GroupList = new List<GroupEntity>();
                 }
                 List<GroupEntity> tempGroupList = new List<GroupEntity>();
-                List<GroupEntity> changeGroupList = new List<GroupEntity>();
-                List<uint> memberids = new List<uint>();
                 List<MsgGroup> glist = (List<MsgGroup>)e.GetParmValueByName("groups");
                 foreach (MsgGroup group in glist)
                 {
@@ -486,7 +484,6 @@ namespace DataManager
                 List<MsgGroupMembers> glist = (List<MsgGroupMembers>)e.GetParmValueByName("membersList");
                 if (glist.Count > 0)
                 {
-                    List<GroupEntity> changeGroupList = new List<GroupEntity>();
                     foreach (MsgGroupMembers gm in glist)
                     {
                         CheckGroupMember(gm.gid, gm.members);
@@ -813,7 +810,6 @@ namespace DataManager
         private List<uint> CheckGroupMember(List<MsgUser> list)
         {
             List<uint> memberids = new List<uint>();
-            List<MemberEntity> changeMemberList = new List<MemberEntity>();
             lock (this)
             {
                 foreach (MsgUser user in list)
@@ -843,7 +839,6 @@ namespace DataManager
         private List<uint> CheckGroupMember(uint sysgroupID, List<MsgUser> list)
         {
             List<uint> memberids = new List<uint>();
-            List<MemberEntity> changeMemberList = new List<MemberEntity>();
             lock (this)
             {
                 foreach (MsgUser user in list)

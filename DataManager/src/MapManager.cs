@@ -430,7 +430,6 @@ namespace DataManager
                         jsObj.Add("lat", lat_bd);
                         jsObj.Add("lng", lng_bd);
 
-                        DateTime gpsTime = item.GpsTime;
                         jsObj.Add("GpsTime", item.GpsTime.ToString());
                         if(item.Adress!=null && !string.IsNullOrEmpty(item.Adress.Trim()))
                         {
@@ -581,7 +580,6 @@ namespace DataManager
         public static Coordinate ConvertCoordinate(double lat, double lng)
         {
             BLocation location = new BLocation();
-            Coordinate cordone = new Coordinate();
 
             // The numbers are written with the invariant culture, so the decimal separator is a
             // point whatever the machine's culture.
@@ -612,7 +610,6 @@ namespace DataManager
                 double lat = 39.914507;
                 int maplevel = 8;
 
-                JavaScriptObject jsObj = new JavaScriptObject();
                 if (dataManager.UserInfo.centerlat > 0 && dataManager.UserInfo.centerlng > 0)
                 {
                     lng = dataManager.UserInfo.centerlng;
@@ -665,7 +662,6 @@ namespace DataManager
                         jsObj.Add("lat", lat_bd);
                         jsObj.Add("lng", lng_bd);
 
-                        DateTime gpsTime = membEntity.GpsTime;
                         jsObj.Add("GpsTime", membEntity.GpsTime.ToString());
                         jsObj.Add("Adress", "");
                         jsObj.Add("isSelect", 0);
@@ -735,7 +731,6 @@ namespace DataManager
                     jsObj.Add("lat", lat_bd);
                     jsObj.Add("lng", lng_bd);
 
-                    DateTime gpsTime = membEntity.GpsTime;
                     jsObj.Add("GpsTime", membEntity.GpsTime.ToString());
                     if(membEntity.Adress!=null)
                     {

@@ -289,7 +289,7 @@ namespace DataManager
         {
             // The server's "reason" parameter is turned into a string and passed to subscribers in
             // KickOutEventArgs.
-            string reason = ((object)e.GetParmValueByName("reason")).ToString();
+            string reason = e.GetParmValueByName("reason").ToString();
             KickOutEventArgs arg = new KickOutEventArgs();
             arg.reason = reason;
             if (PushKickOutEvent != null)

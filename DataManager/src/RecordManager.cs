@@ -56,7 +56,7 @@ namespace DataManager
         private MemoryStream mStream;
 
         private byte[] _recordByteString;
-        private byte[] tempPostBuf = new byte[3200];//400*2*4
+        private byte[] tempPostBuf = new byte[EvrRecordBufferSize];//400*2*4
 
         /// <summary>
         /// Number of encoded AMR bytes currently held in amrPostBuf.
@@ -220,7 +220,7 @@ namespace DataManager
                     }
 
                     //20241102另外的录音工具，总是有一次少于320
-                    if (e.BytesRecorded != 320)
+                    if (e.BytesRecorded != Common.Constants.PCMFrameSize)
                     {
                         // The rest of the batch is silence, not samples of earlier batches.
                         Array.Clear(tempPostBuf, pcmRecordSize, tempPostBuf.Length - pcmRecordSize);
