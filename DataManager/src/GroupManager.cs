@@ -242,8 +242,6 @@ namespace DataManager
                     dataManager.GroupList = new List<GroupEntity>();
                 }
                 List<GroupEntity> tempGroupList = new List<GroupEntity>();
-                List<GroupEntity> changeGroupList = new List<GroupEntity>();
-                List<uint> memberids = new List<uint>();
                 List<MsgGroup> glist = (List<MsgGroup>)e.GetParmValueByName("groups");
                 foreach (MsgGroup group in glist)
                 {
@@ -486,7 +484,6 @@ namespace DataManager
                 List<MsgGroupMembers> glist = (List<MsgGroupMembers>)e.GetParmValueByName("membersList");
                 if (glist.Count > 0)
                 {
-                    List<GroupEntity> changeGroupList = new List<GroupEntity>();
                     foreach (MsgGroupMembers gm in glist)
                     {
                         CheckGroupMember(gm.gid, gm.members);
@@ -709,19 +706,19 @@ namespace DataManager
                             // first list while comparing, and that must not eat the member lists
                             // of the live shared entry.
                             Fgroup = Fgroup.Clone();
-                            List<uint> temp1 = Fgroup.MemberIdList;
-                            List<uint> temp2 = group.MemberIdList;
+                            List<uint> oldMembers = Fgroup.MemberIdList;
+                            List<uint> newMembers = group.MemberIdList;
                             GroupEntity Fgroup1 = dataManager.GroupList.Find(x => x.GroupId == group.GroupId).Clone();
-                            List<uint> tempIngroup1 = Fgroup1.InGroup;
-                            List<uint> tempIngroup2 = group.InGroup;
-                            bool changed = checkedmemberlist(temp1, temp2);
+                            List<uint> oldInGroup = Fgroup1.InGroup;
+                            List<uint> newInGroup = group.InGroup;
+                            bool changed = checkedmemberlist(oldMembers, newMembers);
                             // The clone's lists have been consumed by the comparison and are not
                             // used again.
-                            temp1 = null;
+                            oldMembers = null;
                             if (!changed)
                             {
-                                changed = checkedmemberlist(tempIngroup1, tempIngroup2);
-                                tempIngroup1 = null;
+                                changed = checkedmemberlist(oldInGroup, newInGroup);
+                                oldInGroup = null;
                             }
                             // Only member ids and in-group ids are copied onto the stored entry; a
                             // differing name or type in the incoming entry is not applied here.
@@ -813,7 +810,6 @@ namespace DataManager
         private List<uint> CheckGroupMember(List<MsgUser> list)
         {
             List<uint> memberids = new List<uint>();
-            List<MemberEntity> changeMemberList = new List<MemberEntity>();
             lock (this)
             {
                 foreach (MsgUser user in list)
@@ -843,7 +839,6 @@ namespace DataManager
         private List<uint> CheckGroupMember(uint sysgroupID, List<MsgUser> list)
         {
             List<uint> memberids = new List<uint>();
-            List<MemberEntity> changeMemberList = new List<MemberEntity>();
             lock (this)
             {
                 foreach (MsgUser user in list)

@@ -260,8 +260,8 @@ namespace DataManager
                 times++;
                 // BeginInvoke runs waitConnect on a thread pool thread, so the event thread is not
                 // held for the 500 ms sleep.
-                delegateDo checkComplete = new delegateDo(waitConnect);
-                checkComplete.BeginInvoke(null, null);
+                delegateDo retry = new delegateDo(waitConnect);
+                retry.BeginInvoke(null, null);
                 return false;
             }
             times = 0;
@@ -289,7 +289,7 @@ namespace DataManager
         {
             // The server's "reason" parameter is turned into a string and passed to subscribers in
             // KickOutEventArgs.
-            string reason = ((object)e.GetParmValueByName("reason")).ToString();
+            string reason = e.GetParmValueByName("reason").ToString();
             KickOutEventArgs arg = new KickOutEventArgs();
             arg.reason = reason;
             if (PushKickOutEvent != null)

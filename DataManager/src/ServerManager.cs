@@ -25,14 +25,14 @@ namespace DataManager
         /// set to null once the queries are closed.
         /// </summary>
         private List<QueryServerBLL> QueryServerUDPList;
-        private EventHandler<QueryServerEventArgs> bb;
+        private EventHandler<QueryServerEventArgs> queryServerHandler;
         private string account;
         private System.Timers.Timer timer;
         /// <summary>
         /// Set once the first response or the timeout is taken, so that replies from the remaining
         /// servers are ignored; QueryServer clears it at the start of each lookup.
         /// </summary>
-        private Boolean boolLogin = false;
+        private Boolean resultTaken = false;
         private string _severContext;
         /// <summary>
         /// Must be set before QueryServer is called, as entries of the form ip:port joined by
@@ -46,8 +46,8 @@ namespace DataManager
         public event EventHandler<QueryServerEventArgs> QueryServerEvent
         {
             // Locks on this, the same monitor that closeUdpQueryServer uses around the list.
-            add { lock (this) { bb += value; } }
-            remove { lock (this) { bb -= value; } }
+            add { lock (this) { queryServerHandler += value; } }
+            remove { lock (this) { queryServerHandler -= value; } }
         }
 
         public string SeverContext
@@ -83,7 +83,7 @@ namespace DataManager
         {
             try
             {
-                boolLogin = false;
+                resultTaken = false;
                 this.QueryServerUDPList = new List<QueryServerBLL>();
                 this.account = account;
 
@@ -108,7 +108,7 @@ namespace DataManager
                     foreach (Server s in servers)
                     {
                         QueryServerBLL querServerUDP = new QueryServerBLL(s.Ip, Convert.ToInt32(s.Port));
-                        // Every query reports to the same handler, and boolLogin decides which
+                        // Every query reports to the same handler, and resultTaken decides which
                         // reply counts.
                         querServerUDP.OnQueryServer += new EventHandler<ServerResponseEventArgs>(querServerUDP_OnQueryServer);
                         querServerUDP.sendQuery(account, _severContext);
@@ -140,11 +140,11 @@ namespace DataManager
         {
             lock (this)
             {
-                if (this.boolLogin)
+                if (this.resultTaken)
                 {
                     return false;
                 }
-                boolLogin = true;
+                resultTaken = true;
                 return true;
             }
         }
@@ -165,12 +165,12 @@ namespace DataManager
                 this.closeUdpQueryServer();
 
                 //发出事件 寻址不成功
-                if (this.bb != null)
+                if (this.queryServerHandler != null)
                 {
                     QueryServerEventArgs args = new QueryServerEventArgs();
                     // -1 is the result reported when no server answered within the timeout.
                     args.result = -1;
-                    this.bb(this, args);
+                    this.queryServerHandler(this, args);
                 }
             }
             catch (Exception ex)
@@ -242,12 +242,12 @@ namespace DataManager
                 }
 
                 //发出事件
-                if (this.bb != null)
+                if (this.queryServerHandler != null)
                 {
                     QueryServerEventArgs args = new QueryServerEventArgs();
                     args.result = result;
 
-                    this.bb(this, args);
+                    this.queryServerHandler(this, args);
                 }
                 // Closes the other servers' queries after the winning result has been reported.
                 closeUdpQueryServer();
