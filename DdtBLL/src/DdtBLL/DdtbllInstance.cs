@@ -262,7 +262,7 @@ namespace DdtBLL
             try
             {
                 byte[] datagram = (byte[])e.Client.DatagramByte;
-                doit(datagram);
+                parseReceived(datagram);
             }
             catch (Exception ex)
             {
@@ -304,27 +304,25 @@ namespace DdtBLL
             heartTimer.Start();
         }
 
-        private void doit(byte[] buffer)
+        private void parseReceived(byte[] buffer)
         {
             addDateToRecvBuffer(buffer);
-            byte[] package;
-            byte[] realBuffer;
-            uint packetType = 0;
-            uint length = 0;
+            byte[] bodyBuffer;
+            byte[] nameBuffer;
+            uint bodyLength = 0;
+            uint nameLength = 0;
             while (true)
             {
-                package = new byte[recvBufferWritePos];
+                bodyBuffer = new byte[recvBufferWritePos];
                 // The type name must fit in these 50 bytes. A packet whose name length is larger
                 // is dropped by the check below.
-                realBuffer = new byte[50];
-                int remainBuffer = (int)recvBufferWritePos;
+                nameBuffer = new byte[50];
                 // Pttpro.packet_decode_to reads one packet from the front of recvBuffer. ret is
-                // the number of bytes it took, packetType is used below as the byte count of the
-                // message body in package, and length as the byte count of the type name in
-                // realBuffer.
-                int ret = (int)Pttpro.packet_decode_to(recvBuffer, (uint)recvBufferWritePos, package, (uint)package.Length, ref packetType, realBuffer, (uint)realBuffer.Length, ref length, 0);
+                // the number of bytes it took, bodyLength the byte count of the message body in
+                // bodyBuffer, and nameLength the byte count of the type name in nameBuffer.
+                int ret = Pttpro.packet_decode_to(recvBuffer, (uint)recvBufferWritePos, bodyBuffer, (uint)bodyBuffer.Length, ref bodyLength, nameBuffer, (uint)nameBuffer.Length, ref nameLength, 0);
                 // A ret of zero or less ends the loop and leaves the bytes where they are, so a
-                // packet split across datagrams is completed by the next call to doit.
+                // packet split across datagrams is completed by the next call to parseReceived.
                 if (ret <= 0)
                     break;
                 // A consumed count larger than what is buffered cannot be trusted, so everything
@@ -339,24 +337,24 @@ namespace DdtBLL
                 // Both counts are checked against their buffers before the copies below, because
                 // Array.Copy would throw on an overrun. A packet that fails the check is dropped
                 // by its ret bytes and decoding goes on with the next one.
-                if (length > (uint)realBuffer.Length || packetType > (uint)package.Length)
+                if (nameLength > (uint)nameBuffer.Length || bodyLength > (uint)bodyBuffer.Length)
                 {
-                    AppLogger.Instance.Log.Error("数据包长度字段无效：" + length + "," + packetType);
+                    AppLogger.Instance.Log.Error("数据包长度字段无效：" + nameLength + "," + bodyLength);
                     removeDateRecvBuffer(ret);
                     continue;
                 }
                 // The name bytes use the system default code page, and trailing NULs are trimmed
                 // so the name can match a protobuf Descriptor.FullName exactly.
-                byte[] fullNameRealBuffer = new byte[length];
-                Array.Copy(realBuffer, fullNameRealBuffer, fullNameRealBuffer.Length);
-                string fullName = System.Text.Encoding.Default.GetString(fullNameRealBuffer);
+                byte[] nameBytes = new byte[nameLength];
+                Array.Copy(nameBuffer, nameBytes, nameBytes.Length);
+                string fullName = System.Text.Encoding.Default.GetString(nameBytes);
                 fullName = fullName.TrimEnd('\0');
 
-                byte[] md = new byte[packetType];
-                Array.Copy(package, md, md.Length);
+                byte[] md = new byte[bodyLength];
+                Array.Copy(bodyBuffer, md, md.Length);
                 AppLogger.Instance.Log.Info("data msg fullname:" + fullName);
                 // The packet is removed before any handler runs. If a handler throws, the
-                // exception leaves doit and is caught in tcpSocket_ReceivedDatagram, and the
+                // exception leaves parseReceived and is caught in tcpSocket_ReceivedDatagram, and the
                 // packet is not decoded a second time.
                 removeDateRecvBuffer(ret);
                 #region 服务器响应事件
@@ -504,10 +502,10 @@ namespace DdtBLL
                 }
                 #endregion
                 md = null;
-                fullNameRealBuffer = null;
+                nameBytes = null;
             }
-            package = null;
-            realBuffer = null;
+            bodyBuffer = null;
+            nameBuffer = null;
         }
 
         private void clearRecvBuffer()

@@ -146,13 +146,13 @@ namespace DdtBLL.BLL
                     Buffer.BlockCopy((byte[])iar.AsyncState, 0, buff, 0, intLength);
                     //收到数据开始处理    
 
-                    doit(buff);
+                    parseReceived(buff);
 
                 }
             }
         }
 
-        private void doit(byte[] buffer){
+        private void parseReceived(byte[] buffer){
             addDateToRecvBuffer(buffer);
             byte[] parserBuf;
             byte[] metadata;
