@@ -222,26 +222,26 @@ namespace DdtBLL
                 this.OnSocketError(this, e);
         }
 
-        void addDateToRecvBuffer(byte[] date)
+        void addDataToRecvBuffer(byte[] data)
         {
             // Appending locks this instance, which is the same lock disposeTcpClient takes.
             lock (this)
             {
                 //如果接收缓冲区已经满了，则自动扩容，扩展到原来长度+此包长度
-                if (recvBufferWritePos + date.Length > maxRecvBufferSize)
+                if (recvBufferWritePos + data.Length > maxRecvBufferSize)
                 {
                     // The buffer grows to exactly the size needed and never shrinks while
                     // connected. For example, with 40000 bytes held, a 2000-byte datagram and a
                     // 40960-byte limit, it resizes to 42000 and the limit becomes 42000.
-                    Array.Resize(ref recvBuffer, (int)(recvBufferWritePos + date.Length));
-                    maxRecvBufferSize = recvBufferWritePos + date.Length;
+                    Array.Resize(ref recvBuffer, recvBufferWritePos + data.Length);
+                    maxRecvBufferSize = recvBufferWritePos + data.Length;
                 }
-                Array.Copy(date, 0, recvBuffer, recvBufferWritePos, date.Length);
+                Array.Copy(data, 0, recvBuffer, recvBufferWritePos, data.Length);
                 //调整写入位置
-                recvBufferWritePos += date.Length;
+                recvBufferWritePos += data.Length;
             }
         }
-        void removeDateRecvBuffer(int length)
+        void removeDataFromRecvBuffer(int length)
         {
             // If asked to remove more bytes than are buffered, nothing is removed.
             if (recvBufferWritePos - length < 0)
@@ -306,7 +306,7 @@ namespace DdtBLL
 
         private void parseReceived(byte[] buffer)
         {
-            addDateToRecvBuffer(buffer);
+            addDataToRecvBuffer(buffer);
             byte[] bodyBuffer;
             byte[] nameBuffer;
             uint bodyLength = 0;
@@ -340,7 +340,7 @@ namespace DdtBLL
                 if (nameLength > (uint)nameBuffer.Length || bodyLength > (uint)bodyBuffer.Length)
                 {
                     AppLogger.Instance.Log.Error("数据包长度字段无效：" + nameLength + "," + bodyLength);
-                    removeDateRecvBuffer(ret);
+                    removeDataFromRecvBuffer(ret);
                     continue;
                 }
                 // The name bytes use the system default code page, and trailing NULs are trimmed
@@ -356,7 +356,7 @@ namespace DdtBLL
                 // The packet is removed before any handler runs. If a handler throws, the
                 // exception leaves parseReceived and is caught in tcpSocket_ReceivedDatagram, and the
                 // packet is not decoded a second time.
-                removeDateRecvBuffer(ret);
+                removeDataFromRecvBuffer(ret);
                 #region 服务器响应事件
                 // Each reply type goes to its action object together with the event it should
                 // raise. A name that matches nothing in either chain is logged above and otherwise
@@ -1255,7 +1255,7 @@ namespace DdtBLL
         private BLL.AudioManager _AudioManager = null;
 
         /// <summary>
-        /// This is the starting receive buffer size in bytes. addDateToRecvBuffer raises it as
+        /// This is the starting receive buffer size in bytes. addDataToRecvBuffer raises it as
         /// needed.
         /// </summary>
         private int maxRecvBufferSize = 40 * 1024;

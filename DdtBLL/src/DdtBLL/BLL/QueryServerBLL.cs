@@ -153,7 +153,7 @@ namespace DdtBLL.BLL
         }
 
         private void parseReceived(byte[] buffer){
-            addDateToRecvBuffer(buffer);
+            addDataToRecvBuffer(buffer);
             byte[] parserBuf;
             byte[] metadata;
             UInt32 parserSize=0;
@@ -172,7 +172,7 @@ namespace DdtBLL.BLL
                 Array.Copy(parserBuf, temp, temp.Length);
 
                 AppLogger.Instance.Log.Info("data msg fullname:"+metadataStr);
-                removeDateRecvBuffer(res);
+                removeDataFromRecvBuffer(res);
                 if (metadataStr.Equals(ptt.rr.QueryServerAck.Descriptor.FullName))
                 {
                     QueryServerAck(temp, OnQueryServer);//处理业务的完了的响应了     
@@ -188,28 +188,28 @@ namespace DdtBLL.BLL
         /// <summary>
         /// 将接收到的字节数据放入缓冲区。
         /// </summary>
-        /// <param name="date"></param>
-        void addDateToRecvBuffer(byte[] date)
+        /// <param name="data"></param>
+        void addDataToRecvBuffer(byte[] data)
         {
             lock (this)
             {
-                if (recvBufferWritePos + date.Length > maxRecvBufferSize)
+                if (recvBufferWritePos + data.Length > maxRecvBufferSize)
                 {
                     recvBufferWritePos = 0;
                 }
-                if (date.Length > maxRecvBufferSize)
+                if (data.Length > maxRecvBufferSize)
                 {
-                    Array.Resize(ref recvBuffer, date.Length);
-                    maxRecvBufferSize = date.Length;
+                    Array.Resize(ref recvBuffer, data.Length);
+                    maxRecvBufferSize = data.Length;
                 }
-                Array.Copy(date, 0, recvBuffer, recvBufferWritePos, date.Length);
-                recvBufferWritePos += date.Length;
+                Array.Copy(data, 0, recvBuffer, recvBufferWritePos, data.Length);
+                recvBufferWritePos += data.Length;
             }
         }
         /// <summary>
         /// 移除缓冲区中已经传递过的数据。
         /// </summary>
-        void removeDateRecvBuffer(int length)
+        void removeDataFromRecvBuffer(int length)
         {
             if (recvBufferWritePos - length < 0)
             {               
