@@ -51,7 +51,7 @@ namespace DdtBLL.BLL
         private WaveIn waveIn;
         private WaveOut waveOut;
         private WaveFormat format;
-        private IntPtr state;
+        private IntPtr amrEncoder;
         private BufferedWaveProvider waveProvider;
         private FileInfo recordFile;
         private FileStream fileStream;
@@ -69,7 +69,7 @@ namespace DdtBLL.BLL
         private TimeSpan tt;
         private byte[] tempPostBuf;
         private int recordPos;
-        public IntPtr intPtr;
+        public IntPtr evrcEncoder;
 
         internal AudioManager()
         {
@@ -99,8 +99,8 @@ namespace DdtBLL.BLL
                 initFormat();
                 // Both encoders are created once per InitWave. OutRecord decodes with a decoder of
                 // its own.
-                state = Amrcc.amrcc.EncoderAmrInit(1);
-                intPtr = Evrcc.evrcc.evrc_encoder_init(3, 3, 1);
+                amrEncoder = Amrcc.amrcc.EncoderAmrInit(1);
+                evrcEncoder = Evrcc.evrcc.evrc_encoder_init(3, 3, 1);
                 CheckWaveOut();
             }
             catch (Exception ex)
@@ -933,7 +933,7 @@ namespace DdtBLL.BLL
             System.Buffer.BlockCopy(_tempPostBuf, 0, dec_synth_data, 0, length);
             byte[] encData = new byte[RecordBufferSize];
             // The output buffer is 1600 bytes, and only encLen bytes are copied out.
-            encLen = Evrcc.evrcc.evrc_encoder_encode_to_packet(intPtr, dec_synth_data, (uint)dec_synth_data.Length, encData, (uint)encData.Length);
+            encLen = Evrcc.evrcc.evrc_encoder_encode_to_packet(evrcEncoder, dec_synth_data, (uint)dec_synth_data.Length, encData, (uint)encData.Length);
             byte[] test = new byte[encLen];
             Array.Copy(encData, test, encLen);
             // The same array goes both to sending and to saving. Neither side changes it after

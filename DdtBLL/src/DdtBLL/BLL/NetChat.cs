@@ -41,7 +41,7 @@ namespace DdtBLL.BLL
         ptt.RtpHeader rhd;
 
         
-        public IntPtr destate;
+        public IntPtr amrDecoder;
 
         public FileStream fileStream;
 
@@ -99,7 +99,7 @@ namespace DdtBLL.BLL
                 System.IO.Directory.CreateDirectory(filePath); 
             }
               //创建解码器
-            intPtr = Evrcc.evrcc.evrc_decoder_init();
+            evrcDecoder = Evrcc.evrcc.evrc_decoder_init();
             //创建timer
 
 
@@ -318,7 +318,7 @@ namespace DdtBLL.BLL
         {
             // The AMR decoder state is created here, not in the constructor, so it exists before
             // the listen thread can deliver packets.
-            destate = amrcc.DecoderAmrInit();
+            amrDecoder = amrcc.DecoderAmrInit();
             //创建获取消息接收线程
             ListenThread = new Thread(new ThreadStart(DoListen));
             ListenThread.IsBackground = true;
@@ -416,7 +416,7 @@ namespace DdtBLL.BLL
                     if (intSamples > 0)
                     {
                         short[] y = new short[intSamples];
-                        amrcc.DecoderAmrDecode(destate, buf, buf.Length, y, 0);
+                        amrcc.DecoderAmrDecode(amrDecoder, buf, buf.Length, y, 0);
                         // Each 16-bit sample takes two bytes, so 160 samples become 320 bytes of
                         // PCM for the audio manager.
                         byte[] z = new byte[intSamples * 2];
@@ -486,7 +486,7 @@ namespace DdtBLL.BLL
             {
                 AppLogger.Instance.Log.Info("EvrcDecode    解包-----------------start");
                 short[] y = new short[pcmwordsSize];
-                int intSamples = Evrcc.evrcc.evrc_decoder_decode_from_packet(intPtr, audioBuffer, (uint)audioBuffer.Length, y, (uint)y.Length);
+                int intSamples = Evrcc.evrcc.evrc_decoder_decode_from_packet(evrcDecoder, audioBuffer, (uint)audioBuffer.Length, y, (uint)y.Length);
                 if (intSamples > 0)
                 {
                     //将short[]转换成byte[]数组
@@ -644,8 +644,8 @@ namespace DdtBLL.BLL
             // CloseIntPtr is called again.
             if (!closed)
             {
-                Evrcc.evrcc.evrc_decoder_uninit(intPtr);
-                Evrcc.evrcc.evrc_decoder_uninit(audioManager.intPtr);
+                Evrcc.evrcc.evrc_decoder_uninit(evrcDecoder);
+                Evrcc.evrcc.evrc_decoder_uninit(audioManager.evrcEncoder);
                 audioManager.CloseTimer();
                 closed = true;
             }
@@ -730,7 +730,7 @@ namespace DdtBLL.BLL
                         intIndex = intIndex + 4 + intLen;
 
                         short[] y = new short[pcmwordsSize];
-                        int intSamples = Evrcc.evrcc.evrc_decoder_decode_from_packet(intPtr, newByteAmr, (uint)newByteAmr.Length, y, (uint)y.Length);
+                        int intSamples = Evrcc.evrcc.evrc_decoder_decode_from_packet(evrcDecoder, newByteAmr, (uint)newByteAmr.Length, y, (uint)y.Length);
                         if (intSamples > 0)
                         {
                             //将short[]转换成byte[]数组
@@ -785,7 +785,7 @@ namespace DdtBLL.BLL
         private bool boolEnterGroup = true;
         private int bfi;
         #region IntPtr 指针操作
-        private IntPtr intPtr;
+        private IntPtr evrcDecoder;
         static byte[] cashBuff;
         #endregion
     }
