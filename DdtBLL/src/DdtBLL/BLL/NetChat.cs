@@ -128,8 +128,8 @@ namespace DdtBLL.BLL
                     audioPlaytimer.Interval = 200;
                     while (quNetChat.Count > 0)
                     {
-                        byte[] t = ((byte[])quNetChat.Dequeue());
-                        audioManager.AddPlayFrame(t, t.Length);
+                        byte[] frame = ((byte[])quNetChat.Dequeue());
+                        audioManager.AddPlayFrame(frame, frame.Length);
                     }
                     audioPlaytimer.Enabled = true;
                     audioPlaytimer.Start();
@@ -138,8 +138,8 @@ namespace DdtBLL.BLL
                 {
                     audioPlaytimer.Interval = 100;
                 }
-                double x = audioManager.waveOutPlayTime().TotalMilliseconds;
-                AppLogger.Instance.Log.Info("audioManager.AddPlayFrame---------audioManager.waveOutPlayTime().TotalMilliseconds---------" + x.ToString() + "--------------quNetChat.Count:" + quNetChat.Count.ToString());
+                double bufferedMs = audioManager.waveOutPlayTime().TotalMilliseconds;
+                AppLogger.Instance.Log.Info("audioManager.AddPlayFrame---------audioManager.waveOutPlayTime().TotalMilliseconds---------" + bufferedMs.ToString() + "--------------quNetChat.Count:" + quNetChat.Count.ToString());
             }
         }
 
@@ -212,13 +212,13 @@ namespace DdtBLL.BLL
                 }
                 //打包编码
                 rhd = ptt.RtpHeader.NextAudioRtpHeader(uid, e.Codec, BufferSize);
-                byte[] c = ptt.RtpCodec.encode(rhd, e.Buffer, e.Length);
+                byte[] packet = ptt.RtpCodec.encode(rhd, e.Buffer, e.Length);
                 try
                 {
                     // Sends are made under the instance lock while the recorder raises this event.
                     lock (this)
                     {
-                        LocalSocket.SendTo(c, ipeRemote);
+                        LocalSocket.SendTo(packet, ipeRemote);
                     }
                 }
                 catch (Exception ex)
@@ -226,7 +226,7 @@ namespace DdtBLL.BLL
                     AppLogger.Instance.Log.Error(string.Format("Send voice data error:{0}", ex.Message));
 
                 }
-                c = null;
+                packet = null;
             }
         }
 
@@ -240,29 +240,29 @@ namespace DdtBLL.BLL
             }
             rhd = ptt.RtpHeader.NextProtoRtpHeader(uid);
             //消息编码
-            ptt.net.HeartBeat.Builder b = new ptt.net.HeartBeat.Builder();
-            ptt.net.HeartBeat hb = b.Build();
-            byte[] bHb = hb.ToByteArray();
+            ptt.net.HeartBeat.Builder builder = new ptt.net.HeartBeat.Builder();
+            ptt.net.HeartBeat heartBeat = builder.Build();
+            byte[] body = heartBeat.ToByteArray();
 
             byte[] buf = new byte[128];
 
             // The heartbeat message is wrapped with its protobuf type name into a 128-byte buffer
             // before being put into an RTP packet.
-            ptt.Pttpro.packet_encode(buf, (uint)buf.Length, hb.DescriptorForType.FullName, bHb, (uint)bHb.Length, 1);
+            ptt.Pttpro.packet_encode(buf, (uint)buf.Length, heartBeat.DescriptorForType.FullName, body, (uint)body.Length, 1);
 
 
             //音频打包
-            byte[] c = ptt.RtpCodec.encode(rhd, buf);
+            byte[] packet = ptt.RtpCodec.encode(rhd, buf);
             try
             {
-                LocalSocket.SendTo(c, ipeRemote);
+                LocalSocket.SendTo(packet, ipeRemote);
             }
             catch (Exception)
             {
             }
-            bHb = null;
+            body = null;
             buf = null;
-            c = null;
+            packet = null;
         }
 
         /// <summary>
@@ -270,7 +270,7 @@ namespace DdtBLL.BLL
         /// </summary>
         /// <param name="ipe">本机的UDP通讯的端口和IP地址应该有本地事先指定</param>
         /// <returns>本方法将返回成功绑定之后的IP端口号</returns>
-        int intPointVariable=1;
+        int portOffset=1;
         int intMaxDataSize=Constants.UDPReceiveBufferSize;
         internal string BindSelf(IPEndPoint ipe)
         {
@@ -288,8 +288,8 @@ namespace DdtBLL.BLL
                 catch
                 {
                     AppLogger.Instance.Log.Fatal("Creat ude ipe failed,increase udp port by 1");
-                    ipeLocal.Port = Constants.UPDBasePort + intPointVariable;
-                    intPointVariable++;
+                    ipeLocal.Port = Constants.UPDBasePort + portOffset;
+                    portOffset++;
                 }
             }
            
@@ -415,18 +415,18 @@ namespace DdtBLL.BLL
                     int intSamples = amrcc.DecoderAmrGetSamples(buf, buf.Length);
                     if (intSamples > 0)
                     {
-                        short[] y = new short[intSamples];
-                        amrcc.DecoderAmrDecode(amrDecoder, buf, buf.Length, y, 0);
+                        short[] pcm = new short[intSamples];
+                        amrcc.DecoderAmrDecode(amrDecoder, buf, buf.Length, pcm, 0);
                         // Each 16-bit sample takes two bytes, so 160 samples become 320 bytes of
                         // PCM for the audio manager.
-                        byte[] z = new byte[intSamples * 2];
-                        Buffer.BlockCopy(y, 0, z, 0, intSamples * 2);
+                        byte[] pcmBytes = new byte[intSamples * 2];
+                        Buffer.BlockCopy(pcm, 0, pcmBytes, 0, intSamples * 2);
 
 
-                        audioManager.AddPlayFrame(z, z.Length);
-                        AppLogger.Instance.Log.Debug("output to AudioManager bytes: " + z.Length.ToString());
-                        y = null;
-                        z = null;
+                        audioManager.AddPlayFrame(pcmBytes, pcmBytes.Length);
+                        AppLogger.Instance.Log.Debug("output to AudioManager bytes: " + pcmBytes.Length.ToString());
+                        pcm = null;
+                        pcmBytes = null;
                     }
                     else
                     {
@@ -485,13 +485,13 @@ namespace DdtBLL.BLL
             try
             {
                 AppLogger.Instance.Log.Info("EvrcDecode    解包-----------------start");
-                short[] y = new short[pcmwordsSize];
-                int intSamples = Evrcc.evrcc.evrc_decoder_decode_from_packet(evrcDecoder, audioBuffer, (uint)audioBuffer.Length, y, (uint)y.Length);
+                short[] pcm = new short[pcmwordsSize];
+                int intSamples = Evrcc.evrcc.evrc_decoder_decode_from_packet(evrcDecoder, audioBuffer, (uint)audioBuffer.Length, pcm, (uint)pcm.Length);
                 if (intSamples > 0)
                 {
                     //将short[]转换成byte[]数组
-                    byte[] z = new byte[intSamples];
-                    System.Buffer.BlockCopy(y, 0, z, 0, intSamples);
+                    byte[] pcmBytes = new byte[intSamples];
+                    System.Buffer.BlockCopy(pcm, 0, pcmBytes, 0, intSamples);
 
                     //判断是否开启播放录音
                     if (!isPlayRecord && audioManager.waveOutPlayEnable)
@@ -504,7 +504,7 @@ namespace DdtBLL.BLL
                             if (quNetChat == null)
                                 quNetChat = System.Collections.Queue.Synchronized(new System.Collections.Queue());
                         }
-                        quNetChat.Enqueue(z);
+                        quNetChat.Enqueue(pcmBytes);
                     }
                 }
                 else
@@ -520,14 +520,14 @@ namespace DdtBLL.BLL
                     // Each saved record is a four-byte length from BitConverter, so in machine
                     // byte order, followed by the encoded packet; startPalyRecord reads the file
                     // back in the same layout.
-                    byte[] t = new byte[4];
-                    t = BitConverter.GetBytes(audioBuffer.Length);
-                    fileStream.Write(t, 0, t.Length);
+                    byte[] lengthBytes = new byte[4];
+                    lengthBytes = BitConverter.GetBytes(audioBuffer.Length);
+                    fileStream.Write(lengthBytes, 0, lengthBytes.Length);
                     fileStream.Write(audioBuffer, 0, audioBuffer.Length);
-                    t = null;
+                    lengthBytes = null;
                 }
                 audioBuffer = null;
-                y = null;
+                pcm = null;
             }
             catch (Exception ex)
             {
@@ -571,8 +571,8 @@ namespace DdtBLL.BLL
                 // down to ten-thousandths of a second with the group and member IDs.
                 if (fileStream == null)
                 {
-                    string fileame = DateTime.Now.ToString("yyyyMMddHHmmssffff");
-                    currfilename = fileame + "_" + gid + "_" + uid;
+                    string fileTime = DateTime.Now.ToString("yyyyMMddHHmmssffff");
+                    currfilename = fileTime + "_" + gid + "_" + uid;
                     string fullPath = filePath + "\\" + currfilename + ".amr";
                     fileStream = new FileStream(fullPath, FileMode.Create, FileAccess.Write);
 
@@ -594,11 +594,11 @@ namespace DdtBLL.BLL
                 {
                     // The count is taken once, so frames queued while this loop drains are left
                     // for the next turn.
-                    int x = quNetChat.Count;
-                    for (int i = 0; i < x; i++)
+                    int count = quNetChat.Count;
+                    for (int i = 0; i < count; i++)
                     {
-                        byte[] t = ((byte[])quNetChat.Dequeue());
-                        audioManager.AddPlayFrame(t, t.Length);
+                        byte[] frame = ((byte[])quNetChat.Dequeue());
+                        audioManager.AddPlayFrame(frame, frame.Length);
                     }
 
                 }
@@ -667,15 +667,15 @@ namespace DdtBLL.BLL
         /// <summary>
         /// 开始录音
         /// </summary>
-        internal void StartRecord(uint g, uint t)
+        internal void StartRecord(uint gid, uint token)
         {
             // The group and token must be set before recording starts, because the first recorded
             // frame is sent with them.
-            this.gid = g;
-            this.token = t;
+            this.gid = gid;
+            this.token = token;
             this.isRecordFirst = true;
             this.recording = true;
-            audioManager.gid = g;
+            audioManager.gid = gid;
             this.audioManager.StartRecord();
         }
 
@@ -722,22 +722,22 @@ namespace DdtBLL.BLL
                     // length, then that many bytes of packet, and intIndex moves past both.
                     while (intIndex < bFile.Length)
                     {
-                        byte[] intLenth = new byte[4];
-                        Array.Copy(bFile, intIndex, intLenth, 0, 4);
-                        int intLen = BitConverter.ToInt32(intLenth, 0);
-                        byte[] newByteAmr = new byte[intLen];
-                        Array.Copy(bFile, intIndex + 4, newByteAmr, 0, intLen);
+                        byte[] lengthBytes = new byte[4];
+                        Array.Copy(bFile, intIndex, lengthBytes, 0, 4);
+                        int intLen = BitConverter.ToInt32(lengthBytes, 0);
+                        byte[] packet = new byte[intLen];
+                        Array.Copy(bFile, intIndex + 4, packet, 0, intLen);
                         intIndex = intIndex + 4 + intLen;
 
-                        short[] y = new short[pcmwordsSize];
-                        int intSamples = Evrcc.evrcc.evrc_decoder_decode_from_packet(evrcDecoder, newByteAmr, (uint)newByteAmr.Length, y, (uint)y.Length);
+                        short[] pcm = new short[pcmwordsSize];
+                        int intSamples = Evrcc.evrcc.evrc_decoder_decode_from_packet(evrcDecoder, packet, (uint)packet.Length, pcm, (uint)pcm.Length);
                         if (intSamples > 0)
                         {
                             //将short[]转换成byte[]数组
-                            byte[] z = new byte[intSamples];
-                            System.Buffer.BlockCopy(y, 0, z, 0, intSamples);
+                            byte[] pcmBytes = new byte[intSamples];
+                            System.Buffer.BlockCopy(pcm, 0, pcmBytes, 0, intSamples);
 
-                            audioManager.AddPlayFrame(z, z.Length);
+                            audioManager.AddPlayFrame(pcmBytes, pcmBytes.Length);
                         }
                     }
                     if (timer1 != null)
