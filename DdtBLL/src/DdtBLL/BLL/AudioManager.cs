@@ -116,10 +116,9 @@ namespace DdtBLL.BLL
         {
             if (waveOut == null)
             {
-                Action<int> CreateWaveOutDevice1 = new Action<int>(CreateWaveOutDevice);
                 // Device creation runs under FuncTimeout with a 3 s limit. On timeout,
                 // OnWaveOutErr is raised with null sender and args.
-                FuncTimeout fts = new FuncTimeout(CreateWaveOutDevice1, 3000);
+                FuncTimeout fts = new FuncTimeout(CreateWaveOutDevice, 3000);
                 fts.onTimeOut += new EventHandler<EventArgs>(ft_onTimeOut);
             }
         }
@@ -349,13 +348,13 @@ namespace DdtBLL.BLL
                             // bytes. OutRecord reads the same layout back.
                             while (qu_SaveEvr.Count > 0)
                             {
-                                byte[] fileSource = (byte[])qu_SaveEvr.Dequeue();
-                                byte[] flebyte = new byte[4];
-                                flebyte = BitConverter.GetBytes(fileSource.Length);
-                                fileStream.Write(flebyte, 0, flebyte.Length);
-                                fileStream.Write(fileSource, 0, fileSource.Length);
-                                flebyte = null;
-                                fileSource = null;
+                                byte[] packet = (byte[])qu_SaveEvr.Dequeue();
+                                byte[] lengthBytes = new byte[4];
+                                lengthBytes = BitConverter.GetBytes(packet.Length);
+                                fileStream.Write(lengthBytes, 0, lengthBytes.Length);
+                                fileStream.Write(packet, 0, packet.Length);
+                                lengthBytes = null;
+                                packet = null;
                             }
                         }
                         if (fileStream != null)
@@ -465,9 +464,8 @@ namespace DdtBLL.BLL
                 qu_TimerSend = Queue.Synchronized(new Queue());
                 // Incoming playback is muted while talking. StopRecordWait turns it back on.
                 waveOutPlayEnable = false;
-                Action<int> waveOutStop1 = new Action<int>(waveOutStop);
                 // Stopping playback may hang, so it gets a 200 ms limit.
-                FuncTimeout ft = new FuncTimeout(waveOutStop1, 200);
+                FuncTimeout ft = new FuncTimeout(waveOutStop, 200);
 
                 // Unplayed incoming audio is thrown away before talking starts.
                 ClearBuffer();
@@ -555,11 +553,10 @@ namespace DdtBLL.BLL
                 }
                 if (!recording)
                 {
-                    Action<int> WaveInStartRecording1 = new Action<int>(WaveInStartRecording);
                     // StartRecording can block on some devices, so it is given 200 ms. recording
                     // is set before the start call, so a start that fails is not retried until
                     // waveInCleanup.
-                    recording_fs = new FuncTimeout(WaveInStartRecording1, 200);
+                    recording_fs = new FuncTimeout(WaveInStartRecording, 200);
                     recording_fs.onTimeOut += new EventHandler<EventArgs>(recording_fs_onTimeOut);
                 }
             }
@@ -736,19 +733,19 @@ namespace DdtBLL.BLL
                     Array.Copy(bFile, j, bLength, 0, 4);
                     int ilength = BitConverter.ToInt32(bLength, 0);
 
-                    byte[] amr = new byte[ilength];
-                    Array.Copy(bFile, j + 4, amr, 0, ilength);
+                    byte[] packet = new byte[ilength];
+                    Array.Copy(bFile, j + 4, packet, 0, ilength);
                     j = j + 4 + ilength;
                     // Sets the decode output capacity at 16000 samples per packet.
-                    short[] dec_synth_data = new short[16000];
-                    int skl = Evrcc.evrcc.evrc_decoder_decode_from_packet(decoder, amr, (uint)amr.Length, dec_synth_data, (uint)dec_synth_data.Length);
-                    if (skl > 0)
+                    short[] pcm = new short[16000];
+                    int decodedBytes = Evrcc.evrcc.evrc_decoder_decode_from_packet(decoder, packet, (uint)packet.Length, pcm, (uint)pcm.Length);
+                    if (decodedBytes > 0)
                     {
-                        byte[] cov2 = new byte[skl];
-                        // skl is used as a byte count when copying out of the short array.
-                        System.Buffer.BlockCopy(dec_synth_data, 0, cov2, 0, skl);
-                        qu.Enqueue(cov2);
-                        buflen += cov2.Length;
+                        byte[] pcmBytes = new byte[decodedBytes];
+                        // decodedBytes counts bytes, not samples, when copying out of the short array.
+                        System.Buffer.BlockCopy(pcm, 0, pcmBytes, 0, decodedBytes);
+                        qu.Enqueue(pcmBytes);
+                        buflen += pcmBytes.Length;
                     }
                 }
                 byte[] buffer = new byte[buflen];
@@ -827,19 +824,19 @@ namespace DdtBLL.BLL
                 writer.Write(new char[4] { 'R', 'I', 'F', 'F' });
                 // The RIFF size is the file size minus 8. With a 44-byte header and 16000 data
                 // bytes, that is 16036.
-                writer.Write((int)(length + 44 - 8));
+                writer.Write(length + 44 - 8);
                 writer.Write(new char[8] { 'W', 'A', 'V', 'E', 'f', 'm', 't', ' ' });
                 // fmt chunk size 16, followed by format tag 1 (uncompressed PCM).
-                writer.Write((int)16);
+                writer.Write(16);
                 writer.Write((short)1);
                 writer.Write((short)wavFormat.Channels);
-                writer.Write((int)wavFormat.SampleRate);
+                writer.Write(wavFormat.SampleRate);
                 // Byte rate: 8000 × (16 × 1 / 8) = 16000 bytes per second. Block align: 2.
-                writer.Write((int)(wavFormat.SampleRate * (wavFormat.BitsPerSample * wavFormat.Channels / 8)));
+                writer.Write(wavFormat.SampleRate * (wavFormat.BitsPerSample * wavFormat.Channels / 8));
                 writer.Write((short)(wavFormat.BitsPerSample * wavFormat.Channels / 8));
                 writer.Write((short)wavFormat.BitsPerSample);
                 writer.Write(new char[4] { 'd', 'a', 't', 'a' });
-                writer.Write((int)length);
+                writer.Write(length);
                 writer.Write(audioData, startIndex, length);
             }
             catch (Exception ex)
@@ -926,27 +923,27 @@ namespace DdtBLL.BLL
             }
         }
 
-        private void EvrcEncode(byte[] _tempPostBuf, int length)
+        private void EvrcEncode(byte[] pcmBytes, int length)
         {
             int encLen = 0;
-            short[] dec_synth_data = new short[length / 2];
-            System.Buffer.BlockCopy(_tempPostBuf, 0, dec_synth_data, 0, length);
+            short[] pcm = new short[length / 2];
+            System.Buffer.BlockCopy(pcmBytes, 0, pcm, 0, length);
             byte[] encData = new byte[RecordBufferSize];
             // The output buffer is 1600 bytes, and only encLen bytes are copied out.
-            encLen = Evrcc.evrcc.evrc_encoder_encode_to_packet(evrcEncoder, dec_synth_data, (uint)dec_synth_data.Length, encData, (uint)encData.Length);
-            byte[] test = new byte[encLen];
-            Array.Copy(encData, test, encLen);
+            encLen = Evrcc.evrcc.evrc_encoder_encode_to_packet(evrcEncoder, pcm, (uint)pcm.Length, encData, (uint)encData.Length);
+            byte[] packet = new byte[encLen];
+            Array.Copy(encData, packet, encLen);
             // The same array goes both to sending and to saving. Neither side changes it after
             // enqueueing.
-            qu_TimerSend.Enqueue(test);
+            qu_TimerSend.Enqueue(packet);
             if (NetChat.RecordEnable)
             {
-                qu_SaveEvr.Enqueue(test);
+                qu_SaveEvr.Enqueue(packet);
             }
-            _tempPostBuf = null;
-            dec_synth_data = null;
+            pcmBytes = null;
+            pcm = null;
             encData = null;
-            test = null;
+            packet = null;
         }
         /// <summary>
         /// 触发事件
