@@ -350,8 +350,8 @@ namespace DdtBLL
                 string fullName = System.Text.Encoding.Default.GetString(nameBytes);
                 fullName = fullName.TrimEnd('\0');
 
-                byte[] md = new byte[bodyLength];
-                Array.Copy(bodyBuffer, md, md.Length);
+                byte[] body = new byte[bodyLength];
+                Array.Copy(bodyBuffer, body, body.Length);
                 AppLogger.Instance.Log.Info("data msg fullname:" + fullName);
                 // The packet is removed before any handler runs. If a handler throws, the
                 // exception leaves parseReceived and is caught in tcpSocket_ReceivedDatagram, and the
@@ -363,7 +363,7 @@ namespace DdtBLL
                 // ignored.
                 if (fullName == LoginAck.Descriptor.FullName)          //登录
                 {
-                    clientAcObj.onLogin(md, OnLogin);
+                    clientAcObj.onLogin(body, OnLogin);
                 }
                 else if (fullName == LogoutAck.Descriptor.FullName)   //退出
                 {
@@ -372,87 +372,87 @@ namespace DdtBLL
                 }
                 else if (fullName == QueryDepartmentTreeAck.Descriptor.FullName)  //获取部门
                 {
-                    clientAcObj.onGetDepartments(md, OnGetDepartments);
+                    clientAcObj.onGetDepartments(body, OnGetDepartments);
                 }
                 else if (fullName == QueryGroupAck.Descriptor.FullName)  // 获取分组
                 {
-                    clientAcObj.onGetGroups(md, OnGetGroups);
+                    clientAcObj.onGetGroups(body, OnGetGroups);
                 }
                 else if (fullName == QueryMembersAck.Descriptor.FullName)  // 获取成员列表
                 {
-                    clientAcObj.OnQueryMembers(md, OnQueryMembers);
+                    clientAcObj.OnQueryMembers(body, OnQueryMembers);
                 }
                 else if (fullName == QueryDepartmentMembersAck.Descriptor.FullName)  // 获取成员列表
                 {
-                    clientAcObj.OnQueryDepartmentMembers(md, OnQueryDepartmentMembers);
+                    clientAcObj.OnQueryDepartmentMembers(body, OnQueryDepartmentMembers);
                 }
                 else if (fullName == JoinGroupAck.Descriptor.FullName)  //加入组
                 {
-                    clientAcObj.onEnterGroup(md, OnEnterGroup);
+                    clientAcObj.onEnterGroup(body, OnEnterGroup);
                 }
                 else if (fullName == LeaveGroupAck.Descriptor.FullName)  //退出组
                 {
-                    clientAcObj.onLeftGroup(md, OnLeftGroup);
+                    clientAcObj.onLeftGroup(body, OnLeftGroup);
                 }
                 else if (fullName == RequestMicAck.Descriptor.FullName)  //申请话权
                 {
-                    clientAcObj.onRequestMic(md, OnRequestMic);
+                    clientAcObj.onRequestMic(body, OnRequestMic);
                 }
                 else if (fullName == ReleaseMicAck.Descriptor.FullName)  //释放话权
                 {
-                    clientAcObj.onReleaseMic(md, OnReleaseMic);
+                    clientAcObj.onReleaseMic(body, OnReleaseMic);
                 }
                 else if (fullName == CallAck.Descriptor.FullName)  //临时呼叫
                 {
-                    clientAcObj.onTempCall(md, OnTempCall);
+                    clientAcObj.onTempCall(body, OnTempCall);
                 }
                 else if (fullName == QueryUsersAck.Descriptor.FullName)  //查询用户状态
                 {
-                    clientAcObj.onQueryUsers(md, OnQueryUsers);
+                    clientAcObj.onQueryUsers(body, OnQueryUsers);
                 }
                 else if (fullName == ChangePasswordAck.Descriptor.FullName)  //修改密码
                 {
-                    clientAcObj.onChangePassword(md, OnChangePassword);
+                    clientAcObj.onChangePassword(body, OnChangePassword);
                 }
                 else if (fullName == KickAck.Descriptor.FullName)  //踢人
                 {
-                    dispatchAcObj.onKick(md, OnKick);
+                    dispatchAcObj.onKick(body, OnKick);
                 }
                 else if (fullName == CreateGroupAck.Descriptor.FullName)  //创建群组
                 {
-                    dispatchAcObj.onCreateGroup(md, OnCreateGroup);
+                    dispatchAcObj.onCreateGroup(body, OnCreateGroup);
                 }
                 else if (fullName == DeleteGroupAck.Descriptor.FullName)  //删除群组
                 {
-                    dispatchAcObj.onDeleteGroup(md, OnDeleteGroup);
+                    dispatchAcObj.onDeleteGroup(body, OnDeleteGroup);
                 }
                 else if (fullName == ModifyGroupAck.Descriptor.FullName)  //修改组名
                 {
-                    dispatchAcObj.onEditGroupName(md, OnEditGroupName);
+                    dispatchAcObj.onEditGroupName(body, OnEditGroupName);
                 }
                 else if (fullName == EmpowerMembershipAck.Descriptor.FullName)  //添加群组成员
                 {
-                    dispatchAcObj.onEmpowerMembership(md, OnEmpowerMembership);
+                    dispatchAcObj.onEmpowerMembership(body, OnEmpowerMembership);
                 }
                 else if (fullName == DepriveMembershipAck.Descriptor.FullName)  //删除群组成员
                 {
-                    dispatchAcObj.onDepriveMembership(md, OnDepriveMembership);
+                    dispatchAcObj.onDepriveMembership(body, OnDepriveMembership);
                 }
                 else if (fullName == DispatchAck.Descriptor.FullName)  //调度
                 {
-                    dispatchAcObj.onDispatch(md, OnDispatch);
+                    dispatchAcObj.onDispatch(body, OnDispatch);
                 }
                 else if (fullName == ConfigureUserAck.Descriptor.FullName)  //配置用户权限
                 {
-                    dispatchAcObj.onConfigureUser(md, OnConfigureUser);
+                    dispatchAcObj.onConfigureUser(body, OnConfigureUser);
                 }
                 else if (fullName == TakeMicAck.Descriptor.FullName)  //取回话权
                 {
-                    dispatchAcObj.onTakebackMic(md, OnTakebackMic);
+                    dispatchAcObj.onTakebackMic(body, OnTakebackMic);
                 }
                 else if (fullName == PostWorksheetAck.Descriptor.FullName)  //上传工作日志
                 {
-                    dispatchAcObj.onPostWorksheet(md, OnPostWorkSheet);
+                    dispatchAcObj.onPostWorksheet(body, OnPostWorkSheet);
                 }
                 #endregion
 
@@ -460,39 +460,39 @@ namespace DdtBLL
                 //当前组推送
                 if (fullName == ptt.push.CurrentGroup.Descriptor.FullName)
                 {
-                    pushEventObj.pushCurrentGroup(md, PushCurrentGroup);
+                    pushEventObj.pushCurrentGroup(body, PushCurrentGroup);
                 }
                 else if (fullName == ptt.push.GroupListChanged.Descriptor.FullName)
                 {
-                    pushEventObj.pushGroupsChange(md, PushGroupsChange);
+                    pushEventObj.pushGroupsChange(body, PushGroupsChange);
                 }
                 else if (fullName == ptt.push.Kickout.Descriptor.FullName)
                 {
-                    pushEventObj.pushKickOut(md, PushKickOut);
+                    pushEventObj.pushKickOut(body, PushKickOut);
                 }
                 else if (fullName == ptt.push.LostMic.Descriptor.FullName)
                 {
-                    pushEventObj.pushLostMic(md, PushLostMic);
+                    pushEventObj.pushLostMic(body, PushLostMic);
                 }
                 else if (fullName == ptt.push.MemberGetMic.Descriptor.FullName)
                 {
-                    pushEventObj.pushMemberGotMic(md, PushMemberGotMic);
+                    pushEventObj.pushMemberGotMic(body, PushMemberGotMic);
                 }
                 else if (fullName == ptt.push.MemberLostMic.Descriptor.FullName)
                 {
-                    pushEventObj.pushMemberLostMic(md, PushMemberLostMic);
+                    pushEventObj.pushMemberLostMic(body, PushMemberLostMic);
                 }
                 else if (fullName == ptt.push.MembersChanged.Descriptor.FullName)
                 {
-                    pushEventObj.pushMembersChange(md, PushMembersChange);
+                    pushEventObj.pushMembersChange(body, PushMembersChange);
                 }
                 else if (fullName == ptt.push.Reconfigured.Descriptor.FullName)
                 {
-                    pushEventObj.pushConfigure(md, PushConfigure);
+                    pushEventObj.pushConfigure(body, PushConfigure);
                 }
                 else if (fullName == ptt.push.UsersChanged.Descriptor.FullName)
                 {
-                    pushEventObj.pushUsersChanged(md, PushUsersChanged);
+                    pushEventObj.pushUsersChanged(body, PushUsersChanged);
                 }
                 #endregion
                 #region 服务器网络
@@ -501,7 +501,7 @@ namespace DdtBLL
                     clientAcObj.Pong();
                 }
                 #endregion
-                md = null;
+                body = null;
                 nameBytes = null;
             }
             bodyBuffer = null;
