@@ -32,15 +32,15 @@ namespace DdtBLL.BLL
                 var requestBuilder = ptt.net.HeartBeat.CreateBuilder();
                 ptt.net.HeartBeat Request = requestBuilder.Build();
                 byte[] buf = Request.ToByteArray();
-                int recieved;
-                var r = common.RequestBuf(buf, Request.DescriptorForType.FullName, out recieved, _Socket);
+                int encodeResult;
+                var r = common.RequestBuf(buf, Request.DescriptorForType.FullName, out encodeResult, _Socket);
                 if (r)
                 {
                     AppLogger.Instance.Log.Info("Pttpro.cp_tcp_heartbeat    请求成功。");
                 }
                 else
                 {
-                    AppLogger.Instance.Log.Info(string.Format("Pttpro.cp_tcp_heartbeat    请求失败。返回值：{0}", recieved));
+                    AppLogger.Instance.Log.Info(string.Format("Pttpro.cp_tcp_heartbeat    请求失败。返回值：{0}", encodeResult));
                 }
                 buf = null;
                 return r;
@@ -65,15 +65,15 @@ namespace DdtBLL.BLL
                 var requestBuilder = ptt.net.Pong.CreateBuilder();
                 ptt.net.Pong Request = requestBuilder.Build();
                 byte[] buf = Request.ToByteArray();
-                int recieved;
-                var r = common.RequestBuf(buf, Request.DescriptorForType.FullName, out recieved, _Socket);
+                int encodeResult;
+                var r = common.RequestBuf(buf, Request.DescriptorForType.FullName, out encodeResult, _Socket);
                 if (r)
                 {
                     AppLogger.Instance.Log.Info("ptt.net.Pong    请求成功。");
                 }
                 else
                 {
-                    AppLogger.Instance.Log.Info(string.Format("ptt.net.Pong    请求失败。返回值：{0}", recieved));
+                    AppLogger.Instance.Log.Info(string.Format("ptt.net.Pong    请求失败。返回值：{0}", encodeResult));
                 }
                 buf = null;
                 return r;
@@ -106,15 +106,15 @@ namespace DdtBLL.BLL
                 requestBuilder.AddAcceptPayloads(101u);
                 ptt.rr.Login Request = requestBuilder.Build();
                 byte[] buf = Request.ToByteArray();
-                int recieved;
-                var r = common.RequestBuf(buf, Request.DescriptorForType.FullName, out recieved, _Socket);
+                int encodeResult;
+                var r = common.RequestBuf(buf, Request.DescriptorForType.FullName, out encodeResult, _Socket);
                 if (r)
                 {
                     AppLogger.Instance.Log.Info("Pttpro.cp_login    请求成功。");
                 }
                 else
                 {
-                    AppLogger.Instance.Log.Info(string.Format("Pttpro.cp_login    请求失败。返回值：{0}", recieved));
+                    AppLogger.Instance.Log.Info(string.Format("Pttpro.cp_login    请求失败。返回值：{0}", encodeResult));
                 }
                 buf = null;
                 return r;
@@ -138,8 +138,8 @@ namespace DdtBLL.BLL
                 var requestBuilder = ptt.rr.Logout.CreateBuilder();
                 ptt.rr.Logout Request = requestBuilder.Build();
                 byte[] buf = Request.ToByteArray();
-                int recieved;
-                var r = common.RequestBuf(buf, Request.DescriptorForType.FullName, out recieved, _Socket);
+                int encodeResult;
+                var r = common.RequestBuf(buf, Request.DescriptorForType.FullName, out encodeResult, _Socket);
                 buf = null;
                 return r;
 
@@ -165,15 +165,15 @@ namespace DdtBLL.BLL
                 requestBuilder.SetDid(did);
                 QueryDepartmentTree Request = requestBuilder.Build();
                 byte[] buf = Request.ToByteArray();
-                int recieved;
-                var r = common.RequestBuf(buf, Request.DescriptorForType.FullName, out recieved, _Socket);
+                int encodeResult;
+                var r = common.RequestBuf(buf, Request.DescriptorForType.FullName, out encodeResult, _Socket);
                 if (r)
                 {
                     AppLogger.Instance.Log.Info("Pttpro.cp_query_departmentstree    请求成功。");
                 }
                 else
                 {
-                    AppLogger.Instance.Log.Info(string.Format("Pttpro.cp_query_departmentstree    请求失败。返回值：{0}", recieved));
+                    AppLogger.Instance.Log.Info(string.Format("Pttpro.cp_query_departmentstree    请求失败。返回值：{0}", encodeResult));
 
                 }
                 buf = null;
@@ -198,15 +198,15 @@ namespace DdtBLL.BLL
                 var requestBuilder = QueryGroup.CreateBuilder();
                 QueryGroup Request = requestBuilder.Build();
                 byte[] buf = Request.ToByteArray();
-                int recieved;
-                var r = common.RequestBuf(buf, Request.DescriptorForType.FullName, out recieved, _Socket);
+                int encodeResult;
+                var r = common.RequestBuf(buf, Request.DescriptorForType.FullName, out encodeResult, _Socket);
                 if (r)
                 {
                     AppLogger.Instance.Log.Info("Pttpro.cp_query_groups    请求成功。");
                 }
                 else
                 {
-                    AppLogger.Instance.Log.Info(string.Format("Pttpro.cp_query_groups    请求失败。返回值：{0}", recieved));
+                    AppLogger.Instance.Log.Info(string.Format("Pttpro.cp_query_groups    请求失败。返回值：{0}", encodeResult));
                 }
                 buf = null;
                 return r;
@@ -232,15 +232,15 @@ namespace DdtBLL.BLL
                 requestBuilder.SetGid(gid);
                 JoinGroup Request = requestBuilder.Build();
                 byte[] buf = Request.ToByteArray();
-                int recieved;
-                var r = common.RequestBuf(buf, Request.DescriptorForType.FullName, out recieved, _Socket);
+                int encodeResult;
+                var r = common.RequestBuf(buf, Request.DescriptorForType.FullName, out encodeResult, _Socket);
                 if (r)
                 {
                     AppLogger.Instance.Log.Info("Pttpro.cp_activate_group    请求成功。");
                 }
                 else
                 {
-                    AppLogger.Instance.Log.Info("Pttpro.cp_activate_group    请求失败。返回值：" + recieved);
+                    AppLogger.Instance.Log.Info("Pttpro.cp_activate_group    请求失败。返回值：" + encodeResult);
                 }
                 buf = null;
                 return r;
@@ -264,15 +264,15 @@ namespace DdtBLL.BLL
                 }
                 ptt.rr.QueryDepartmentMembers Request = requestBuilder.Build();
                 byte[] buf = Request.ToByteArray();
-                int recieved;
-                var r = common.RequestBuf(buf, Request.DescriptorForType.FullName, out recieved, _Socket);
+                int encodeResult;
+                var r = common.RequestBuf(buf, Request.DescriptorForType.FullName, out encodeResult, _Socket);
                 if (r)
                 {
                     AppLogger.Instance.Log.Info("QueryDepartmentMembers    请求成功。");
                 }
                 else
                 {
-                    AppLogger.Instance.Log.Info("QueryDepartmentMembers    请求失败。返回值：" + recieved);
+                    AppLogger.Instance.Log.Info("QueryDepartmentMembers    请求失败。返回值：" + encodeResult);
                 }
                 buf = null;
                 return r;
@@ -306,15 +306,15 @@ namespace DdtBLL.BLL
                 }
                 ptt.rr.QueryMembers Request = requestBuilder.Build();
                 byte[] buf = Request.ToByteArray();
-                int recieved;
-                var r = common.RequestBuf(buf, Request.DescriptorForType.FullName, out recieved, _Socket);
+                int encodeResult;
+                var r = common.RequestBuf(buf, Request.DescriptorForType.FullName, out encodeResult, _Socket);
                 if (r)
                 {
                     AppLogger.Instance.Log.Info("QueryMembers    请求成功。");
                 }
                 else
                 {
-                    AppLogger.Instance.Log.Info("QueryMembers    请求失败。返回值：" + recieved);
+                    AppLogger.Instance.Log.Info("QueryMembers    请求失败。返回值：" + encodeResult);
                 }
                 buf = null;
                 return r;
@@ -345,15 +345,15 @@ namespace DdtBLL.BLL
                 }
                 ptt.rr.QueryUsers Request = requestBuilder.Build();
                 byte[] buf = Request.ToByteArray();
-                int recieved;
-                var r = common.RequestBuf(buf, Request.DescriptorForType.FullName, out recieved, _Socket);
+                int encodeResult;
+                var r = common.RequestBuf(buf, Request.DescriptorForType.FullName, out encodeResult, _Socket);
                 if (r)
                 {
                     AppLogger.Instance.Log.Info("QueryUsers    请求成功。");
                 }
                 else
                 {
-                    AppLogger.Instance.Log.Info("QueryUsers    请求失败。返回值：" + recieved);
+                    AppLogger.Instance.Log.Info("QueryUsers    请求失败。返回值：" + encodeResult);
                 }
                 buf = null;
                 return r;
@@ -380,15 +380,15 @@ namespace DdtBLL.BLL
                 requestBuilder.SetGid(gid);
                 RequestMic Request = requestBuilder.Build();
                 byte[] buf = Request.ToByteArray();
-                int recieved;
-                var r = common.RequestBuf(buf, Request.DescriptorForType.FullName, out recieved, _Socket);
+                int encodeResult;
+                var r = common.RequestBuf(buf, Request.DescriptorForType.FullName, out encodeResult, _Socket);
                 if (r)
                 {
                     AppLogger.Instance.Log.Info("Pttpro.cp_request_mic    请求成功。");
                 }
                 else
                 {
-                    AppLogger.Instance.Log.Info("Pttpro.cp_request_mic    请求失败。返回值：" + recieved);
+                    AppLogger.Instance.Log.Info("Pttpro.cp_request_mic    请求失败。返回值：" + encodeResult);
                 }
                 buf = null;
                 return r;
@@ -416,15 +416,15 @@ namespace DdtBLL.BLL
                 requestBuilder.SetGid(gid);
                 ReleaseMic Request = requestBuilder.Build();
                 byte[] buf = Request.ToByteArray();
-                int recieved;
-                var r = common.RequestBuf(buf, Request.DescriptorForType.FullName, out recieved, _Socket);
+                int encodeResult;
+                var r = common.RequestBuf(buf, Request.DescriptorForType.FullName, out encodeResult, _Socket);
                 if (r)
                 {
                     AppLogger.Instance.Log.Info("Pttpro.cp_release_mic    请求成功。");
                 }
                 else
                 {
-                    AppLogger.Instance.Log.Info("Pttpro.cp_release_mic    请求失败。返回值：" + recieved);
+                    AppLogger.Instance.Log.Info("Pttpro.cp_release_mic    请求失败。返回值：" + encodeResult);
                 }
                 buf = null;
                 return r;
@@ -453,15 +453,15 @@ namespace DdtBLL.BLL
                 requestBuilder.SetGid(gid);
                 LeaveGroup Request = requestBuilder.Build();
                 byte[] buf = Request.ToByteArray();
-                int recieved;
-                var r = common.RequestBuf(buf, Request.DescriptorForType.FullName, out recieved, _Socket);
+                int encodeResult;
+                var r = common.RequestBuf(buf, Request.DescriptorForType.FullName, out encodeResult, _Socket);
                 if (r)
                 {
                     AppLogger.Instance.Log.Info("Pttpro.cp_deactivate_group    请求成功。");
                 }
                 else
                 {
-                    AppLogger.Instance.Log.Info("Pttpro.cp_deactivate_group    请求失败。返回值：" + recieved);
+                    AppLogger.Instance.Log.Info("Pttpro.cp_deactivate_group    请求失败。返回值：" + encodeResult);
                 }
                 buf = null;
                 return r;
@@ -489,15 +489,15 @@ namespace DdtBLL.BLL
                 requestBuilder.SetNewPwdMd5(MD5.md5(newpwd, 32));
                 ptt.rr.ChangePassword Request = requestBuilder.Build();
                 byte[] buf = Request.ToByteArray();
-                int recieved;
-                var r = common.RequestBuf(buf, Request.DescriptorForType.FullName, out recieved, _Socket);
+                int encodeResult;
+                var r = common.RequestBuf(buf, Request.DescriptorForType.FullName, out encodeResult, _Socket);
                 if (r)
                 {
                     AppLogger.Instance.Log.Info("Pttpro.cp_change_password    请求成功。");
                 }
                 else
                 {
-                    AppLogger.Instance.Log.Info("Pttpro.cp_change_password    请求失败。返回值：" + recieved);
+                    AppLogger.Instance.Log.Info("Pttpro.cp_change_password    请求失败。返回值：" + encodeResult);
                 }
                 buf = null;
                 return r;
@@ -526,15 +526,15 @@ namespace DdtBLL.BLL
                 }
                 Call Request = requestBuilder.Build();
                 byte[] buf = Request.ToByteArray();
-                int recieved;
-                var r = common.RequestBuf(buf, Request.DescriptorForType.FullName, out recieved, _Socket);
+                int encodeResult;
+                var r = common.RequestBuf(buf, Request.DescriptorForType.FullName, out encodeResult, _Socket);
                 if (r)
                 {
                     AppLogger.Instance.Log.Info("Pttpro.cp_temp_group_call    请求成功。");
                 }
                 else
                 {
-                    AppLogger.Instance.Log.Info("Pttpro.cp_temp_group_call    请求失败。返回值：" + recieved);
+                    AppLogger.Instance.Log.Info("Pttpro.cp_temp_group_call    请求失败。返回值：" + encodeResult);
                 }
                 buf = null;
                 return r;

@@ -51,13 +51,13 @@ namespace DdtBLL.BLL
 
                 byte[] constructBuf = dp.ToByteArray();
 
-                int error_code = 0;
+                int encodeResult = 0;
 
                 // The message's full descriptor name travels with the bytes so the other end can
                 // tell which message type to parse. A true result only reports what RequestBuf
                 // returned for the send. The server's own verdict arrives later through
                 // onDispatch.
-                bool result = common.RequestBuf(constructBuf, dp.DescriptorForType.FullName, out error_code, _Socket);
+                bool result = common.RequestBuf(constructBuf, dp.DescriptorForType.FullName, out encodeResult, _Socket);
 
                 if (result == true)
                 {
@@ -65,7 +65,7 @@ namespace DdtBLL.BLL
                 }
                 else
                 {
-                    AppLogger.Instance.Log.Info("Pttpro.cp_dispatch_user    请求失败。返回值：" + error_code.ToString());
+                    AppLogger.Instance.Log.Info("Pttpro.cp_dispatch_user    请求失败。返回值：" + encodeResult.ToString());
                 }
 
                 constructBuf = null;
@@ -93,9 +93,9 @@ namespace DdtBLL.BLL
 
                 byte[] constructBuf = DIRequest.ToByteArray();
 
-                int error_code = 0;
+                int encodeResult = 0;
 
-                bool result = common.RequestBuf(constructBuf, DIRequest.DescriptorForType.FullName, out error_code, _Socket);
+                bool result = common.RequestBuf(constructBuf, DIRequest.DescriptorForType.FullName, out encodeResult, _Socket);
 
                 if (result == true)
                 {
@@ -103,7 +103,7 @@ namespace DdtBLL.BLL
                 }
                 else
                 {
-                    AppLogger.Instance.Log.Info("Pttpro.cp_takeback_mic    请求失败。返回值：" + error_code.ToString());
+                    AppLogger.Instance.Log.Info("Pttpro.cp_takeback_mic    请求失败。返回值：" + encodeResult.ToString());
                 }
 
                 constructBuf = null;
@@ -133,9 +133,9 @@ namespace DdtBLL.BLL
 
                 byte[] constructBuf = EMRequest.ToByteArray();
 
-                int error_code = 0;
+                int encodeResult = 0;
 
-                bool result = common.RequestBuf(constructBuf, EMRequest.DescriptorForType.FullName, out error_code, _Socket);
+                bool result = common.RequestBuf(constructBuf, EMRequest.DescriptorForType.FullName, out encodeResult, _Socket);
 
                 if (result == true)
                 {
@@ -143,7 +143,7 @@ namespace DdtBLL.BLL
                 }
                 else
                 {
-                    AppLogger.Instance.Log.Info("     请求失败。返回值：" + error_code.ToString());
+                    AppLogger.Instance.Log.Info("     请求失败。返回值：" + encodeResult.ToString());
                 }
 
                 constructBuf = null;
@@ -172,9 +172,9 @@ namespace DdtBLL.BLL
 
                 byte[] constructBuf = DMRequest.ToByteArray();
 
-                int error_code = 0;
+                int encodeResult = 0;
 
-                bool result = common.RequestBuf(constructBuf, DMRequest.DescriptorForType.FullName, out error_code, _Socket);
+                bool result = common.RequestBuf(constructBuf, DMRequest.DescriptorForType.FullName, out encodeResult, _Socket);
 
                 if (result == true)
                 {
@@ -182,7 +182,7 @@ namespace DdtBLL.BLL
                 }
                 else
                 {
-                    AppLogger.Instance.Log.Info("     请求失败。返回值：" + error_code.ToString());
+                    AppLogger.Instance.Log.Info("     请求失败。返回值：" + encodeResult.ToString());
                 }
 
                 constructBuf = null;
@@ -207,9 +207,9 @@ namespace DdtBLL.BLL
 
                 byte[] constructBuf = CGRequest.ToByteArray();
 
-                int error_code = 0;
+                int encodeResult = 0;
 
-                bool result = common.RequestBuf(constructBuf, CGRequest.DescriptorForType.FullName, out error_code, _Socket);
+                bool result = common.RequestBuf(constructBuf, CGRequest.DescriptorForType.FullName, out encodeResult, _Socket);
 
                 if (result == true)
                 {
@@ -217,7 +217,7 @@ namespace DdtBLL.BLL
                 }
                 else
                 {
-                    AppLogger.Instance.Log.Info("     请求失败。返回值：" + error_code.ToString());
+                    AppLogger.Instance.Log.Info("     请求失败。返回值：" + encodeResult.ToString());
                 }
 
                 constructBuf = null;
@@ -242,9 +242,9 @@ namespace DdtBLL.BLL
 
                 byte[] constructBuf = DGRequest.ToByteArray();
 
-                int error_code = 0;
+                int encodeResult = 0;
 
-                bool result = common.RequestBuf(constructBuf, DGRequest.DescriptorForType.FullName, out error_code, _Socket);
+                bool result = common.RequestBuf(constructBuf, DGRequest.DescriptorForType.FullName, out encodeResult, _Socket);
 
                 if (result == true)
                 {
@@ -252,7 +252,7 @@ namespace DdtBLL.BLL
                 }
                 else
                 {
-                    AppLogger.Instance.Log.Info("     请求失败。返回值：" + error_code.ToString());
+                    AppLogger.Instance.Log.Info("     请求失败。返回值：" + encodeResult.ToString());
                 }
 
                 constructBuf = null;
@@ -277,9 +277,9 @@ namespace DdtBLL.BLL
 
                 byte[] constructBuf = DGRequest.ToByteArray();
 
-                int error_code = 0;
+                int encodeResult = 0;
 
-                bool result = common.RequestBuf(constructBuf, DGRequest.DescriptorForType.FullName, out error_code, _Socket);
+                bool result = common.RequestBuf(constructBuf, DGRequest.DescriptorForType.FullName, out encodeResult, _Socket);
 
                 if (result == true)
                 {
@@ -287,7 +287,7 @@ namespace DdtBLL.BLL
                 }
                 else
                 {
-                    AppLogger.Instance.Log.Info("     请求失败。返回值：" + error_code.ToString());
+                    AppLogger.Instance.Log.Info("     请求失败。返回值：" + encodeResult.ToString());
                 }
 
                 constructBuf = null;
@@ -316,9 +316,9 @@ namespace DdtBLL.BLL
 
                 byte[] constructBuf = configureuser.ToByteArray();
 
-                int error_code = 0;
+                int encodeResult = 0;
 
-                bool result = common.RequestBuf(constructBuf, configureuser.DescriptorForType.FullName, out error_code, _Socket);
+                bool result = common.RequestBuf(constructBuf, configureuser.DescriptorForType.FullName, out encodeResult, _Socket);
 
                 if (result == true)
                 {
@@ -326,7 +326,7 @@ namespace DdtBLL.BLL
                 }
                 else
                 {
-                    AppLogger.Instance.Log.Info("     请求失败。返回值：" + error_code.ToString());
+                    AppLogger.Instance.Log.Info("     请求失败。返回值：" + encodeResult.ToString());
                 }
 
                 constructBuf = null;
@@ -355,9 +355,9 @@ namespace DdtBLL.BLL
 
                 byte[] constructBuf = configureuser.ToByteArray();
 
-                int error_code = 0;
+                int encodeResult = 0;
 
-                bool result = common.RequestBuf(constructBuf, configureuser.DescriptorForType.FullName, out error_code, _Socket);
+                bool result = common.RequestBuf(constructBuf, configureuser.DescriptorForType.FullName, out encodeResult, _Socket);
 
                 if (result == true)
                 {
@@ -365,7 +365,7 @@ namespace DdtBLL.BLL
                 }
                 else
                 {
-                    AppLogger.Instance.Log.Info("     请求失败。返回值：" + error_code.ToString());
+                    AppLogger.Instance.Log.Info("     请求失败。返回值：" + encodeResult.ToString());
                 }
 
                 constructBuf = null;
@@ -396,9 +396,9 @@ namespace DdtBLL.BLL
 
                 byte[] constructBuf = configureuser.ToByteArray();
 
-                int error_code = 0;
+                int encodeResult = 0;
 
-                bool result = common.RequestBuf(constructBuf, configureuser.DescriptorForType.FullName, out error_code, _Socket);
+                bool result = common.RequestBuf(constructBuf, configureuser.DescriptorForType.FullName, out encodeResult, _Socket);
 
                 if (result == true)
                 {
@@ -406,7 +406,7 @@ namespace DdtBLL.BLL
                 }
                 else
                 {
-                    AppLogger.Instance.Log.Info("     请求失败。返回值：" + error_code.ToString());
+                    AppLogger.Instance.Log.Info("     请求失败。返回值：" + encodeResult.ToString());
                 }
 
                 constructBuf = null;
@@ -435,9 +435,9 @@ namespace DdtBLL.BLL
 
                 byte[] constructBuf = kickreq.ToByteArray();
 
-                int error_code = 0;
+                int encodeResult = 0;
 
-                bool result = common.RequestBuf(constructBuf, kickreq.DescriptorForType.FullName, out error_code, _Socket);
+                bool result = common.RequestBuf(constructBuf, kickreq.DescriptorForType.FullName, out encodeResult, _Socket);
 
                 if (result == true)
                 {
@@ -445,7 +445,7 @@ namespace DdtBLL.BLL
                 }
                 else
                 {
-                    AppLogger.Instance.Log.Info("     请求失败。返回值：" + error_code.ToString());
+                    AppLogger.Instance.Log.Info("     请求失败。返回值：" + encodeResult.ToString());
                 }
 
                 constructBuf = null;
@@ -526,9 +526,9 @@ namespace DdtBLL.BLL
 
                 byte[] constructBuf = DRequest.ToByteArray();
 
-                int error_code = 0;
+                int encodeResult = 0;
 
-                bool result = common.RequestBuf(constructBuf, DRequest.DescriptorForType.FullName, out error_code, _Socket);
+                bool result = common.RequestBuf(constructBuf, DRequest.DescriptorForType.FullName, out encodeResult, _Socket);
 
                 if (result == true)
                 {
@@ -536,7 +536,7 @@ namespace DdtBLL.BLL
                 }
                 else
                 {
-                    AppLogger.Instance.Log.Info("PostWorkSheet    请求失败。返回值：" + error_code.ToString());
+                    AppLogger.Instance.Log.Info("PostWorkSheet    请求失败。返回值：" + encodeResult.ToString());
                 }
 
                 constructBuf = null;
