@@ -168,16 +168,16 @@ namespace DdtBLL.BLL
                 Array.Copy(metadata, metadataBytes, metadataBytes.Length);
                 String metadataStr = System.Text.Encoding.Default.GetString(metadataBytes);
                  metadataStr = metadataStr.TrimEnd('\0');
-                byte[] temp = new byte[parserSize];
-                Array.Copy(parserBuf, temp, temp.Length);
+                byte[] body = new byte[parserSize];
+                Array.Copy(parserBuf, body, body.Length);
 
                 AppLogger.Instance.Log.Info("data msg fullname:"+metadataStr);
                 removeDataFromRecvBuffer(res);
                 if (metadataStr.Equals(ptt.rr.QueryServerAck.Descriptor.FullName))
                 {
-                    QueryServerAck(temp, OnQueryServer);//处理业务的完了的响应了     
+                    QueryServerAck(body, OnQueryServer);//处理业务的完了的响应了     
                 }
-                 temp=null;
+                 body=null;
                  metadataBytes = null;
             }
             parserBuf = null;
@@ -302,7 +302,7 @@ namespace DdtBLL.BLL
         internal bool RequestBufUDP(byte[] msg_buf, string name, out int res)
         {
             byte[] buffer = new byte[msg_buf.Length + 128];
-            res = Convert.ToInt32(Pttpro.packet_encode(buffer, (UInt32)buffer.Length, name, msg_buf, (UInt32)msg_buf.Length, 1));
+            res = Pttpro.packet_encode(buffer, (UInt32)buffer.Length, name, msg_buf, (UInt32)msg_buf.Length, 1);
 
             return RequestBufUDP(buffer, res);
         }

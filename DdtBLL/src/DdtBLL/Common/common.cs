@@ -21,7 +21,7 @@ namespace DdtBLL.Common
         public static bool RequestBuf(byte[] msg_buf, string name, out int res, TcpCli socket)
         {
             byte[] buffer = new byte[msg_buf.Length + 128];
-            res = Convert.ToInt32(Pttpro.packet_encode(buffer, (UInt32)buffer.Length, name, msg_buf, (UInt32)msg_buf.Length, 1));
+            res = Pttpro.packet_encode(buffer, (UInt32)buffer.Length, name, msg_buf, (UInt32)msg_buf.Length, 1);
             try
             {
                 if (socket == null || !socket.IsConnected || res <= 0)
