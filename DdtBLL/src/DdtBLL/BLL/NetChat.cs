@@ -61,7 +61,7 @@ namespace DdtBLL.BLL
         //解码接受的数据
         private System.Collections.Queue quNetChat = null;
 
-        System.Timers.Timer timer1 = null;
+        System.Timers.Timer playRecordTimer = null;
 
         System.Timers.Timer  audioPlaytimer = null;
 
@@ -103,8 +103,8 @@ namespace DdtBLL.BLL
             //创建timer
 
 
-            timer1 = new System.Timers.Timer();
-            timer1.Elapsed += new System.Timers.ElapsedEventHandler(time1_Elapsed);
+            playRecordTimer = new System.Timers.Timer();
+            playRecordTimer.Elapsed += new System.Timers.ElapsedEventHandler(playRecordTimer_Elapsed);
 
             //创建定时器
             audioPlaytimer = new System.Timers.Timer();
@@ -740,14 +740,14 @@ namespace DdtBLL.BLL
                             audioManager.AddPlayFrame(pcmBytes, pcmBytes.Length);
                         }
                     }
-                    if (timer1 != null)
+                    if (playRecordTimer != null)
                     {
                         // The timer is set to the queued play time plus 200 ms, so isPlayRecord
                         // clears only after the replay has had time to finish and live speech is
                         // queued again.
-                        timer1.Interval = audioManager.waveOutPlayTime().TotalMilliseconds + 200;
-                        timer1.Enabled = true;
-                        timer1.Start();
+                        playRecordTimer.Interval = audioManager.waveOutPlayTime().TotalMilliseconds + 200;
+                        playRecordTimer.Enabled = true;
+                        playRecordTimer.Start();
                     }
 
 
@@ -761,10 +761,10 @@ namespace DdtBLL.BLL
 
         }
 
-        void time1_Elapsed(object obj, System.Timers.ElapsedEventArgs e)
+        void playRecordTimer_Elapsed(object obj, System.Timers.ElapsedEventArgs e)
         {
             isPlayRecord = false;
-            timer1.Enabled = false;
+            playRecordTimer.Enabled = false;
         }
         internal void OutRecord(byte[] bFile, string filePath)
         {
