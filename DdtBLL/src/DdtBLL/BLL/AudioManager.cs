@@ -887,8 +887,8 @@ namespace DdtBLL.BLL
                     return;
                 }
                 // This array is filled here but is not read anywhere in this handler.
-                short[] dec_synth_data = new short[e.BytesRecorded / 2];
-                System.Buffer.BlockCopy(e.Buffer, 0, dec_synth_data, 0, e.BytesRecorded);
+                short[] pcm = new short[e.BytesRecorded / 2];
+                System.Buffer.BlockCopy(e.Buffer, 0, pcm, 0, e.BytesRecorded);
 
                 #region 语音编码
                 // Stoptimer reads pcmRecordSize from another thread while waiting for the tail of
@@ -915,7 +915,7 @@ namespace DdtBLL.BLL
                     }
                 }
                 #endregion
-                dec_synth_data = null;
+                pcm = null;
             }
             catch (Exception ex)
             {
