@@ -222,26 +222,26 @@ namespace DdtBLL
                 this.OnSocketError(this, e);
         }
 
-        void addDateToRecvBuffer(byte[] date)
+        void addDataToRecvBuffer(byte[] data)
         {
             // Appending locks this instance, which is the same lock disposeTcpClient takes.
             lock (this)
             {
                 //如果接收缓冲区已经满了，则自动扩容，扩展到原来长度+此包长度
-                if (recvBufferWritePos + date.Length > maxRecvBufferSize)
+                if (recvBufferWritePos + data.Length > maxRecvBufferSize)
                 {
                     // The buffer grows to exactly the size needed and never shrinks while
                     // connected. For example, with 40000 bytes held, a 2000-byte datagram and a
                     // 40960-byte limit, it resizes to 42000 and the limit becomes 42000.
-                    Array.Resize(ref recvBuffer, (int)(recvBufferWritePos + date.Length));
-                    maxRecvBufferSize = recvBufferWritePos + date.Length;
+                    Array.Resize(ref recvBuffer, recvBufferWritePos + data.Length);
+                    maxRecvBufferSize = recvBufferWritePos + data.Length;
                 }
-                Array.Copy(date, 0, recvBuffer, recvBufferWritePos, date.Length);
+                Array.Copy(data, 0, recvBuffer, recvBufferWritePos, data.Length);
                 //调整写入位置
-                recvBufferWritePos += date.Length;
+                recvBufferWritePos += data.Length;
             }
         }
-        void removeDateRecvBuffer(int length)
+        void removeDataFromRecvBuffer(int length)
         {
             // If asked to remove more bytes than are buffered, nothing is removed.
             if (recvBufferWritePos - length < 0)
@@ -262,7 +262,7 @@ namespace DdtBLL
             try
             {
                 byte[] datagram = (byte[])e.Client.DatagramByte;
-                doit(datagram);
+                parseReceived(datagram);
             }
             catch (Exception ex)
             {
@@ -304,27 +304,25 @@ namespace DdtBLL
             heartTimer.Start();
         }
 
-        private void doit(byte[] buffer)
+        private void parseReceived(byte[] buffer)
         {
-            addDateToRecvBuffer(buffer);
-            byte[] package;
-            byte[] realBuffer;
-            uint packetType = 0;
-            uint length = 0;
+            addDataToRecvBuffer(buffer);
+            byte[] bodyBuffer;
+            byte[] nameBuffer;
+            uint bodyLength = 0;
+            uint nameLength = 0;
             while (true)
             {
-                package = new byte[recvBufferWritePos];
+                bodyBuffer = new byte[recvBufferWritePos];
                 // The type name must fit in these 50 bytes. A packet whose name length is larger
                 // is dropped by the check below.
-                realBuffer = new byte[50];
-                int remainBuffer = (int)recvBufferWritePos;
+                nameBuffer = new byte[50];
                 // Pttpro.packet_decode_to reads one packet from the front of recvBuffer. ret is
-                // the number of bytes it took, packetType is used below as the byte count of the
-                // message body in package, and length as the byte count of the type name in
-                // realBuffer.
-                int ret = (int)Pttpro.packet_decode_to(recvBuffer, (uint)recvBufferWritePos, package, (uint)package.Length, ref packetType, realBuffer, (uint)realBuffer.Length, ref length, 0);
+                // the number of bytes it took, bodyLength the byte count of the message body in
+                // bodyBuffer, and nameLength the byte count of the type name in nameBuffer.
+                int ret = Pttpro.packet_decode_to(recvBuffer, (uint)recvBufferWritePos, bodyBuffer, (uint)bodyBuffer.Length, ref bodyLength, nameBuffer, (uint)nameBuffer.Length, ref nameLength, 0);
                 // A ret of zero or less ends the loop and leaves the bytes where they are, so a
-                // packet split across datagrams is completed by the next call to doit.
+                // packet split across datagrams is completed by the next call to parseReceived.
                 if (ret <= 0)
                     break;
                 // A consumed count larger than what is buffered cannot be trusted, so everything
@@ -339,33 +337,33 @@ namespace DdtBLL
                 // Both counts are checked against their buffers before the copies below, because
                 // Array.Copy would throw on an overrun. A packet that fails the check is dropped
                 // by its ret bytes and decoding goes on with the next one.
-                if (length > (uint)realBuffer.Length || packetType > (uint)package.Length)
+                if (nameLength > (uint)nameBuffer.Length || bodyLength > (uint)bodyBuffer.Length)
                 {
-                    AppLogger.Instance.Log.Error("数据包长度字段无效：" + length + "," + packetType);
-                    removeDateRecvBuffer(ret);
+                    AppLogger.Instance.Log.Error("数据包长度字段无效：" + nameLength + "," + bodyLength);
+                    removeDataFromRecvBuffer(ret);
                     continue;
                 }
                 // The name bytes use the system default code page, and trailing NULs are trimmed
                 // so the name can match a protobuf Descriptor.FullName exactly.
-                byte[] fullNameRealBuffer = new byte[length];
-                Array.Copy(realBuffer, fullNameRealBuffer, fullNameRealBuffer.Length);
-                string fullName = System.Text.Encoding.Default.GetString(fullNameRealBuffer);
+                byte[] nameBytes = new byte[nameLength];
+                Array.Copy(nameBuffer, nameBytes, nameBytes.Length);
+                string fullName = System.Text.Encoding.Default.GetString(nameBytes);
                 fullName = fullName.TrimEnd('\0');
 
-                byte[] md = new byte[packetType];
-                Array.Copy(package, md, md.Length);
+                byte[] body = new byte[bodyLength];
+                Array.Copy(bodyBuffer, body, body.Length);
                 AppLogger.Instance.Log.Info("data msg fullname:" + fullName);
                 // The packet is removed before any handler runs. If a handler throws, the
-                // exception leaves doit and is caught in tcpSocket_ReceivedDatagram, and the
+                // exception leaves parseReceived and is caught in tcpSocket_ReceivedDatagram, and the
                 // packet is not decoded a second time.
-                removeDateRecvBuffer(ret);
+                removeDataFromRecvBuffer(ret);
                 #region 服务器响应事件
                 // Each reply type goes to its action object together with the event it should
                 // raise. A name that matches nothing in either chain is logged above and otherwise
                 // ignored.
                 if (fullName == LoginAck.Descriptor.FullName)          //登录
                 {
-                    clientAcObj.onLogin(md, OnLogin);
+                    clientAcObj.onLogin(body, OnLogin);
                 }
                 else if (fullName == LogoutAck.Descriptor.FullName)   //退出
                 {
@@ -374,87 +372,87 @@ namespace DdtBLL
                 }
                 else if (fullName == QueryDepartmentTreeAck.Descriptor.FullName)  //获取部门
                 {
-                    clientAcObj.onGetDepartments(md, OnGetDepartments);
+                    clientAcObj.onGetDepartments(body, OnGetDepartments);
                 }
                 else if (fullName == QueryGroupAck.Descriptor.FullName)  // 获取分组
                 {
-                    clientAcObj.onGetGroups(md, OnGetGroups);
+                    clientAcObj.onGetGroups(body, OnGetGroups);
                 }
                 else if (fullName == QueryMembersAck.Descriptor.FullName)  // 获取成员列表
                 {
-                    clientAcObj.OnQueryMembers(md, OnQueryMembers);
+                    clientAcObj.OnQueryMembers(body, OnQueryMembers);
                 }
                 else if (fullName == QueryDepartmentMembersAck.Descriptor.FullName)  // 获取成员列表
                 {
-                    clientAcObj.OnQueryDepartmentMembers(md, OnQueryDepartmentMembers);
+                    clientAcObj.OnQueryDepartmentMembers(body, OnQueryDepartmentMembers);
                 }
                 else if (fullName == JoinGroupAck.Descriptor.FullName)  //加入组
                 {
-                    clientAcObj.onEnterGroup(md, OnEnterGroup);
+                    clientAcObj.onEnterGroup(body, OnEnterGroup);
                 }
                 else if (fullName == LeaveGroupAck.Descriptor.FullName)  //退出组
                 {
-                    clientAcObj.onLeftGroup(md, OnLeftGroup);
+                    clientAcObj.onLeftGroup(body, OnLeftGroup);
                 }
                 else if (fullName == RequestMicAck.Descriptor.FullName)  //申请话权
                 {
-                    clientAcObj.onRequestMic(md, OnRequestMic);
+                    clientAcObj.onRequestMic(body, OnRequestMic);
                 }
                 else if (fullName == ReleaseMicAck.Descriptor.FullName)  //释放话权
                 {
-                    clientAcObj.onReleaseMic(md, OnReleaseMic);
+                    clientAcObj.onReleaseMic(body, OnReleaseMic);
                 }
                 else if (fullName == CallAck.Descriptor.FullName)  //临时呼叫
                 {
-                    clientAcObj.onTempCall(md, OnTempCall);
+                    clientAcObj.onTempCall(body, OnTempCall);
                 }
                 else if (fullName == QueryUsersAck.Descriptor.FullName)  //查询用户状态
                 {
-                    clientAcObj.onQueryUsers(md, OnQueryUsers);
+                    clientAcObj.onQueryUsers(body, OnQueryUsers);
                 }
                 else if (fullName == ChangePasswordAck.Descriptor.FullName)  //修改密码
                 {
-                    clientAcObj.onChangePassword(md, OnChangePassword);
+                    clientAcObj.onChangePassword(body, OnChangePassword);
                 }
                 else if (fullName == KickAck.Descriptor.FullName)  //踢人
                 {
-                    dispatchAcObj.onKick(md, OnKick);
+                    dispatchAcObj.onKick(body, OnKick);
                 }
                 else if (fullName == CreateGroupAck.Descriptor.FullName)  //创建群组
                 {
-                    dispatchAcObj.onCreateGroup(md, OnCreateGroup);
+                    dispatchAcObj.onCreateGroup(body, OnCreateGroup);
                 }
                 else if (fullName == DeleteGroupAck.Descriptor.FullName)  //删除群组
                 {
-                    dispatchAcObj.onDeleteGroup(md, OnDeleteGroup);
+                    dispatchAcObj.onDeleteGroup(body, OnDeleteGroup);
                 }
                 else if (fullName == ModifyGroupAck.Descriptor.FullName)  //修改组名
                 {
-                    dispatchAcObj.onEditGroupName(md, OnEditGroupName);
+                    dispatchAcObj.onEditGroupName(body, OnEditGroupName);
                 }
                 else if (fullName == EmpowerMembershipAck.Descriptor.FullName)  //添加群组成员
                 {
-                    dispatchAcObj.onEmpowerMembership(md, OnEmpowerMembership);
+                    dispatchAcObj.onEmpowerMembership(body, OnEmpowerMembership);
                 }
                 else if (fullName == DepriveMembershipAck.Descriptor.FullName)  //删除群组成员
                 {
-                    dispatchAcObj.onDepriveMembership(md, OnDepriveMembership);
+                    dispatchAcObj.onDepriveMembership(body, OnDepriveMembership);
                 }
                 else if (fullName == DispatchAck.Descriptor.FullName)  //调度
                 {
-                    dispatchAcObj.onDispatch(md, OnDispatch);
+                    dispatchAcObj.onDispatch(body, OnDispatch);
                 }
                 else if (fullName == ConfigureUserAck.Descriptor.FullName)  //配置用户权限
                 {
-                    dispatchAcObj.onConfigureUser(md, OnConfigureUser);
+                    dispatchAcObj.onConfigureUser(body, OnConfigureUser);
                 }
                 else if (fullName == TakeMicAck.Descriptor.FullName)  //取回话权
                 {
-                    dispatchAcObj.onTakebackMic(md, OnTakebackMic);
+                    dispatchAcObj.onTakebackMic(body, OnTakebackMic);
                 }
                 else if (fullName == PostWorksheetAck.Descriptor.FullName)  //上传工作日志
                 {
-                    dispatchAcObj.onPostWorksheet(md, OnPostWorkSheet);
+                    dispatchAcObj.onPostWorksheet(body, OnPostWorkSheet);
                 }
                 #endregion
 
@@ -462,39 +460,39 @@ namespace DdtBLL
                 //当前组推送
                 if (fullName == ptt.push.CurrentGroup.Descriptor.FullName)
                 {
-                    pushEventObj.pushCurrentGroup(md, PushCurrentGroup);
+                    pushEventObj.pushCurrentGroup(body, PushCurrentGroup);
                 }
                 else if (fullName == ptt.push.GroupListChanged.Descriptor.FullName)
                 {
-                    pushEventObj.pushGroupsChange(md, PushGroupsChange);
+                    pushEventObj.pushGroupsChange(body, PushGroupsChange);
                 }
                 else if (fullName == ptt.push.Kickout.Descriptor.FullName)
                 {
-                    pushEventObj.pushKickOut(md, PushKickOut);
+                    pushEventObj.pushKickOut(body, PushKickOut);
                 }
                 else if (fullName == ptt.push.LostMic.Descriptor.FullName)
                 {
-                    pushEventObj.pushLostMic(md, PushLostMic);
+                    pushEventObj.pushLostMic(body, PushLostMic);
                 }
                 else if (fullName == ptt.push.MemberGetMic.Descriptor.FullName)
                 {
-                    pushEventObj.pushMemberGotMic(md, PushMemberGotMic);
+                    pushEventObj.pushMemberGotMic(body, PushMemberGotMic);
                 }
                 else if (fullName == ptt.push.MemberLostMic.Descriptor.FullName)
                 {
-                    pushEventObj.pushMemberLostMic(md, PushMemberLostMic);
+                    pushEventObj.pushMemberLostMic(body, PushMemberLostMic);
                 }
                 else if (fullName == ptt.push.MembersChanged.Descriptor.FullName)
                 {
-                    pushEventObj.pushMembersChange(md, PushMembersChange);
+                    pushEventObj.pushMembersChange(body, PushMembersChange);
                 }
                 else if (fullName == ptt.push.Reconfigured.Descriptor.FullName)
                 {
-                    pushEventObj.pushConfigure(md, PushConfigure);
+                    pushEventObj.pushConfigure(body, PushConfigure);
                 }
                 else if (fullName == ptt.push.UsersChanged.Descriptor.FullName)
                 {
-                    pushEventObj.pushUsersChanged(md, PushUsersChanged);
+                    pushEventObj.pushUsersChanged(body, PushUsersChanged);
                 }
                 #endregion
                 #region 服务器网络
@@ -503,11 +501,11 @@ namespace DdtBLL
                     clientAcObj.Pong();
                 }
                 #endregion
-                md = null;
-                fullNameRealBuffer = null;
+                body = null;
+                nameBytes = null;
             }
-            package = null;
-            realBuffer = null;
+            bodyBuffer = null;
+            nameBuffer = null;
         }
 
         private void clearRecvBuffer()
@@ -1257,7 +1255,7 @@ namespace DdtBLL
         private BLL.AudioManager _AudioManager = null;
 
         /// <summary>
-        /// This is the starting receive buffer size in bytes. addDateToRecvBuffer raises it as
+        /// This is the starting receive buffer size in bytes. addDataToRecvBuffer raises it as
         /// needed.
         /// </summary>
         private int maxRecvBufferSize = 40 * 1024;

@@ -146,14 +146,14 @@ namespace DdtBLL.BLL
                     Buffer.BlockCopy((byte[])iar.AsyncState, 0, buff, 0, intLength);
                     //收到数据开始处理    
 
-                    doit(buff);
+                    parseReceived(buff);
 
                 }
             }
         }
 
-        private void doit(byte[] buffer){
-            addDateToRecvBuffer(buffer);
+        private void parseReceived(byte[] buffer){
+            addDataToRecvBuffer(buffer);
             byte[] parserBuf;
             byte[] metadata;
             UInt32 parserSize=0;
@@ -168,16 +168,16 @@ namespace DdtBLL.BLL
                 Array.Copy(metadata, metadataBytes, metadataBytes.Length);
                 String metadataStr = System.Text.Encoding.Default.GetString(metadataBytes);
                  metadataStr = metadataStr.TrimEnd('\0');
-                byte[] temp = new byte[parserSize];
-                Array.Copy(parserBuf, temp, temp.Length);
+                byte[] body = new byte[parserSize];
+                Array.Copy(parserBuf, body, body.Length);
 
                 AppLogger.Instance.Log.Info("data msg fullname:"+metadataStr);
-                removeDateRecvBuffer(res);
+                removeDataFromRecvBuffer(res);
                 if (metadataStr.Equals(ptt.rr.QueryServerAck.Descriptor.FullName))
                 {
-                    QueryServerAck(temp, OnQueryServer);//处理业务的完了的响应了     
+                    QueryServerAck(body, OnQueryServer);//处理业务的完了的响应了     
                 }
-                 temp=null;
+                 body=null;
                  metadataBytes = null;
             }
             parserBuf = null;
@@ -188,28 +188,28 @@ namespace DdtBLL.BLL
         /// <summary>
         /// 将接收到的字节数据放入缓冲区。
         /// </summary>
-        /// <param name="date"></param>
-        void addDateToRecvBuffer(byte[] date)
+        /// <param name="data"></param>
+        void addDataToRecvBuffer(byte[] data)
         {
             lock (this)
             {
-                if (recvBufferWritePos + date.Length > maxRecvBufferSize)
+                if (recvBufferWritePos + data.Length > maxRecvBufferSize)
                 {
                     recvBufferWritePos = 0;
                 }
-                if (date.Length > maxRecvBufferSize)
+                if (data.Length > maxRecvBufferSize)
                 {
-                    Array.Resize(ref recvBuffer, date.Length);
-                    maxRecvBufferSize = date.Length;
+                    Array.Resize(ref recvBuffer, data.Length);
+                    maxRecvBufferSize = data.Length;
                 }
-                Array.Copy(date, 0, recvBuffer, recvBufferWritePos, date.Length);
-                recvBufferWritePos += date.Length;
+                Array.Copy(data, 0, recvBuffer, recvBufferWritePos, data.Length);
+                recvBufferWritePos += data.Length;
             }
         }
         /// <summary>
         /// 移除缓冲区中已经传递过的数据。
         /// </summary>
-        void removeDateRecvBuffer(int length)
+        void removeDataFromRecvBuffer(int length)
         {
             if (recvBufferWritePos - length < 0)
             {               
@@ -302,7 +302,7 @@ namespace DdtBLL.BLL
         internal bool RequestBufUDP(byte[] msg_buf, string name, out int res)
         {
             byte[] buffer = new byte[msg_buf.Length + 128];
-            res = Convert.ToInt32(Pttpro.packet_encode(buffer, (UInt32)buffer.Length, name, msg_buf, (UInt32)msg_buf.Length, 1));
+            res = Pttpro.packet_encode(buffer, (UInt32)buffer.Length, name, msg_buf, (UInt32)msg_buf.Length, 1);
 
             return RequestBufUDP(buffer, res);
         }
