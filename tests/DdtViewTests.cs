@@ -438,7 +438,7 @@ namespace Tests
                 {
                     Xml_UserPwd.SetRecordEnable("1");
                     DDCenter center = Shown();
-                    UcConversation talk = Field<UcConversation>(center, "clientUcMembers");
+                    UcConversation talk = Field<UcConversation>(center, "ucConversation1");
                     Assert.False(Field<SplitContainer>(center, "splitContainer1_1").Panel2Collapsed);
                     Assert.True(Field<RadioButton>(talk, "Rbtn_RecordYes").Checked);
                     Field<RadioButton>(talk, "Rbtn_RecordNo").Checked = true;
@@ -446,7 +446,7 @@ namespace Tests
                     Closed(center);
 
                     center = Shown();
-                    talk = Field<UcConversation>(center, "clientUcMembers");
+                    talk = Field<UcConversation>(center, "ucConversation1");
                     Assert.Equal("0", Xml_UserPwd.SetRecord);
                     Assert.True(Field<SplitContainer>(center, "splitContainer1_1").Panel2Collapsed);
                     Assert.True(Field<RadioButton>(talk, "Rbtn_RecordNo").Checked);
@@ -468,7 +468,7 @@ namespace Tests
                 DDCenter center = Shown();
                 try
                 {
-                    UcConversation talk = Field<UcConversation>(center, "clientUcMembers");
+                    UcConversation talk = Field<UcConversation>(center, "ucConversation1");
                     var speak = new MemberSpeakEventArgs { GroupId = talk.enterGroupId, Speaking = true, SpeakerMemberId = 9999, SpeakerMemberName = "外来" };
                     Raise(talk, "UserManager_MemberSpeakEvent", speak);
                     speak.Speaking = false;

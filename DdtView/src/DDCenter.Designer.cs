@@ -48,7 +48,7 @@ namespace DdtView
             this.panel3 = new System.Windows.Forms.Panel();
             this.lb_UserName = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
-            this.clientUcMembers = new DdtView.UcConversation();
+            this.ucConversation1 = new DdtView.UcConversation();
             this.ucGroup1 = new DdtView.UcGroup();
             this.ucRecordFiles1 = new DdtView.UcRecordFiles();
             this.ucGPSMap1 = new DdtView.UcGPSMap();
@@ -331,7 +331,7 @@ namespace DdtView
             this.panel3.Controls.Add(this.lb_UserName);
             this.panel3.Controls.Add(this.button2);
             this.panel3.Controls.Add(this.label1);
-            this.panel3.Controls.Add(this.clientUcMembers);
+            this.panel3.Controls.Add(this.ucConversation1);
             this.panel3.Controls.Add(this.titleButton2);
             this.panel3.Controls.Add(this.label2);
             this.panel3.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -360,19 +360,19 @@ namespace DdtView
             this.label2.TabIndex = 3;
             this.label2.Text = "所在群组：";
             // 
-            // clientUcMembers
+            // ucConversation1
             // 
-            this.clientUcMembers.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            this.clientUcMembers.BackColor = System.Drawing.Color.Transparent;
-            this.clientUcMembers.enterGroupId = ((uint)(0u));
-            this.clientUcMembers.isActivate = false;
-            this.clientUcMembers.isOneCall = false;
-            this.clientUcMembers.Location = new System.Drawing.Point(480, 3);
-            this.clientUcMembers.MinimumSize = new System.Drawing.Size(250, 20);
-            this.clientUcMembers.Name = "clientUcMembers";
-            this.clientUcMembers.Size = new System.Drawing.Size(309, 30);
-            this.clientUcMembers.TabIndex = 1;
-            this.clientUcMembers.leftGroupEvent += new System.EventHandler(this.clientUcMembers_leftGroupEvent);
+            this.ucConversation1.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            this.ucConversation1.BackColor = System.Drawing.Color.Transparent;
+            this.ucConversation1.enterGroupId = ((uint)(0u));
+            this.ucConversation1.isActivate = false;
+            this.ucConversation1.isOneCall = false;
+            this.ucConversation1.Location = new System.Drawing.Point(480, 3);
+            this.ucConversation1.MinimumSize = new System.Drawing.Size(250, 20);
+            this.ucConversation1.Name = "ucConversation1";
+            this.ucConversation1.Size = new System.Drawing.Size(309, 30);
+            this.ucConversation1.TabIndex = 1;
+            this.ucConversation1.leftGroupEvent += new System.EventHandler(this.ucConversation1_leftGroupEvent);
             // 
             // ucGroup1
             // 
@@ -484,7 +484,7 @@ namespace DdtView
         private System.Windows.Forms.SplitContainer splitContainerForMain;
         private System.Windows.Forms.Button btn_AllMembers;
         private UcGroup ucGroup1;
-        private UcConversation clientUcMembers;
+        private UcConversation ucConversation1;
         private System.Windows.Forms.SplitContainer splitContainer1_1;
         private System.Windows.Forms.Button titleButton2;
         private System.Windows.Forms.TabControl MainTabControl;

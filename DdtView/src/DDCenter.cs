@@ -32,13 +32,13 @@ namespace DdtView
             _GroupManager.QueryMembersEvent -= new EventHandler<QueryMembersEventArgs>(GroupManager_GroupChangeEvent);
             _ActionManager.DispatchEvent -= new EventHandler<DispatchEventArgs>(ActionManager_DispatchEvent);
             _ActionManager.EmpowerMembershipEvent -= new EventHandler<EmpowerMembershipEventArgs>(ActionManager_EmpowerMembershipEvent);
-            UcConversation.RecordEnableChangeEvent -= new EventHandler<RecordEnableChangeEventArgs>(clientUcMembers_RecordEnableChangeEvent);
+            UcConversation.RecordEnableChangeEvent -= new EventHandler<RecordEnableChangeEventArgs>(UcConversation_RecordEnableChangeEvent);
             ucMembers1.KeysControlEvent -= new EventHandler<KeysControlEventArgs>(ucMembers1_KeysControlEvent);
 
             // Child controls are released only after their event subscriptions above have been
             // removed.
             ucGroup1.dispose();
-            clientUcMembers.dispose();
+            ucConversation1.dispose();
             ucGPSMap1.dispose();
             ucMembers1.disponse();
             ucRecordFiles1.dispose();
@@ -55,7 +55,7 @@ namespace DdtView
             _GroupManager.QueryMembersEvent += new EventHandler<QueryMembersEventArgs>(GroupManager_GroupChangeEvent);
             _ActionManager.DispatchEvent += new EventHandler<DispatchEventArgs>(ActionManager_DispatchEvent);
             _ActionManager.EmpowerMembershipEvent += new EventHandler<EmpowerMembershipEventArgs>(ActionManager_EmpowerMembershipEvent);
-            UcConversation.RecordEnableChangeEvent +=new EventHandler<RecordEnableChangeEventArgs>(clientUcMembers_RecordEnableChangeEvent);
+            UcConversation.RecordEnableChangeEvent +=new EventHandler<RecordEnableChangeEventArgs>(UcConversation_RecordEnableChangeEvent);
             ucMembers1.KeysControlEvent += new EventHandler<KeysControlEventArgs>(ucMembers1_KeysControlEvent);
         }
 
@@ -73,7 +73,7 @@ namespace DdtView
             }
         }
 
-         void clientUcMembers_RecordEnableChangeEvent(object sender, RecordEnableChangeEventArgs e)
+         void UcConversation_RecordEnableChangeEvent(object sender, RecordEnableChangeEventArgs e)
         {
             if (e.IsEnabled)
             {
@@ -263,7 +263,7 @@ namespace DdtView
         {
             dataManager.init();
             ucMembers1.init();
-            this.clientUcMembers.init();
+            this.ucConversation1.init();
             this.ucRecordFiles1.init();
             this.ucGroup1.init();
 
@@ -297,16 +297,16 @@ namespace DdtView
 
         public void KeysEventOpen()
         {
-            if (clientUcMembers != null)
+            if (ucConversation1 != null)
             {
-                clientUcMembers.isActivate = true;
+                ucConversation1.isActivate = true;
             }
         }
         public void KeysEventClose()
         {
-            if (clientUcMembers != null)
+            if (ucConversation1 != null)
             {
-                clientUcMembers.isActivate = false;
+                ucConversation1.isActivate = false;
             }
         }
 
@@ -394,14 +394,14 @@ namespace DdtView
                 {
                     groupBox1.Text = e.CurrentGroupName;
                     titleButton2.Text = e.CurrentGroupName;
-                    clientUcMembers.OnEnterGroup(e.CurrentGroupId);
+                    ucConversation1.OnEnterGroup(e.CurrentGroupId);
                     List<uint> uids = ucMembers1.GetGroupMembers(e.CurrentGroupId);
                    this.GPSMap(uids, false, e.CurrentGroupId);
                 }
                 else
                 {
                     titleButton2.Text = "未进入组";
-                    clientUcMembers.OnLeftGroup();
+                    ucConversation1.OnLeftGroup();
                 }
                 // This is set even when the id is 0, so the member list and the recordings both
                 // follow the left-group state as well.
@@ -477,7 +477,7 @@ namespace DdtView
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void clientUcMembers_leftGroupEvent(object sender, EventArgs e)
+        private void ucConversation1_leftGroupEvent(object sender, EventArgs e)
         {
             titleButton2.Text = "未进入组";
             IList<uint> ids = new List<uint>();
@@ -672,13 +672,13 @@ namespace DdtView
         {
             // An enterGroupId of 0 means no group has been entered, and in that case the click
             // does nothing.
-            if (clientUcMembers.enterGroupId > 0)
+            if (ucConversation1.enterGroupId > 0)
             {
                 this.groupBox1.Text = this.titleButton2.Text;
                 QueryGroupMembers(false, false);
-                List<uint> uids = ucMembers1.GetGroupMembers((uint)clientUcMembers.enterGroupId);
+                List<uint> uids = ucMembers1.GetGroupMembers(ucConversation1.enterGroupId);
 
-                GPSMap(uids, false, clientUcMembers.enterGroupId);
+                GPSMap(uids, false, ucConversation1.enterGroupId);
             }
         }
 
@@ -704,7 +704,7 @@ namespace DdtView
 
         private void button2_Click(object sender, EventArgs e)
         {
-            this.clientUcMembers.LeftGroup(clientUcMembers.enterGroupId);
+            this.ucConversation1.LeftGroup(ucConversation1.enterGroupId);
         }
 
         private void btn_AllMember_Click(object sender, EventArgs e)
