@@ -504,7 +504,7 @@ namespace DdtView
                 // delegate itself is passed as the async state so that the callback can call
                 // EndInvoke on it.
                 uint gid = msg.gid;
-                deleteGN dg = new deleteGN(UpdateNodeText);
+                GroupNodeTextHandler dg = new GroupNodeTextHandler(UpdateNodeText);
                 AsyncCallback callback = new AsyncCallback(EditTreeNodeComplete);
                 dg.BeginInvoke(gid, callback, dg);
             }
@@ -525,7 +525,7 @@ namespace DdtView
                 this.Invoke(new AsyncCallback(EditTreeNodeComplete), new object[] { ar });
                 return;
             }
-            deleteGN dg = (deleteGN)(ar.AsyncState);
+            GroupNodeTextHandler dg = (GroupNodeTextHandler)(ar.AsyncState);
             if (dg != null)
             {
                 TreeNode result = dg.EndInvoke(ar);
@@ -812,7 +812,7 @@ namespace DdtView
         /// </summary>
         private TreeNode updateCompanyNodeName(int did)
         {
-            TreeNode removenode = new TreeNode();
+            TreeNode resultNode = new TreeNode();
             try
             {
                 int onlinenum = 0;
@@ -822,15 +822,15 @@ namespace DdtView
                     if (m.Online)
                         onlinenum++;
                 }
-                removenode.Tag = did;
-                removenode.Text = "(" + onlinenum + "/" + lm.Count+ ")";
+                resultNode.Tag = did;
+                resultNode.Text = "(" + onlinenum + "/" + lm.Count+ ")";
             }
             catch (Exception ex)
             {
-                removenode = null;
+                resultNode = null;
                 AppLogger.Instance.Log.Error(ex.Message + ex.StackTrace);
             }
-            return removenode;
+            return resultNode;
         }
 
         private void updateCompanyNodeNameComplete(IAsyncResult ar)
@@ -842,24 +842,24 @@ namespace DdtView
             }
             // The delegate comes back through AsyncState so that EndInvoke is called on the same
             // instance that started the call.
-            deleteCN dl = (deleteCN)(ar.AsyncState);
+            DepartmentNodeTextHandler dl = (DepartmentNodeTextHandler)(ar.AsyncState);
             if (dl != null)
             {
                 TreeNode result = dl.EndInvoke(ar);
                 if (result != null)
                 {
                     int did = Convert.ToInt32(result.Tag);
-                    TreeNode[] leftNodes = GroupTreeView.Nodes.Find("d_" + did, true);
-                    if (leftNodes.Length > 0)
+                    TreeNode[] departmentNodes = GroupTreeView.Nodes.Find("d_" + did, true);
+                    if (departmentNodes.Length > 0)
                     {
-                        leftNodes[0].Text = com.GetNameFromNodeText(leftNodes[0].Text) + result.Text;
+                        departmentNodes[0].Text = com.GetNameFromNodeText(departmentNodes[0].Text) + result.Text;
                     }
                 }
             }
         }
         private TreeNode updateGroupNodeName(uint gid)
         {
-            TreeNode removenode = new TreeNode();
+            TreeNode resultNode = new TreeNode();
             try
             {
                 int ingroup = 0, onlineingroup = 0, allgroup = 0;
@@ -878,15 +878,15 @@ namespace DdtView
                 {
                     ingroup = g.InGroup.Count;
                 }
-                removenode.Tag = gid.ToString();
-                removenode.Text = g.GroupName + "(" + ingroup + "/" + onlineingroup + "/" + allgroup + ")";
+                resultNode.Tag = gid.ToString();
+                resultNode.Text = g.GroupName + "(" + ingroup + "/" + onlineingroup + "/" + allgroup + ")";
             }
             catch (Exception ex)
             {
-                removenode = null;
+                resultNode = null;
                 AppLogger.Instance.Log.Error(ex.Message + ex.StackTrace);
             }
-            return removenode;
+            return resultNode;
         }
 
         private void updateGroupNodeNameComplete(IAsyncResult ar)
@@ -896,7 +896,7 @@ namespace DdtView
                 this.Invoke(new AsyncCallback(updateGroupNodeNameComplete), new object[] { ar });
                 return;
             }
-            deleteGN dg = (deleteGN)(ar.AsyncState);
+            GroupNodeTextHandler dg = (GroupNodeTextHandler)(ar.AsyncState);
             if (dg != null)
             {
                 TreeNode result = dg.EndInvoke(ar);
@@ -994,13 +994,13 @@ namespace DdtView
                 }
                 foreach (int item in comp)
                 {
-                    deleteCN dl = new deleteCN(updateCompanyNodeName);
+                    DepartmentNodeTextHandler dl = new DepartmentNodeTextHandler(updateCompanyNodeName);
                     AsyncCallback callback = new AsyncCallback(updateCompanyNodeNameComplete);
                     dl.BeginInvoke(item, callback, dl);
                 }
                 foreach (uint item in sgroups)
                 {
-                    deleteGN dg = new deleteGN(updateGroupNodeName);
+                    GroupNodeTextHandler dg = new GroupNodeTextHandler(updateGroupNodeName);
                     dg.BeginInvoke(item, new AsyncCallback(updateGroupNodeNameComplete), dg);
                 }
             }
@@ -1925,11 +1925,11 @@ namespace DdtView
         #endregion
 
         /// <summary>
-        /// Delegates for the thread-pool text refresh: deleteGN builds a group label by gid, and
-        /// deleteCN builds a department count by did.
+        /// Delegates for the thread-pool text refresh: GroupNodeTextHandler builds a group label by
+        /// gid, and DepartmentNodeTextHandler builds a department count by did.
         /// </summary>
-        private delegate TreeNode deleteGN(uint gid);
-        private delegate TreeNode deleteCN(int did);
+        private delegate TreeNode GroupNodeTextHandler(uint gid);
+        private delegate TreeNode DepartmentNodeTextHandler(int did);
 
         #region 组件设计器生成的代码
 
