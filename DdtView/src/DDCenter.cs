@@ -380,7 +380,7 @@ namespace DdtView
                 // Group type 2 marks a temporary call. isTempCall is what AlarmCall, OnTempCall
                 // and the map and checked-member call paths test before refusing to start another
                 // call.
-                if (e.GroupType == 2)
+                if (e.GroupType == (int)dataManager.GroupType.TEMP)
                 {
                     dataManager.isTempCall = true;
                 }
@@ -452,9 +452,9 @@ namespace DdtView
                         {
                             // A type 0 department group is refreshed only when it is also the
                             // entered group. Otherwise the loop ends with no refresh at all.
-                            if (ge.Type == 0 && ucMembers1.isDepartmentGroup)
+                            if (ge.Type == (int)EnpGroupType.DepartmentGroup && ucMembers1.isDepartmentGroup)
                             {
-                                if (ge.Type == 0 && ge.GroupId == ucMembers1.currentEnterGroupId)
+                                if (ge.Type == (int)EnpGroupType.DepartmentGroup && ge.GroupId == ucMembers1.currentEnterGroupId)
                                 {
                                 }
                                 else

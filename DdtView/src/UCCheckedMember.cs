@@ -245,26 +245,26 @@ namespace DdtView
             // The four branches below cover every Online/Audio_enabled combination, so this
             // starting value is always replaced. For example, Online true with Audio_enabled false
             // picks index 4, and both false picks index 6.
-            Image img = this.SetedImageList.Images[5];
+            Image img = this.SetedImageList.Images[common.img_outline_audio_gpson];
             // 在线
             if (member.Online && member.Audio_enabled)
             {
-                img = this.SetedImageList.Images[3];
+                img = this.SetedImageList.Images[common.img_online_audio_gpson];
             }
             // 在线遥闭
             else if (member.Online && !member.Audio_enabled)
             {
-                img = this.SetedImageList.Images[4];
+                img = this.SetedImageList.Images[common.img_online_unaudio_gpson];
             }
             // 不在线
             else if (!member.Online && member.Audio_enabled)
             {
-                img = this.SetedImageList.Images[5];
+                img = this.SetedImageList.Images[common.img_outline_audio_gpson];
             }
             // 不在线且遥闭
             else if (!member.Online && !member.Audio_enabled)
             {
-                img = this.SetedImageList.Images[6];
+                img = this.SetedImageList.Images[common.img_outline_unaudio_gpson];
             }
             return img;
         }

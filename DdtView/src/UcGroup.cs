@@ -402,7 +402,7 @@ namespace DdtView
                 {
                     GroupEntity item = dataManager.GroupList.Find(x => x.GroupId == msg.gid);
                     // Events for unknown groups or groups of Type 0 are ignored.
-                    if (item == null || item.Type == 0)
+                    if (item == null || item.Type == (int)EnpGroupType.DepartmentGroup)
                     {
                         continue;
                     }
@@ -643,8 +643,8 @@ namespace DdtView
             gtmp.Name = "g_" + item.GroupId;
             gtmp.Text = item.GroupName + "(" + incount + "/" + online + "/" + allcount + ")";
             gtmp.Tag = item.GroupId.ToString();
-            gtmp.ImageIndex = 0;
-            gtmp.SelectedImageIndex = 0;
+            gtmp.ImageIndex = common.img_static_group;
+            gtmp.SelectedImageIndex = common.img_static_group;
             gtmp.Nodes.AddRange(tps.ToArray());
             //member end
         }
@@ -662,8 +662,8 @@ namespace DdtView
             int incount = 0, online = 0, allcount = 0;
             tmpnode.Name = "g_" + item.GroupId;
             tmpnode.Tag = item.GroupId.ToString();
-            tmpnode.ImageIndex = 0;
-            tmpnode.SelectedImageIndex = 0;
+            tmpnode.ImageIndex = common.img_static_group;
+            tmpnode.SelectedImageIndex = common.img_static_group;
             if (item.MemberIdList != null)
             {
                 incount = item.InGroup.Count;
@@ -727,11 +727,11 @@ namespace DdtView
             }
             else if (cnt == 1)
             {
-                if (GroupTreeView.Nodes[0].Nodes[0].ImageIndex == 0)
+                if (GroupTreeView.Nodes[0].Nodes[0].ImageIndex == common.img_static_group)
                 {
                     GroupTreeView.Nodes[0].Nodes.Add(tn);
                 }
-                else if (GroupTreeView.Nodes[0].Nodes[0].ImageIndex == 7)
+                else if (GroupTreeView.Nodes[0].Nodes[0].ImageIndex == common.img_department)
                 {
 
                     GroupTreeView.Nodes[0].Nodes.Insert(0, tn);
@@ -741,7 +741,7 @@ namespace DdtView
             {
                 // If the last child is already a group, there are no departments after the groups,
                 // so appending keeps the order.
-                if (GroupTreeView.Nodes[0].Nodes[cnt - 1].ImageIndex == 0)
+                if (GroupTreeView.Nodes[0].Nodes[cnt - 1].ImageIndex == common.img_static_group)
                 {
                     GroupTreeView.Nodes[0].Nodes.Add(tn); return;
                 }
@@ -750,7 +750,7 @@ namespace DdtView
                 // first.
                 for (int i = cnt - 1; i > 0; i--)
                 {
-                    if (GroupTreeView.Nodes[0].Nodes[i].ImageIndex == 7 && GroupTreeView.Nodes[0].Nodes[i - 1].ImageIndex == 0)
+                    if (GroupTreeView.Nodes[0].Nodes[i].ImageIndex == common.img_department && GroupTreeView.Nodes[0].Nodes[i - 1].ImageIndex == common.img_static_group)
                     {
                         GroupTreeView.Nodes[0].Nodes.Insert(i, tn);
                         return;
@@ -1153,7 +1153,7 @@ namespace DdtView
             try
             {
                 Boolean ret = e.Node.Bounds.Contains(e.X, e.Y);
-                if (ret && e.Button == MouseButtons.Left && e.Node.ImageIndex == 0)//如果是组
+                if (ret && e.Button == MouseButtons.Left && e.Node.ImageIndex == common.img_static_group)//如果是组
                 {
                     TreeViewEventArgs args = new TreeViewEventArgs(e.Node);
                     if (OnQueryGroupMembers != null)
@@ -1182,10 +1182,10 @@ namespace DdtView
                 return;
             foreach (TreeNode rtn in tn.Nodes)//树形结构中的每个树枝
             {
-                if (rtn.ImageIndex != 7)//如果不是部门节点
+                if (rtn.ImageIndex != common.img_department)//如果不是部门节点
                 {
                     rtn.Checked = tn.Checked;
-                    if (rtn.ImageIndex != 0)//如果不是组
+                    if (rtn.ImageIndex != common.img_static_group)//如果不是组
                     {
                         if (rtn.Name.ToString() != "u_" + dataManager.UserInfo.UserId)//如果不是自己
                         {
@@ -1240,7 +1240,7 @@ namespace DdtView
                 Boolean ret = e.Node.Bounds.Contains(e.X, e.Y);
                 if (ret && e.Node != null)
                 {
-                    if (e.Node.ImageIndex == 0)
+                    if (e.Node.ImageIndex == common.img_static_group)
                     {
                         uint gid = Convert.ToUInt32(e.Node.Tag);
                         userManager = new DataManager.UserManager();
@@ -1255,7 +1255,7 @@ namespace DdtView
                         }
                         #endregion
                     }
-                    else if (e.Node.ImageIndex != 7)
+                    else if (e.Node.ImageIndex != common.img_department)
                     {
                         uint uid = 0;
                         // This uses SelectedNode rather than e.Node. The selection is the same
@@ -1482,7 +1482,7 @@ namespace DdtView
         }
         private void MembersCMSItemForCall_Click(object sender, EventArgs e)
         {
-            if (GroupTreeView.SelectedNode != null && GroupTreeView.SelectedNode.ImageIndex != 0)
+            if (GroupTreeView.SelectedNode != null && GroupTreeView.SelectedNode.ImageIndex != common.img_static_group)
             {
                 // A new call is refused while a temporary call is active.
                 if (dataManager.isTempCall)
@@ -1507,7 +1507,7 @@ namespace DdtView
 
         private void MembersCMSItemForOpen_Click(object sender, EventArgs e)
         {
-            if (GroupTreeView.SelectedNode != null && GroupTreeView.SelectedNode.ImageIndex != 0)
+            if (GroupTreeView.SelectedNode != null && GroupTreeView.SelectedNode.ImageIndex != common.img_static_group)
             {
 
                 uint[] uids = new uint[1];
@@ -1533,7 +1533,7 @@ namespace DdtView
 
         private void MembersCMSItemForClose_Click(object sender, EventArgs e)
         {
-            if (GroupTreeView.SelectedNode != null && GroupTreeView.SelectedNode.ImageIndex != 0)
+            if (GroupTreeView.SelectedNode != null && GroupTreeView.SelectedNode.ImageIndex != common.img_static_group)
             {
 
                 uint[] uids = new uint[1];
@@ -1575,7 +1575,7 @@ namespace DdtView
             {
                 Point nodepoint = ((TreeView)sender).PointToClient(new Point(e.X, e.Y));
                 TreeNode selectnode = GroupTreeView.GetNodeAt(nodepoint);
-                if (selectnode != null && selectnode.ImageIndex == 0)//用户拖动到指定组上面
+                if (selectnode != null && selectnode.ImageIndex == common.img_static_group)//用户拖动到指定组上面
                 {
                     dropSelectGid = Convert.ToUInt32(selectnode.Tag);
                     MembersToGroupCMS.Show(this, nodepoint);
@@ -1668,11 +1668,11 @@ namespace DdtView
                             CMSItemForEnter.Visible = true;
                             toolStripSeparator1.Visible = true;
                            
-                            if (tn.ImageIndex == 0)//组级右键菜单
+                            if (tn.ImageIndex == common.img_static_group)//组级右键菜单
                             {
                                 GroupTreeView.ContextMenuStrip = GroupCMS;
                             }
-                            else if (tn.ImageIndex == 7)
+                            else if (tn.ImageIndex == common.img_department)
                             {
                                 GroupTreeView.ContextMenuStrip = null;
                             }
@@ -1783,7 +1783,7 @@ namespace DdtView
                     // Checking a group (image 0) or department (image 7) node selects every member
                     // beneath it. ChangeChildrenNodesCheckInfo copies the check state down the
                     // tree, and SelectCheckNode collects the member ids to report.
-                    if (e.Node.ImageIndex == 0 || e.Node.ImageIndex == 7)//组或部门节点
+                    if (e.Node.ImageIndex == common.img_static_group || e.Node.ImageIndex == common.img_department)//组或部门节点
                     {
                         list = new List<MsgUser>();
                         ChangeChildrenNodesCheckInfo(e.Node);
@@ -1862,7 +1862,7 @@ namespace DdtView
         {
             foreach (TreeNode tn in Tn.Nodes)
             {
-                if (tn.ImageIndex == 0||tn.ImageIndex==7)
+                if (tn.ImageIndex == common.img_static_group||tn.ImageIndex==common.img_department)
                 {
                     SelectCheckNode(tn);
                 }
