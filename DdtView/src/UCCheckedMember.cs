@@ -91,7 +91,7 @@ namespace DdtView
         /// <returns></returns>
         public uint[] GetCheckedIDArray()
         {
-            List<uint> array = new List<uint>();
+            List<uint> ids = new List<uint>();
             MsgUser member = null;
             // Only ticked rows count, so a member unticked by the user stays in CheckedMembers but
             // is left out of the result.
@@ -100,11 +100,11 @@ namespace DdtView
                 try
                 {
                     member = (MsgUser)item;
-                    array.Add(member.uid);
+                    ids.Add(member.uid);
                 }
                 catch { }
             }
-            return array.ToArray();
+            return ids.ToArray();
         }
 
         /// <summary>

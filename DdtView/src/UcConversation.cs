@@ -697,8 +697,8 @@ namespace DdtView
                 // Presses within 200 ms of the last release or group change are refused with a cue
                 // sound. clickTimes is set in zucallButton_MouseUp and
                 // UserManager_CurrentGroupEvent; while it is still default, any press passes.
-                int CombineResult = DateTime.Now.CompareTo(clickTimes.AddMilliseconds(200));
-                if (CombineResult > 0 )        //响应时间大于200ms，则允许执行，否则不执行，给出提示
+                int compareResult = DateTime.Now.CompareTo(clickTimes.AddMilliseconds(200));
+                if (compareResult > 0 )        //响应时间大于200ms，则允许执行，否则不执行，给出提示
                 {
                     try
                     {
@@ -908,18 +908,18 @@ namespace DdtView
             if (Rbtn_RecordYes.Checked)
             {
                 if (RecordEnableChangeEvent != null) {
-                    RecordEnableChangeEventArgs ratio = new RecordEnableChangeEventArgs();
-                    ratio.IsEnabled = true;
-                    RecordEnableChangeEvent(this, ratio);
+                    RecordEnableChangeEventArgs args = new RecordEnableChangeEventArgs();
+                    args.IsEnabled = true;
+                    RecordEnableChangeEvent(this, args);
                 }
                 Xml_UserPwd.SetRecordEnable("1");
             }
             else if (Rbtn_RecordNo.Checked)
             {
                 if (RecordEnableChangeEvent != null) {
-                    RecordEnableChangeEventArgs ratio = new RecordEnableChangeEventArgs();
-                    ratio.IsEnabled = false;
-                    RecordEnableChangeEvent(this, ratio);
+                    RecordEnableChangeEventArgs args = new RecordEnableChangeEventArgs();
+                    args.IsEnabled = false;
+                    RecordEnableChangeEvent(this, args);
                 }
                 Xml_UserPwd.SetRecordEnable("0");
             }

@@ -453,7 +453,7 @@ namespace DdtView
             return tn;
         }
 
-        internal List<ListViewItem> getMemberItems(List<MsgUser> members, ref IList<uint> iList)
+        internal List<ListViewItem> getMemberItems(List<MsgUser> members, ref IList<uint> onlineUids)
         {
             List<ListViewItem> items = new List<ListViewItem>();
             try
@@ -465,10 +465,10 @@ namespace DdtView
                     lvitem.Name = u.uid.ToString();
                     lvitem.Text = u.name.Trim();
 
-                    // A uid found in iList counts as online. Every copy is then removed from the
-                    // caller's list, so after the call iList holds only ids that matched no
+                    // A uid found in onlineUids counts as online. Every copy is then removed from the
+                    // caller's list, so after the call onlineUids holds only ids that matched no
                     // member.
-                    if (iList.Contains(u.uid))
+                    if (onlineUids.Contains(u.uid))
                     {
 
                         if (u.audio_enabled)
@@ -480,9 +480,9 @@ namespace DdtView
                             lvitem.ImageIndex = common.img_online_unaudio_gpson;
                         }
 
-                        while (iList.Contains(u.uid))
+                        while (onlineUids.Contains(u.uid))
                         {
-                            iList.Remove(u.uid);
+                            onlineUids.Remove(u.uid);
                         }
                     }
                     else
