@@ -64,8 +64,8 @@ namespace DdtView
         public void init()
         {
             GroupTreeView.Nodes.Clear();
-            TreeNode tml = new TreeNode("正在加载中");
-            GroupTreeView.Nodes.Add(tml);
+            TreeNode loadingNode = new TreeNode("正在加载中");
+            GroupTreeView.Nodes.Add(loadingNode);
             common.allsysGroups = new List<uint>();
             common.allGroups = new List<uint>();
             isFirstLoad = true;
@@ -1794,11 +1794,11 @@ namespace DdtView
                             if (e.Node.Checked)
                             {   
                                 SelectCheckNode(e.Node);
-                                DataManager.dataManager tg=new DataManager.dataManager();
+                                DataManager.dataManager manager=new DataManager.dataManager();
                                 // SelectedMembersChange takes false to add the ids to the
                                 // selection and true to remove them. This matches the Remove flag
                                 // handled in DataManager_SelectedMembersEvent.
-                                tg.SelectedMembersChange(false, selectuIds);
+                                manager.SelectedMembersChange(false, selectuIds);
                                 // selectuIds is shared with SelectCheckNode and would keep
                                 // growing, so it is replaced after every report.
                                 selectuIds=new List<uint>();
@@ -1806,8 +1806,8 @@ namespace DdtView
                             else
                             {   
                                 SelectCheckNode(e.Node);
-                                DataManager.dataManager tg=new DataManager.dataManager();
-                                tg.SelectedMembersChange(true, selectuIds);
+                                DataManager.dataManager manager=new DataManager.dataManager();
+                                manager.SelectedMembersChange(true, selectuIds);
                                 selectuIds=new List<uint>();
                             }
                         }
@@ -1826,15 +1826,15 @@ namespace DdtView
                         if (e.Node.Checked)
                         {
                             selectuIds.Add(SelectCheckMenberNode(e.Node));
-                            dataManager tg=new dataManager();
-                            tg.SelectedMembersChange(false, selectuIds);
+                            dataManager manager=new dataManager();
+                            manager.SelectedMembersChange(false, selectuIds);
                             selectuIds=new List<uint>();
                         }
                         else
                         {
                             selectuIds.Add(SelectCheckMenberNode(e.Node));
-                            dataManager tg=new dataManager();
-                            tg.SelectedMembersChange(true, selectuIds);
+                            dataManager manager=new dataManager();
+                            manager.SelectedMembersChange(true, selectuIds);
                             selectuIds = new List<uint>();
 
                             // Once one member is unchecked, the group is no longer fully selected,
