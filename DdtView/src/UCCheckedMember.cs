@@ -91,7 +91,7 @@ namespace DdtView
         /// <returns></returns>
         public uint[] GetCheckedIDArray()
         {
-            List<uint> array = new List<uint>();
+            List<uint> ids = new List<uint>();
             MsgUser member = null;
             // Only ticked rows count, so a member unticked by the user stays in CheckedMembers but
             // is left out of the result.
@@ -100,11 +100,11 @@ namespace DdtView
                 try
                 {
                     member = (MsgUser)item;
-                    array.Add(member.uid);
+                    ids.Add(member.uid);
                 }
                 catch { }
             }
-            return array.ToArray();
+            return ids.ToArray();
         }
 
         /// <summary>
@@ -245,26 +245,26 @@ namespace DdtView
             // The four branches below cover every Online/Audio_enabled combination, so this
             // starting value is always replaced. For example, Online true with Audio_enabled false
             // picks index 4, and both false picks index 6.
-            Image img = this.SetedImageList.Images[5];
+            Image img = this.SetedImageList.Images[common.img_outline_audio_gpson];
             // 在线
             if (member.Online && member.Audio_enabled)
             {
-                img = this.SetedImageList.Images[3];
+                img = this.SetedImageList.Images[common.img_online_audio_gpson];
             }
             // 在线遥闭
             else if (member.Online && !member.Audio_enabled)
             {
-                img = this.SetedImageList.Images[4];
+                img = this.SetedImageList.Images[common.img_online_unaudio_gpson];
             }
             // 不在线
             else if (!member.Online && member.Audio_enabled)
             {
-                img = this.SetedImageList.Images[5];
+                img = this.SetedImageList.Images[common.img_outline_audio_gpson];
             }
             // 不在线且遥闭
             else if (!member.Online && !member.Audio_enabled)
             {
-                img = this.SetedImageList.Images[6];
+                img = this.SetedImageList.Images[common.img_outline_unaudio_gpson];
             }
             return img;
         }

@@ -64,8 +64,8 @@ namespace DdtView
         public void init()
         {
             GroupTreeView.Nodes.Clear();
-            TreeNode tml = new TreeNode("正在加载中");
-            GroupTreeView.Nodes.Add(tml);
+            TreeNode loadingNode = new TreeNode("正在加载中");
+            GroupTreeView.Nodes.Add(loadingNode);
             common.allsysGroups = new List<uint>();
             common.allGroups = new List<uint>();
             isFirstLoad = true;
@@ -402,7 +402,7 @@ namespace DdtView
                 {
                     GroupEntity item = dataManager.GroupList.Find(x => x.GroupId == msg.gid);
                     // Events for unknown groups or groups of Type 0 are ignored.
-                    if (item == null || item.Type == 0)
+                    if (item == null || item.Type == (int)EnpGroupType.DepartmentGroup)
                     {
                         continue;
                     }
@@ -504,7 +504,7 @@ namespace DdtView
                 // delegate itself is passed as the async state so that the callback can call
                 // EndInvoke on it.
                 uint gid = msg.gid;
-                deleteGN dg = new deleteGN(UpdateNodeText);
+                GroupNodeTextHandler dg = new GroupNodeTextHandler(UpdateNodeText);
                 AsyncCallback callback = new AsyncCallback(EditTreeNodeComplete);
                 dg.BeginInvoke(gid, callback, dg);
             }
@@ -525,7 +525,7 @@ namespace DdtView
                 this.Invoke(new AsyncCallback(EditTreeNodeComplete), new object[] { ar });
                 return;
             }
-            deleteGN dg = (deleteGN)(ar.AsyncState);
+            GroupNodeTextHandler dg = (GroupNodeTextHandler)(ar.AsyncState);
             if (dg != null)
             {
                 TreeNode result = dg.EndInvoke(ar);
@@ -643,8 +643,8 @@ namespace DdtView
             gtmp.Name = "g_" + item.GroupId;
             gtmp.Text = item.GroupName + "(" + incount + "/" + online + "/" + allcount + ")";
             gtmp.Tag = item.GroupId.ToString();
-            gtmp.ImageIndex = 0;
-            gtmp.SelectedImageIndex = 0;
+            gtmp.ImageIndex = common.img_static_group;
+            gtmp.SelectedImageIndex = common.img_static_group;
             gtmp.Nodes.AddRange(tps.ToArray());
             //member end
         }
@@ -662,8 +662,8 @@ namespace DdtView
             int incount = 0, online = 0, allcount = 0;
             tmpnode.Name = "g_" + item.GroupId;
             tmpnode.Tag = item.GroupId.ToString();
-            tmpnode.ImageIndex = 0;
-            tmpnode.SelectedImageIndex = 0;
+            tmpnode.ImageIndex = common.img_static_group;
+            tmpnode.SelectedImageIndex = common.img_static_group;
             if (item.MemberIdList != null)
             {
                 incount = item.InGroup.Count;
@@ -727,11 +727,11 @@ namespace DdtView
             }
             else if (cnt == 1)
             {
-                if (GroupTreeView.Nodes[0].Nodes[0].ImageIndex == 0)
+                if (GroupTreeView.Nodes[0].Nodes[0].ImageIndex == common.img_static_group)
                 {
                     GroupTreeView.Nodes[0].Nodes.Add(tn);
                 }
-                else if (GroupTreeView.Nodes[0].Nodes[0].ImageIndex == 7)
+                else if (GroupTreeView.Nodes[0].Nodes[0].ImageIndex == common.img_department)
                 {
 
                     GroupTreeView.Nodes[0].Nodes.Insert(0, tn);
@@ -741,7 +741,7 @@ namespace DdtView
             {
                 // If the last child is already a group, there are no departments after the groups,
                 // so appending keeps the order.
-                if (GroupTreeView.Nodes[0].Nodes[cnt - 1].ImageIndex == 0)
+                if (GroupTreeView.Nodes[0].Nodes[cnt - 1].ImageIndex == common.img_static_group)
                 {
                     GroupTreeView.Nodes[0].Nodes.Add(tn); return;
                 }
@@ -750,7 +750,7 @@ namespace DdtView
                 // first.
                 for (int i = cnt - 1; i > 0; i--)
                 {
-                    if (GroupTreeView.Nodes[0].Nodes[i].ImageIndex == 7 && GroupTreeView.Nodes[0].Nodes[i - 1].ImageIndex == 0)
+                    if (GroupTreeView.Nodes[0].Nodes[i].ImageIndex == common.img_department && GroupTreeView.Nodes[0].Nodes[i - 1].ImageIndex == common.img_static_group)
                     {
                         GroupTreeView.Nodes[0].Nodes.Insert(i, tn);
                         return;
@@ -812,7 +812,7 @@ namespace DdtView
         /// </summary>
         private TreeNode updateCompanyNodeName(int did)
         {
-            TreeNode removenode = new TreeNode();
+            TreeNode resultNode = new TreeNode();
             try
             {
                 int onlinenum = 0;
@@ -822,15 +822,15 @@ namespace DdtView
                     if (m.Online)
                         onlinenum++;
                 }
-                removenode.Tag = did;
-                removenode.Text = "(" + onlinenum + "/" + lm.Count+ ")";
+                resultNode.Tag = did;
+                resultNode.Text = "(" + onlinenum + "/" + lm.Count+ ")";
             }
             catch (Exception ex)
             {
-                removenode = null;
+                resultNode = null;
                 AppLogger.Instance.Log.Error(ex.Message + ex.StackTrace);
             }
-            return removenode;
+            return resultNode;
         }
 
         private void updateCompanyNodeNameComplete(IAsyncResult ar)
@@ -842,24 +842,24 @@ namespace DdtView
             }
             // The delegate comes back through AsyncState so that EndInvoke is called on the same
             // instance that started the call.
-            deleteCN dl = (deleteCN)(ar.AsyncState);
+            DepartmentNodeTextHandler dl = (DepartmentNodeTextHandler)(ar.AsyncState);
             if (dl != null)
             {
                 TreeNode result = dl.EndInvoke(ar);
                 if (result != null)
                 {
                     int did = Convert.ToInt32(result.Tag);
-                    TreeNode[] leftNodes = GroupTreeView.Nodes.Find("d_" + did, true);
-                    if (leftNodes.Length > 0)
+                    TreeNode[] departmentNodes = GroupTreeView.Nodes.Find("d_" + did, true);
+                    if (departmentNodes.Length > 0)
                     {
-                        leftNodes[0].Text = com.GetNameFromNodeText(leftNodes[0].Text) + result.Text;
+                        departmentNodes[0].Text = com.GetNameFromNodeText(departmentNodes[0].Text) + result.Text;
                     }
                 }
             }
         }
         private TreeNode updateGroupNodeName(uint gid)
         {
-            TreeNode removenode = new TreeNode();
+            TreeNode resultNode = new TreeNode();
             try
             {
                 int ingroup = 0, onlineingroup = 0, allgroup = 0;
@@ -878,15 +878,15 @@ namespace DdtView
                 {
                     ingroup = g.InGroup.Count;
                 }
-                removenode.Tag = gid.ToString();
-                removenode.Text = g.GroupName + "(" + ingroup + "/" + onlineingroup + "/" + allgroup + ")";
+                resultNode.Tag = gid.ToString();
+                resultNode.Text = g.GroupName + "(" + ingroup + "/" + onlineingroup + "/" + allgroup + ")";
             }
             catch (Exception ex)
             {
-                removenode = null;
+                resultNode = null;
                 AppLogger.Instance.Log.Error(ex.Message + ex.StackTrace);
             }
-            return removenode;
+            return resultNode;
         }
 
         private void updateGroupNodeNameComplete(IAsyncResult ar)
@@ -896,7 +896,7 @@ namespace DdtView
                 this.Invoke(new AsyncCallback(updateGroupNodeNameComplete), new object[] { ar });
                 return;
             }
-            deleteGN dg = (deleteGN)(ar.AsyncState);
+            GroupNodeTextHandler dg = (GroupNodeTextHandler)(ar.AsyncState);
             if (dg != null)
             {
                 TreeNode result = dg.EndInvoke(ar);
@@ -994,13 +994,13 @@ namespace DdtView
                 }
                 foreach (int item in comp)
                 {
-                    deleteCN dl = new deleteCN(updateCompanyNodeName);
+                    DepartmentNodeTextHandler dl = new DepartmentNodeTextHandler(updateCompanyNodeName);
                     AsyncCallback callback = new AsyncCallback(updateCompanyNodeNameComplete);
                     dl.BeginInvoke(item, callback, dl);
                 }
                 foreach (uint item in sgroups)
                 {
-                    deleteGN dg = new deleteGN(updateGroupNodeName);
+                    GroupNodeTextHandler dg = new GroupNodeTextHandler(updateGroupNodeName);
                     dg.BeginInvoke(item, new AsyncCallback(updateGroupNodeNameComplete), dg);
                 }
             }
@@ -1153,7 +1153,7 @@ namespace DdtView
             try
             {
                 Boolean ret = e.Node.Bounds.Contains(e.X, e.Y);
-                if (ret && e.Button == MouseButtons.Left && e.Node.ImageIndex == 0)//如果是组
+                if (ret && e.Button == MouseButtons.Left && e.Node.ImageIndex == common.img_static_group)//如果是组
                 {
                     TreeViewEventArgs args = new TreeViewEventArgs(e.Node);
                     if (OnQueryGroupMembers != null)
@@ -1182,10 +1182,10 @@ namespace DdtView
                 return;
             foreach (TreeNode rtn in tn.Nodes)//树形结构中的每个树枝
             {
-                if (rtn.ImageIndex != 7)//如果不是部门节点
+                if (rtn.ImageIndex != common.img_department)//如果不是部门节点
                 {
                     rtn.Checked = tn.Checked;
-                    if (rtn.ImageIndex != 0)//如果不是组
+                    if (rtn.ImageIndex != common.img_static_group)//如果不是组
                     {
                         if (rtn.Name.ToString() != "u_" + dataManager.UserInfo.UserId)//如果不是自己
                         {
@@ -1240,7 +1240,7 @@ namespace DdtView
                 Boolean ret = e.Node.Bounds.Contains(e.X, e.Y);
                 if (ret && e.Node != null)
                 {
-                    if (e.Node.ImageIndex == 0)
+                    if (e.Node.ImageIndex == common.img_static_group)
                     {
                         uint gid = Convert.ToUInt32(e.Node.Tag);
                         userManager = new DataManager.UserManager();
@@ -1255,7 +1255,7 @@ namespace DdtView
                         }
                         #endregion
                     }
-                    else if (e.Node.ImageIndex != 7)
+                    else if (e.Node.ImageIndex != common.img_department)
                     {
                         uint uid = 0;
                         // This uses SelectedNode rather than e.Node. The selection is the same
@@ -1482,7 +1482,7 @@ namespace DdtView
         }
         private void MembersCMSItemForCall_Click(object sender, EventArgs e)
         {
-            if (GroupTreeView.SelectedNode != null && GroupTreeView.SelectedNode.ImageIndex != 0)
+            if (GroupTreeView.SelectedNode != null && GroupTreeView.SelectedNode.ImageIndex != common.img_static_group)
             {
                 // A new call is refused while a temporary call is active.
                 if (dataManager.isTempCall)
@@ -1507,7 +1507,7 @@ namespace DdtView
 
         private void MembersCMSItemForOpen_Click(object sender, EventArgs e)
         {
-            if (GroupTreeView.SelectedNode != null && GroupTreeView.SelectedNode.ImageIndex != 0)
+            if (GroupTreeView.SelectedNode != null && GroupTreeView.SelectedNode.ImageIndex != common.img_static_group)
             {
 
                 uint[] uids = new uint[1];
@@ -1533,7 +1533,7 @@ namespace DdtView
 
         private void MembersCMSItemForClose_Click(object sender, EventArgs e)
         {
-            if (GroupTreeView.SelectedNode != null && GroupTreeView.SelectedNode.ImageIndex != 0)
+            if (GroupTreeView.SelectedNode != null && GroupTreeView.SelectedNode.ImageIndex != common.img_static_group)
             {
 
                 uint[] uids = new uint[1];
@@ -1575,7 +1575,7 @@ namespace DdtView
             {
                 Point nodepoint = ((TreeView)sender).PointToClient(new Point(e.X, e.Y));
                 TreeNode selectnode = GroupTreeView.GetNodeAt(nodepoint);
-                if (selectnode != null && selectnode.ImageIndex == 0)//用户拖动到指定组上面
+                if (selectnode != null && selectnode.ImageIndex == common.img_static_group)//用户拖动到指定组上面
                 {
                     dropSelectGid = Convert.ToUInt32(selectnode.Tag);
                     MembersToGroupCMS.Show(this, nodepoint);
@@ -1668,11 +1668,11 @@ namespace DdtView
                             CMSItemForEnter.Visible = true;
                             toolStripSeparator1.Visible = true;
                            
-                            if (tn.ImageIndex == 0)//组级右键菜单
+                            if (tn.ImageIndex == common.img_static_group)//组级右键菜单
                             {
                                 GroupTreeView.ContextMenuStrip = GroupCMS;
                             }
-                            else if (tn.ImageIndex == 7)
+                            else if (tn.ImageIndex == common.img_department)
                             {
                                 GroupTreeView.ContextMenuStrip = null;
                             }
@@ -1783,7 +1783,7 @@ namespace DdtView
                     // Checking a group (image 0) or department (image 7) node selects every member
                     // beneath it. ChangeChildrenNodesCheckInfo copies the check state down the
                     // tree, and SelectCheckNode collects the member ids to report.
-                    if (e.Node.ImageIndex == 0 || e.Node.ImageIndex == 7)//组或部门节点
+                    if (e.Node.ImageIndex == common.img_static_group || e.Node.ImageIndex == common.img_department)//组或部门节点
                     {
                         list = new List<MsgUser>();
                         ChangeChildrenNodesCheckInfo(e.Node);
@@ -1794,11 +1794,11 @@ namespace DdtView
                             if (e.Node.Checked)
                             {   
                                 SelectCheckNode(e.Node);
-                                DataManager.dataManager tg=new DataManager.dataManager();
+                                DataManager.dataManager manager=new DataManager.dataManager();
                                 // SelectedMembersChange takes false to add the ids to the
                                 // selection and true to remove them. This matches the Remove flag
                                 // handled in DataManager_SelectedMembersEvent.
-                                tg.SelectedMembersChange(false, selectuIds);
+                                manager.SelectedMembersChange(false, selectuIds);
                                 // selectuIds is shared with SelectCheckNode and would keep
                                 // growing, so it is replaced after every report.
                                 selectuIds=new List<uint>();
@@ -1806,8 +1806,8 @@ namespace DdtView
                             else
                             {   
                                 SelectCheckNode(e.Node);
-                                DataManager.dataManager tg=new DataManager.dataManager();
-                                tg.SelectedMembersChange(true, selectuIds);
+                                DataManager.dataManager manager=new DataManager.dataManager();
+                                manager.SelectedMembersChange(true, selectuIds);
                                 selectuIds=new List<uint>();
                             }
                         }
@@ -1826,15 +1826,15 @@ namespace DdtView
                         if (e.Node.Checked)
                         {
                             selectuIds.Add(SelectCheckMenberNode(e.Node));
-                            dataManager tg=new dataManager();
-                            tg.SelectedMembersChange(false, selectuIds);
+                            dataManager manager=new dataManager();
+                            manager.SelectedMembersChange(false, selectuIds);
                             selectuIds=new List<uint>();
                         }
                         else
                         {
                             selectuIds.Add(SelectCheckMenberNode(e.Node));
-                            dataManager tg=new dataManager();
-                            tg.SelectedMembersChange(true, selectuIds);
+                            dataManager manager=new dataManager();
+                            manager.SelectedMembersChange(true, selectuIds);
                             selectuIds = new List<uint>();
 
                             // Once one member is unchecked, the group is no longer fully selected,
@@ -1862,7 +1862,7 @@ namespace DdtView
         {
             foreach (TreeNode tn in Tn.Nodes)
             {
-                if (tn.ImageIndex == 0||tn.ImageIndex==7)
+                if (tn.ImageIndex == common.img_static_group||tn.ImageIndex==common.img_department)
                 {
                     SelectCheckNode(tn);
                 }
@@ -1925,11 +1925,11 @@ namespace DdtView
         #endregion
 
         /// <summary>
-        /// Delegates for the thread-pool text refresh: deleteGN builds a group label by gid, and
-        /// deleteCN builds a department count by did.
+        /// Delegates for the thread-pool text refresh: GroupNodeTextHandler builds a group label by
+        /// gid, and DepartmentNodeTextHandler builds a department count by did.
         /// </summary>
-        private delegate TreeNode deleteGN(uint gid);
-        private delegate TreeNode deleteCN(int did);
+        private delegate TreeNode GroupNodeTextHandler(uint gid);
+        private delegate TreeNode DepartmentNodeTextHandler(int did);
 
         #region 组件设计器生成的代码
 
