@@ -711,9 +711,9 @@ namespace DdtView
                 // The state object is the delegate itself, passed at BeginInvoke. EndInvoke must be
                 // called on that same instance. Any exception thrown by ShowMarkerToString surfaces
                 // here and is logged.
-                showmarkerDelegate y = (showmarkerDelegate)ar.AsyncState;
+                showmarkerDelegate method = (showmarkerDelegate)ar.AsyncState;
 
-                JavaScriptArray result = y.EndInvoke(ar);
+                JavaScriptArray result = method.EndInvoke(ar);
                 map.MapShowMarker(result, webBrowser1);
             }
             catch (Exception e)
@@ -735,9 +735,9 @@ namespace DdtView
             {
                 // Same pattern as showmarkComplete, but existing markers are updated instead of
                 // drawn.
-                showmarkerDelegate y = (showmarkerDelegate)ar.AsyncState;
+                showmarkerDelegate method = (showmarkerDelegate)ar.AsyncState;
 
-                JavaScriptArray result = y.EndInvoke(ar);
+                JavaScriptArray result = method.EndInvoke(ar);
                 map.MapUpdateMarker(result, webBrowser1);
             }
             catch (Exception e)
@@ -762,9 +762,9 @@ namespace DdtView
             {
                 // Same delegate-as-state pattern. The result is stored on the map as the saved
                 // positions of all members.
-                showmarkerDelegate y = (showmarkerDelegate)ar.AsyncState;
+                showmarkerDelegate method = (showmarkerDelegate)ar.AsyncState;
 
-                JavaScriptArray result = y.EndInvoke(ar);
+                JavaScriptArray result = method.EndInvoke(ar);
                 map.MapSaveMarker(result, webBrowser1);
             }
             catch (Exception e)
@@ -787,9 +787,9 @@ namespace DdtView
             try
             {
                 // Same delegate-as-state pattern for members appended since the last save.
-                showmarkerDelegate y = (showmarkerDelegate)ar.AsyncState;
+                showmarkerDelegate method = (showmarkerDelegate)ar.AsyncState;
 
-                JavaScriptArray result = y.EndInvoke(ar);
+                JavaScriptArray result = method.EndInvoke(ar);
                 map.MapSaveAddMarker(result, webBrowser1);
             }
             catch (Exception e)
