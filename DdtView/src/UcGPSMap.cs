@@ -1032,9 +1032,9 @@ namespace DdtView
                 }
                 // data is the member id sent by page script. A non-numeric string throws and is
                 // logged, and no call is made.
-                uint[] copyGroupArr = new uint[] { Convert.ToUInt32(data) };
+                uint[] memberIds = new uint[] { Convert.ToUInt32(data) };
                 IActionManager _ActionManager = DataManager.ActionManager.GetInstance();
-                _ActionManager.Call(copyGroupArr);
+                _ActionManager.Call(memberIds);
             }
             catch (Exception ex)
             {
@@ -1051,7 +1051,7 @@ namespace DdtView
             try
             {
                 // The change is made only after the dispatcher confirms it with OK.
-                uint[] copyGroupArr = new uint[] { Convert.ToUInt32(data) };
+                uint[] memberIds = new uint[] { Convert.ToUInt32(data) };
                 DialogResult result;
                 if (audio_enabled)
                 {
@@ -1064,7 +1064,7 @@ namespace DdtView
                 if (result == DialogResult.OK)
                 {
                     _ActionManager = DataManager.ActionManager.GetInstance();
-                    _ActionManager.ConfigureUser(copyGroupArr, audio_enabled);
+                    _ActionManager.ConfigureUser(memberIds, audio_enabled);
                     // The field is reset after use; MapCall uses a local instance instead.
                     _ActionManager = null;
                 }
@@ -1844,13 +1844,13 @@ namespace DdtView
                     return;
                 }
                 allMemberIds = new List<int>();
-                int temp = 0;
+                int tries = 0;
                 // Waits at most about 10 s (100 × 100 ms) for MemberList. If it is still null, the
                 // foreach below throws and the NullReferenceException handler logs it.
                 while (DataManager.dataManager.MemberList == null)
                 {
-                    temp++;
-                    if (temp > 100)
+                    tries++;
+                    if (tries > 100)
                     {
                         break;
                     }
