@@ -815,10 +815,8 @@ namespace DdtView
                 queryDate = new DateTime(2012, 1, 1);
                 try
                 {
-                    JavaScriptObject info = new JavaScriptObject();
                     if (_uIDList.Count > 0)
                     {
-                        JavaScriptArray parmArray = new JavaScriptArray();
                         GPSMapDataLoad(_uIDList);
                     }
                 }
@@ -1015,7 +1013,7 @@ namespace DdtView
         }
         #endregion
 
-        #region 地图与界面接口方法-->MapCall-->gijos-->ConfigureUser-->MemberInfo-->allselected-->delselected -->selectedcomplete -->delselectedcomplete
+        #region 地图与界面接口方法-->MapCall-->ConfigureUser-->MemberInfo-->allselected-->delselected -->selectedcomplete -->delselectedcomplete
         /// <summary>
         /// 地图与界面接口调用方法-->MapCall
         /// </summary>
