@@ -275,8 +275,7 @@ namespace DdtView
             try
             {
                 // Clicks on the row but outside the node's label are ignored.
-                bool isChecked = e.Node.Bounds.Contains(e.X, e.Y);
-                if (isChecked)
+                if (e.Node.Bounds.Contains(e.X, e.Y))
                 {
                     if (e.Button == MouseButtons.Left)
                     {

@@ -18,7 +18,7 @@ namespace DdtView
         DataTable dtRecord;
         Thread startThread;
         uint groupId;
-        static string path = AppDomain.CurrentDomain.BaseDirectory.ToString();
+        static string path = AppDomain.CurrentDomain.BaseDirectory;
 
         private AudioManager _AudioManager = AudioManager.GetInstance();
         int dtRecordTop = 0;
