@@ -711,9 +711,9 @@ namespace DdtView
                 // The state object is the delegate itself, passed at BeginInvoke. EndInvoke must be
                 // called on that same instance. Any exception thrown by ShowMarkerToString surfaces
                 // here and is logged.
-                showmarkerDelegate y = (showmarkerDelegate)ar.AsyncState;
+                showmarkerDelegate method = (showmarkerDelegate)ar.AsyncState;
 
-                JavaScriptArray result = y.EndInvoke(ar);
+                JavaScriptArray result = method.EndInvoke(ar);
                 map.MapShowMarker(result, webBrowser1);
             }
             catch (Exception e)
@@ -735,9 +735,9 @@ namespace DdtView
             {
                 // Same pattern as showmarkComplete, but existing markers are updated instead of
                 // drawn.
-                showmarkerDelegate y = (showmarkerDelegate)ar.AsyncState;
+                showmarkerDelegate method = (showmarkerDelegate)ar.AsyncState;
 
-                JavaScriptArray result = y.EndInvoke(ar);
+                JavaScriptArray result = method.EndInvoke(ar);
                 map.MapUpdateMarker(result, webBrowser1);
             }
             catch (Exception e)
@@ -762,9 +762,9 @@ namespace DdtView
             {
                 // Same delegate-as-state pattern. The result is stored on the map as the saved
                 // positions of all members.
-                showmarkerDelegate y = (showmarkerDelegate)ar.AsyncState;
+                showmarkerDelegate method = (showmarkerDelegate)ar.AsyncState;
 
-                JavaScriptArray result = y.EndInvoke(ar);
+                JavaScriptArray result = method.EndInvoke(ar);
                 map.MapSaveMarker(result, webBrowser1);
             }
             catch (Exception e)
@@ -787,9 +787,9 @@ namespace DdtView
             try
             {
                 // Same delegate-as-state pattern for members appended since the last save.
-                showmarkerDelegate y = (showmarkerDelegate)ar.AsyncState;
+                showmarkerDelegate method = (showmarkerDelegate)ar.AsyncState;
 
-                JavaScriptArray result = y.EndInvoke(ar);
+                JavaScriptArray result = method.EndInvoke(ar);
                 map.MapSaveAddMarker(result, webBrowser1);
             }
             catch (Exception e)
@@ -815,10 +815,8 @@ namespace DdtView
                 queryDate = new DateTime(2012, 1, 1);
                 try
                 {
-                    JavaScriptObject info = new JavaScriptObject();
                     if (_uIDList.Count > 0)
                     {
-                        JavaScriptArray parmArray = new JavaScriptArray();
                         GPSMapDataLoad(_uIDList);
                     }
                 }
@@ -1015,7 +1013,7 @@ namespace DdtView
         }
         #endregion
 
-        #region 地图与界面接口方法-->MapCall-->gijos-->ConfigureUser-->MemberInfo-->allselected-->delselected -->selectedcomplete -->delselectedcomplete
+        #region 地图与界面接口方法-->MapCall-->ConfigureUser-->MemberInfo-->allselected-->delselected -->selectedcomplete -->delselectedcomplete
         /// <summary>
         /// 地图与界面接口调用方法-->MapCall
         /// </summary>
@@ -1032,9 +1030,9 @@ namespace DdtView
                 }
                 // data is the member id sent by page script. A non-numeric string throws and is
                 // logged, and no call is made.
-                uint[] copyGroupArr = new uint[] { Convert.ToUInt32(data) };
+                uint[] memberIds = new uint[] { Convert.ToUInt32(data) };
                 IActionManager _ActionManager = DataManager.ActionManager.GetInstance();
-                _ActionManager.Call(copyGroupArr);
+                _ActionManager.Call(memberIds);
             }
             catch (Exception ex)
             {
@@ -1051,7 +1049,7 @@ namespace DdtView
             try
             {
                 // The change is made only after the dispatcher confirms it with OK.
-                uint[] copyGroupArr = new uint[] { Convert.ToUInt32(data) };
+                uint[] memberIds = new uint[] { Convert.ToUInt32(data) };
                 DialogResult result;
                 if (audio_enabled)
                 {
@@ -1064,7 +1062,7 @@ namespace DdtView
                 if (result == DialogResult.OK)
                 {
                     _ActionManager = DataManager.ActionManager.GetInstance();
-                    _ActionManager.ConfigureUser(copyGroupArr, audio_enabled);
+                    _ActionManager.ConfigureUser(memberIds, audio_enabled);
                     // The field is reset after use; MapCall uses a local instance instead.
                     _ActionManager = null;
                 }
@@ -1844,13 +1842,13 @@ namespace DdtView
                     return;
                 }
                 allMemberIds = new List<int>();
-                int temp = 0;
+                int tries = 0;
                 // Waits at most about 10 s (100 × 100 ms) for MemberList. If it is still null, the
                 // foreach below throws and the NullReferenceException handler logs it.
                 while (DataManager.dataManager.MemberList == null)
                 {
-                    temp++;
-                    if (temp > 100)
+                    tries++;
+                    if (tries > 100)
                     {
                         break;
                     }
