@@ -435,8 +435,7 @@ namespace GPSSwitchControl
 
         private void contextMenuStrip1_Opening(object sender, CancelEventArgs e)
         {
-            var item = listView_Member.SelectedItems;
-            if (item.Count > 0)
+            if (listView_Member.SelectedItems.Count > 0)
             {
                 // Only the on/off items depend on a selection. The refresh item works on every
                 // listed member, so it stays visible.
