@@ -266,8 +266,8 @@ namespace Prison.Alarm
 					Prison.Alarm.Args.MajorAlarmEventArgs mae = new Prison.Alarm.Args.MajorAlarmEventArgs(_currentMajorAlarm);
                     // Blocking call on the UI thread, made only when a host listens for the
                     // open-group event.
-                    int[] group = _alarmWebService.GetWorks(this._groupCode,this._currentMajorAlarm.GuardID); // 获取用户的警组 
-                    _majorAlarmOpenGroup(this, mae,new Prison.Alarm.Args.GroupTalkEventArgs(group)); // 打开警组
+                    int[] groups = _alarmWebService.GetWorks(this._groupCode,this._currentMajorAlarm.GuardID); // 获取用户的警组 
+                    _majorAlarmOpenGroup(this, mae,new Prison.Alarm.Args.GroupTalkEventArgs(groups)); // 打开警组
 				}
 			}
 			else if(e.ColumnIndex == 8)

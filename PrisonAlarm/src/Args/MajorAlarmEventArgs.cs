@@ -11,8 +11,8 @@ namespace Prison.Alarm.Args {
     /// </summary>
     public class MajorAlarmEventArgs : EventArgs {
         private MajorAlarm _alarmInfo;
-        public MajorAlarmEventArgs(MajorAlarm ainfo) {
-            AlarmInfo = ainfo;
+        public MajorAlarmEventArgs(MajorAlarm alarmInfo) {
+            AlarmInfo = alarmInfo;
         }
 
         public MajorAlarm AlarmInfo {
