@@ -40,21 +40,21 @@ namespace SurfingIntercomPlatformUpdate
         private void _upgradeTask_OnComplete(CompleteType completetype, string flag, Exception ex, string info)
         {
             string tempDir = Path.Combine(_localPath, Contents.DIR_UPGRADE);
-            string str = "";
+            string message = "";
             try
             {
                 //复制文件（仅在下载并解压缩成功时）
                 if (completetype == CompleteType.Success)
                     CopyFiles(tempDir, _localPath, true);
-                str = completetype == CompleteType.Success ? "更新完成！" : "对不起，更新失败！";
+                message = completetype == CompleteType.Success ? "更新完成！" : "对不起，更新失败！";
             }
             catch (Exception)
             {
-                str = "对不起，更新失败！";
+                message = "对不起，更新失败！";
                 //回滚当前版本
                 CopyFiles(Path.Combine(_localPath, Contents.DIR_BACK), _localPath, true);
             }
-            result = str;
+            result = message;
             updateForm_oncomplete();
         }
         string result = "";
@@ -67,8 +67,8 @@ namespace SurfingIntercomPlatformUpdate
             this.Close();
             if (result == "更新完成！")
             {
-                ProcessStartInfo process = new ProcessStartInfo(Path.Combine(Application.StartupPath, "TYDJ.exe"));
-                Process.Start(process);
+                ProcessStartInfo startInfo = new ProcessStartInfo(Path.Combine(Application.StartupPath, "TYDJ.exe"));
+                Process.Start(startInfo);
             }
             Process.GetCurrentProcess().Kill();
         }
