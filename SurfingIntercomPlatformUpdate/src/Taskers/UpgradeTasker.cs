@@ -84,7 +84,7 @@ namespace SurfingIntercomPlatformUpdate.Taskers
             string returntype = string.Empty;
             if (this._client.QueryString["Flag"] != null)
             {
-                flag = this._client.QueryString["Flag"].ToString();
+                flag = this._client.QueryString["Flag"];
             }
 
             //检查下载错误
@@ -99,7 +99,7 @@ namespace SurfingIntercomPlatformUpdate.Taskers
                 {
                     if ((sender as WebClient).ResponseHeaders[HttpResponseHeader.ContentType] != null)
                     {
-                        returntype = (sender as WebClient).ResponseHeaders[HttpResponseHeader.ContentType].ToString();
+                        returntype = (sender as WebClient).ResponseHeaders[HttpResponseHeader.ContentType];
                     }
 
                     if (returntype.Equals("text/html; charset=utf-8") && e.Result.Length == 2)
