@@ -353,7 +353,8 @@ namespace Tests
                 }
                 // Then 60 EVRC packets of 50 ms at once, told apart by their first byte: every EVRC
                 // packet is saved to the member's recording as received.
-                string recording = ((DdtbllInstance)ddtbll).netchat1.fileStream.Name;
+                NetChat netchat = ((DdtbllInstance)ddtbll).netchat1;
+                string recording = netchat.fileStream.Name;
                 int burstLength = Evrcc.evrcc.evrc_encoder_encode_to_packet(Evrcc.evrcc.evrc_encoder_init(3, 3, 1), tone, 400, evrc, 1600);
                 for (int i = 0; i < 60; i++)
                 {
@@ -361,10 +362,12 @@ namespace Tests
                     other.SendRtp(103, evrc.Take(burstLength).ToArray());
                 }
                 Events.Until(() => audio.waveOutPlayTime().TotalMilliseconds >= 1000, "burst not decoded into playback");
+                long expected = 15 * (4 + evrcLength) + 60 * (4 + burstLength);
+                Events.Until(() => { lock (netchat) return netchat.fileStream.Position >= expected; }, "burst not saved");
                 Push(h => ddtbll.PushMemberLostMic += h, h => ddtbll.PushMemberLostMic -= h, () => other.Send(ReleaseMic.CreateBuilder().SetGid(Group).Build()));
                 NetChat.RecordEnable = recordEnable;
                 byte[] saved = System.IO.File.ReadAllBytes(recording);
-                Assert.Equal(15 * (4 + evrcLength) + 60 * (4 + burstLength), saved.Length);
+                Assert.Equal(expected, saved.Length);
                 Assert.Equal(Enumerable.Range(0, 60), Enumerable.Range(0, 60).Select(i => (int)saved[15 * (4 + evrcLength) + i * (4 + burstLength) + 4]).OrderBy(b => b));
             }
         }
