@@ -576,8 +576,10 @@ namespace PttServer
                 Send(s, ack.SetResult(1).Build());
                 return "no group " + req.Gid;
             }
+            GroupListChanged announce = GroupListChanged.CreateBuilder().AddUpdateGroups(ToGroup(g)).Build();
             foreach (uint uid in req.UidsList.Where(online.ContainsKey).Distinct())
             {
+                Send(online[uid], announce);
                 MoveTo(online[uid], g, "dispatched by " + s.User.Name);
                 ack.AddDispatchedUids(uid);
             }
@@ -604,6 +606,8 @@ namespace PttServer
                 ack.AddUids(uid);
             }
             PushMembersChanged(g.Members.Where(uid => uid != s.User.Uid && online.ContainsKey(uid)).Select(uid => online[uid]), change.Build());
+            GroupListChanged announce = GroupListChanged.CreateBuilder().AddUpdateGroups(ToGroup(g)).Build();
+            foreach (uint uid in added.Where(online.ContainsKey)) Send(online[uid], announce);
             Send(s, ack.SetResult(0).Build());
             return "gid " + g.Gid + " added " + string.Join(",", added);
         }
